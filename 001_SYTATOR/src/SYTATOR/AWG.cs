@@ -1,0 +1,136 @@
+namespace SYTATOR
+{
+public class Common_API_AWG : Common_Module_API
+{
+	private void ReleaseResources()
+	{
+	}
+	protected override void Dispose(bool a)
+	{
+		if (a)
+		{
+			try{	ReleaseResources();	}
+			finally{base.Dispose(true);}
+		}
+		else
+		{
+			base.Dispose(false);
+		}
+	}
+}
+}
+namespace SYTATOR.AWG
+{
+public class AWG_Group_API : System.IDisposable
+{
+	private unsafe RALSANIX_USB.USB_Group* ug;
+	~AWG_Group_API()
+	{
+		Dispose(false);
+	}
+	private unsafe void ReleaseUnmanaged()
+	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); }	}
+	private unsafe void ReleaseResources()
+	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); }	}
+	public unsafe ushort number
+	{
+		get
+		{
+			return (ushort)ug->awg_number;
+		}
+	}
+	/// <summary>
+	/// Each indexer reads entry i of a native array with no bounds check; keep i below number.
+	/// </summary>
+	public unsafe ushort get_cat(ushort i){	return (ushort)ug->awg_cat[i];		}
+	public unsafe ushort get_cat_sub(ushort i){	return (ushort)ug->awg_cat_sub[i];	}
+	public unsafe ushort get_aux(ushort i){	return (ushort)ug->awg_addr[i];		}
+	public unsafe ushort get_sn(ushort i){	return (ushort)ug->awg_sn[i];		}
+	public unsafe string get_module_name(ushort i)
+	{
+		// The name buffer length is 256, and the module is looked up by category, sub-category and
+		// address of entry i.
+		string a	=	new string(Module_Name_Server.module_name_get(256,ug->awg_cat[i],ug->awg_cat_sub[i],ug->awg_addr[i]));
+		return	a;
+	}
+	protected virtual void Dispose(bool a)
+	{
+		if (a)
+		{
+			ReleaseResources();
+		}
+		else
+		{
+			ReleaseUnmanaged();
+		}
+	}
+	public void Dispose()
+	{
+		Dispose(true);
+		// Suppressing finalization after an explicit dispose keeps ReleaseUnmanaged from releasing
+		// the group a second time.
+		System.GC.SuppressFinalize(this);
+	}
+}
+}
+namespace SYTATOR.AWG
+{
+public class AWG_API : Common_API_AWG
+{	//Generic Function
+	private unsafe TALRELIO.AWG.AWG_CLR* awg;
+	private unsafe void ReleaseResources()
+	{
+		// ini_file_name is cleared after delete so that a second dispose does not pass the same
+		// pointer again.
+		Module1.delete((void*)ini_file_name);
+		ini_file_name	= null;
+		if (awg != null) { Module1.DestroyAwgClr(awg, 1u); }
+	}
+	/// <summary>
+	/// This runs only on the finalizer path and re-enters the public Dispose of the base type.
+	/// </summary>
+	private void DisposeFromFinalizer()
+	{
+		((System.IDisposable)this).Dispose();
+	}
+	internal unsafe void	dump_stream()
+	{		Module1.aprintf_AWG251_param((TALRELIO.AWG.AWG251*)awg);		}
+	internal string	get_name(){		string a	= "Garbage";	return a;	}
+	protected override void Dispose(bool a)
+	{
+		if (a)
+		{
+			try{	ReleaseResources();		}
+			finally{base.Dispose(true);}
+		}
+		else
+		{
+			try{	DisposeFromFinalizer();	}
+			finally{base.Dispose(false);}
+		}
+	}
+}
+}
+namespace SYTATOR.AWG
+{
+public class AWG_Fake : Common_API_AWG
+{
+	private unsafe TALRELIO.AWG.AWG_CLR* awg;
+	private unsafe void ReleaseResources()
+	{
+		if (awg != null) { Module1.DestroyAwgClr(awg, 1u); }
+	}
+	protected override void Dispose(bool a)
+	{
+		if (a)
+		{
+			try{	ReleaseResources();	}
+			finally{base.Dispose(true);}
+		}
+		else
+		{
+			base.Dispose(false);
+		}
+	}
+}
+}
