@@ -45,23 +45,23 @@ internal partial class Module1 {
         string_delete(&(((sbyte**)((nint)(eprom)+12))[0]));
         string_delete(&(((sbyte**)((nint)(eprom)+16))[0]));
         string_delete(&(((sbyte**)((nint)(eprom)+20))[0]));
-        if (*(void**)((nint)(eprom)+52) != null)
+        if (*(int*)((nint)(eprom)+52) != 0)
         {
             delete((void*)(*(int*)((nint)(eprom)+52)));
-            *(void**)((nint)(eprom)+52) = ((void*)(null));
+            *(int*)((nint)(eprom)+52) = 0;
         }
         
-        if (*(void**)((nint)(eprom)+56) != null)
+        if (*(int*)((nint)(eprom)+56) != 0)
         {
             delete((void*)(*(int*)((nint)(eprom)+56)));
-            *(void**)((nint)(eprom)+56) = ((void*)(null));
+            *(int*)((nint)(eprom)+56) = 0;
         }
         
-        if (*(void**)((nint)(eprom)+64) != null)
+        if (*(int*)((nint)(eprom)+64) != 0)
         {
             delete((void*)(*(int*)((nint)(eprom)+64)));
         }
-        *(void**)((nint)(eprom)+64) = ((void*)(null));
+        *(int*)((nint)(eprom)+64) = 0;
     }
     internal static unsafe void SetEpromFlag(TALRELIO.Module_EPROM* eprom, [MarshalAs(UnmanagedType.U1)] bool flag)
     {
@@ -202,7 +202,7 @@ internal partial class Module1 {
         sbyte* result;
         
         sbyte* value;
-        value = (sbyte*)(((sbyte*)(((sbyte**)((nint)(eprom)+8))[0])));
+        value = (sbyte*)ReadSlot((void*)((nint)(eprom)+8));
         result = value;
         return result;
     }
@@ -211,7 +211,7 @@ internal partial class Module1 {
         sbyte* result;
         
         sbyte* value;
-        value = (sbyte*)(((sbyte*)(((sbyte**)((nint)(eprom)+12))[0])));
+        value = (sbyte*)ReadSlot((void*)((nint)(eprom)+12));
         result = value;
         return result;
     }
@@ -220,7 +220,7 @@ internal partial class Module1 {
         sbyte* result;
         
         sbyte* value;
-        value = (sbyte*)(((sbyte*)(((sbyte**)((nint)(eprom)+16))[0])));
+        value = (sbyte*)ReadSlot((void*)((nint)(eprom)+16));
         result = value;
         return result;
     }
@@ -867,8 +867,8 @@ internal partial class Module1 {
         *(uint*)((nint)(port)+8) = 0;
         SetSramSize(port, ram_number);
         *(int*)((nint)(port)+4) = 1023;
-        *(byte**)((nint)(port)+16) = ((byte*)(AllocateBuffer((uint)(*(int*)((nint)(port)+4)))));
-        *(void**)((nint)(port)+12) = (void*)(((sbyte*)(((sbyte*)(*(byte**)((nint)(port)+16)+3)))));
+        WriteSlot((void*)((nint)(port)+16), AllocateBuffer((uint)(*(int*)((nint)(port)+4))));
+        WriteSlot((void*)((nint)(port)+12), (byte*)ReadSlot((void*)((nint)(port)+16)) + 3);
         *(int*)((nint)(port)+20) = 0;
     }
     internal static unsafe void ReleaseSramPort(TALRELIO.SRAM_PORT* port)
@@ -906,14 +906,14 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void FreeSramBuffer(TALRELIO.SRAM_PORT* port)
     {
-        if (*(sbyte**)((nint)(port)+16) != null)
+        if (*(int*)((nint)(port)+16) != 0)
         {
-            delete(*(sbyte**)((nint)(port)+16));
+            delete(ReadSlot((void*)((nint)(port)+16)));
         }
         *(int*)((nint)(port)+20) = 0;
         *(int*)((nint)(port)+8) = 0;
         *(int*)((nint)(port)+4) = 0;
-        *(void**)((nint)(port)+16) = ((void*)(null));
+        *(int*)((nint)(port)+16) = 0;
         *(uint*)((nint)(port)+12) = 0;
         *(int*)((nint)(port)+24) = 0;
     }

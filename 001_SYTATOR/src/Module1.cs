@@ -262,7 +262,7 @@ internal partial class Module1
         // are not lost.
         if (_Built && 8u <= (uint)(*(int*)((nint)buffer + 20)))
         {
-            char* heapBuffer = *(char**)buffer;
+            char* heapBuffer = (char*)ReadSlot(buffer);
             if (0u < _Newsize)
             {
                 CopyWideChars((char*)buffer, heapBuffer, _Newsize);
@@ -631,7 +631,7 @@ internal partial class Module1
         InitSystemBase((JSYS*)env);
         LoadSystemSettings((JSYS*)env);
         *(int*)((nint)env + 76) = 0;
-        strasgn((sbyte**)((nint)env + 76), *(sbyte**)((nint)env + 52));
+        strasgn((sbyte**)((nint)env + 76), (sbyte*)ReadSlot((void*)((nint)env + 52)));
         return env;
     }
 
@@ -658,7 +658,7 @@ internal partial class Module1
 
     internal static unsafe void ResetDsm301Mode(TALRELIO.DSM.DSM301* dsm)
     {
-        ResetDsm301Mode(dsm, 0u);
+        ResetDsm301(dsm, 0u);
     }
 
     internal static unsafe uint GetDsm301Level(TALRELIO.DSM.DSM301* dsm, uint value)
@@ -928,133 +928,133 @@ internal partial class Module1
         // strcpy does no bounds check. The slot at offset 8 must already hold a buffer large
         // enough for the text and its terminator. The same applies to every Set*Text and
         // Append*Text method.
-        strcpy(*(sbyte**)((nint)center + 8), text);
+        strcpy((sbyte*)ReadSlot((void*)((nint)center + 8)), text);
     }
 
     internal static unsafe void AppendMessageText(TALRELIO.Message_Center* center, sbyte* text)
     {
         // strcat needs the slot to already hold a terminated string. Its buffer must fit the old
         // text, the new text and the terminator together.
-        strcat(*(sbyte**)((nint)center + 8), text);
+        strcat((sbyte*)ReadSlot((void*)((nint)center + 8)), text);
     }
 
     internal static unsafe sbyte* GetMessageText(TALRELIO.Message_Center* center)
     {
         // This returns the slot's own buffer rather than a copy. Later Set or Append calls change
         // what the caller sees.
-        sbyte* text = *(sbyte**)((nint)center + 8);
+        sbyte* text = (sbyte*)ReadSlot((void*)((nint)center + 8));
         return text;
     }
 
     internal static unsafe void SetHeaderText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcpy(*(sbyte**)((nint)center + 4), text);
+        strcpy((sbyte*)ReadSlot((void*)((nint)center + 4)), text);
     }
 
     internal static unsafe void AppendHeaderText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcat(*(sbyte**)((nint)center + 4), text);
+        strcat((sbyte*)ReadSlot((void*)((nint)center + 4)), text);
     }
 
     internal static unsafe sbyte* GetHeaderText(TALRELIO.Message_Center* center)
     {
-        sbyte* text = *(sbyte**)((nint)center + 4);
+        sbyte* text = (sbyte*)ReadSlot((void*)((nint)center + 4));
         return text;
     }
 
     internal static unsafe void SetFooterText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcpy(*(sbyte**)((nint)center + 12), text);
+        strcpy((sbyte*)ReadSlot((void*)((nint)center + 12)), text);
     }
 
     internal static unsafe void AppendFooterText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcat(*(sbyte**)((nint)center + 12), text);
+        strcat((sbyte*)ReadSlot((void*)((nint)center + 12)), text);
     }
 
     internal static unsafe sbyte* GetFooterText(TALRELIO.Message_Center* center)
     {
-        sbyte* text = *(sbyte**)((nint)center + 12);
+        sbyte* text = (sbyte*)ReadSlot((void*)((nint)center + 12));
         return text;
     }
 
     internal static unsafe void SetNoteText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcpy(*(sbyte**)((nint)center + 16), text);
+        strcpy((sbyte*)ReadSlot((void*)((nint)center + 16)), text);
     }
 
     internal static unsafe void AppendNoteText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcat(*(sbyte**)((nint)center + 16), text);
+        strcat((sbyte*)ReadSlot((void*)((nint)center + 16)), text);
     }
 
     internal static unsafe sbyte* GetNoteText(TALRELIO.Message_Center* center)
     {
-        sbyte* text = *(sbyte**)((nint)center + 16);
+        sbyte* text = (sbyte*)ReadSlot((void*)((nint)center + 16));
         return text;
     }
 
     internal static unsafe void SetWarningText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcpy(*(sbyte**)((nint)center + 20), text);
+        strcpy((sbyte*)ReadSlot((void*)((nint)center + 20)), text);
     }
 
     internal static unsafe void AppendWarningText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcat(*(sbyte**)((nint)center + 20), text);
+        strcat((sbyte*)ReadSlot((void*)((nint)center + 20)), text);
     }
 
     internal static unsafe sbyte* GetWarningText(TALRELIO.Message_Center* center)
     {
-        sbyte* text = *(sbyte**)((nint)center + 20);
+        sbyte* text = (sbyte*)ReadSlot((void*)((nint)center + 20));
         return text;
     }
 
     internal static unsafe void SetErrorText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcpy(*(sbyte**)((nint)center + 24), text);
+        strcpy((sbyte*)ReadSlot((void*)((nint)center + 24)), text);
     }
 
     internal static unsafe void AppendErrorText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcat(*(sbyte**)((nint)center + 24), text);
+        strcat((sbyte*)ReadSlot((void*)((nint)center + 24)), text);
     }
 
     internal static unsafe sbyte* GetErrorText(TALRELIO.Message_Center* center)
     {
-        sbyte* text = *(sbyte**)((nint)center + 24);
+        sbyte* text = (sbyte*)ReadSlot((void*)((nint)center + 24));
         return text;
     }
 
     internal static unsafe void SetInfoText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcpy(*(sbyte**)((nint)center + 28), text);
+        strcpy((sbyte*)ReadSlot((void*)((nint)center + 28)), text);
     }
 
     internal static unsafe void AppendInfoText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcat(*(sbyte**)((nint)center + 28), text);
+        strcat((sbyte*)ReadSlot((void*)((nint)center + 28)), text);
     }
 
     internal static unsafe sbyte* GetInfoText(TALRELIO.Message_Center* center)
     {
-        sbyte* text = *(sbyte**)((nint)center + 28);
+        sbyte* text = (sbyte*)ReadSlot((void*)((nint)center + 28));
         return text;
     }
 
     internal static unsafe void SetDetailText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcpy(*(sbyte**)((nint)center + 32), text);
+        strcpy((sbyte*)ReadSlot((void*)((nint)center + 32)), text);
     }
 
     internal static unsafe void AppendDetailText(TALRELIO.Message_Center* center, sbyte* text)
     {
-        strcat(*(sbyte**)((nint)center + 32), text);
+        strcat((sbyte*)ReadSlot((void*)((nint)center + 32)), text);
     }
 
     internal static unsafe sbyte* GetDetailText(TALRELIO.Message_Center* center)
     {
-        sbyte* text = *(sbyte**)((nint)center + 32);
+        sbyte* text = (sbyte*)ReadSlot((void*)((nint)center + 32));
         return text;
     }
 

@@ -33,7 +33,7 @@ namespace TALRELIO
 namespace SYTATOR
 {
 	#region Module_Name_Server
-	public class Module_Name_Server : IDisposable
+	public partial class Module_Name_Server : IDisposable
 	{
 		#region Constructors
 		public Module_Name_Server()
@@ -297,7 +297,7 @@ namespace SYTATOR
 				return;
 			// Entries in the manager's array are 156 bytes apart, so index 2 starts 312 bytes in.
 			// i is not range-checked against the count at offset 168.
-			Module1.fpc((TALRELIO.WFU*)(*(byte**)((byte*)manager + 172) + i * 156));
+			Module1.fpc((TALRELIO.WFU*)((byte*)Module1.ReadSlot((byte*)manager + 172) + i * 156));
 		}
 
 		internal unsafe void delete_WF(int i)
@@ -305,7 +305,7 @@ namespace SYTATOR
 			if ((Options & 1) == 0)
 				return;
 			// The same 156-byte stride as analyze_WF applies here, and i is not bounds-checked.
-			Module1.UnlinkWaveformFile((TALRELIO.WFU*)(*(byte**)((byte*)manager + 172) + i * 156));
+			Module1.UnlinkWaveformFile((TALRELIO.WFU*)((byte*)Module1.ReadSlot((byte*)manager + 172) + i * 156));
 		}
 
 

@@ -1,0 +1,39 @@
+using System;
+
+/// <summary>
+/// The start-up and exit bookkeeping of the former C++/CLI module (Module1.5.cs and the tail of
+/// module1.4.cs). Nothing calls that code; these are the plainest definitions that match its use.
+/// </summary>
+internal unsafe partial class Module1
+{
+	internal static int eie;
+	internal static uint eiq;
+	internal static delegate*<void>* eir;
+	internal static delegate*<void>* eis;
+	internal static void* ThreadValueHandle;
+	internal static int InitDepth;
+	internal static __enative_startup_state __native_startup_state;
+	internal static uint __native_dllmain_reason = uint.MaxValue;
+	internal static uint __native_vcclrit_reason = uint.MaxValue;
+	internal static delegate*<void>* __onexitbegin_app_domain;
+	internal static delegate*<void>* __onexitend_app_domain;
+	internal static uint __exit_list_size_app_domain;
+	internal static int ehj;
+	internal static int eht;
+	internal static bool eho;
+	internal static e.Progress.State ehm, ehr, ehw, ehz;
+	internal static bool eib, eic, eid, eim;
+	static object stateObject;
+
+	internal static void fxa(e.LanguageSupport* support) { }
+	internal static void fxd() { }
+	internal static void fxq(object value) { stateObject = value; }
+	internal static object fxr() { return stateObject; }
+	internal static void fxs() { stateObject = null; }
+	internal static bool fwh() { return false; }
+	internal static bool fwj() { return false; }
+	internal static void fwm() { }
+	internal static void _app_exit_callback() { }
+	internal static void _exit_callback() { }
+	internal static void _cexit() { }
+}
