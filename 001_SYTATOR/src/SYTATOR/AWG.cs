@@ -21,7 +21,7 @@ public class Common_API_AWG : Common_Module_API
 }
 namespace SYTATOR.AWG
 {
-public class AWG_Group_API : System.IDisposable
+public partial class AWG_Group_API : System.IDisposable
 {
 	private unsafe RALSANIX_USB.USB_Group* ug;
 	~AWG_Group_API()

@@ -24,7 +24,7 @@ public class Common_API_DSM : Common_Module_API
 }
 namespace SYTATOR.DSM
 {
-public class DSM_Group_API : System.IDisposable
+public partial class DSM_Group_API : System.IDisposable
 {
 	private unsafe RALSANIX_USB.USB_Group* ug;
 	~DSM_Group_API()

@@ -23,7 +23,7 @@ public class Common_API_DSM2 : Common_API
 }
 namespace SYTATOR.DSM2
 {
-public class DSM_Group_API : System.IDisposable
+public partial class DSM_Group_API : System.IDisposable
 {
 	private unsafe RALSANIX_USB.USB_Group* ug;
 	public unsafe ushort number {

@@ -1,6 +1,6 @@
 namespace SYTATOR.WM
 {
-public class WM_Group_API : System.IDisposable
+public partial class WM_Group_API : System.IDisposable
 {
 	private unsafe RALSANIX_USB.USB_Group* ug;
 	~WM_Group_API()

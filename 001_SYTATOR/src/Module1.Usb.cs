@@ -1,0 +1,108 @@
+using System;
+using System.Globalization;
+using System.IO;
+
+// The attached-module list, the USB link of a part, and the driver's logs.
+//
+// MY_LOG (28 bytes):
+//   +0  4-byte slot: the log's file name (with strasgn); an empty slot writes to DefaultLogName.
+//   +4  byte: non-zero while the log is off; a new (zeroed) log writes.
+// Every line goes to that file in the folder set by LOG_FOLDER_set (the working folder until then),
+// appended and closed at once, so the file is whole even if the program stops.
+internal partial class Module1
+{
+    internal const string DefaultLogName = "SYTATOR.log";
+
+    private static string logFolder = "";
+
+    internal static unsafe void destroy_USB_Group(RALSANIX_USB.USB_Group* group)
+    {
+        // The callers call this before they check the group for null.
+        if (group != null)
+        {
+            *group = default(RALSANIX_USB.USB_Group);
+        }
+    }
+
+    internal static unsafe void ReleaseUsbGroup(RALSANIX_USB.USB_Group* group)
+    {
+        // The list holds only numbers: nothing beyond the group itself is freed.
+    }
+
+    internal static unsafe void ReleaseUidc(RALSANIX_USB.UsbControlBlock* uidc)
+    {
+        RALSANIX_USB.UsbControlBlock.Close(uidc);
+    }
+
+    internal static unsafe bool LOG_FOLDER_set(sbyte* x)
+    {
+        string folder = Text(x);
+        if (!Directory.Exists(folder))
+        {
+            return false;
+        }
+        logFolder = folder;
+        return true;
+    }
+
+    internal static unsafe void ReleaseLog(MY_LOG* log)
+    {
+        string_delete((sbyte**)((nint)log + 0));
+    }
+
+    internal static unsafe void WriteLog(MY_LOG* log, int x, sbyte* y)
+    {
+        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+    }
+
+    internal static unsafe void WriteLog(MY_LOG* log, ulong x, sbyte* y)
+    {
+        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+    }
+
+    internal static unsafe void WriteLog(MY_LOG* log, uint x, sbyte* y)
+    {
+        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+    }
+
+    internal static unsafe void WriteLog(MY_LOG* log, byte x, sbyte* y)
+    {
+        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+    }
+
+    internal static unsafe void WriteLog(MY_LOG* log, bool x, sbyte* y)
+    {
+        AppendLog(log, x ? "true" : "false", y);
+    }
+
+    internal static unsafe void WriteLog(MY_LOG* log, double x, sbyte* y)
+    {
+        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+    }
+
+    internal static unsafe void WriteLog(MY_LOG* log, sbyte* x, sbyte* y)
+    {
+        AppendLog(log, Text(x), y);
+    }
+
+    internal static unsafe void WriteLog(MY_LOG* log, sbyte* x)
+    {
+        AppendLog(log, Text(x), null);
+    }
+
+    // One line: the value, then the text that goes with it.
+    private static unsafe void AppendLog(MY_LOG* log, string x, sbyte* y)
+    {
+        if (*(byte*)((nint)log + 4) != 0)
+        {
+            return;
+        }
+        string name = Text((sbyte*)ReadSlot((void*)((nint)log + 0)));
+        if (name.Length == 0)
+        {
+            name = DefaultLogName;
+        }
+        string text = Text(y);
+        File.AppendAllText(Path.Combine(logFolder, name), (text.Length == 0 ? x : x + " " + text) + Environment.NewLine);
+    }
+}

@@ -1,0 +1,45 @@
+// The group classes list the attached modules: each fills its USB_Group when it is made.
+namespace SYTATOR.AWG
+{
+public partial class AWG_Group_API
+{
+	public unsafe AWG_Group_API()
+	{
+		ug	=	(RALSANIX_USB.USB_Group*)Module1.@new((uint)sizeof(RALSANIX_USB.USB_Group));
+		RALSANIX_USB.USB_Group.Scan(ug);
+	}
+}
+}
+namespace SYTATOR.DSM
+{
+public partial class DSM_Group_API
+{
+	public unsafe DSM_Group_API()
+	{
+		ug	=	(RALSANIX_USB.USB_Group*)Module1.@new((uint)sizeof(RALSANIX_USB.USB_Group));
+		RALSANIX_USB.USB_Group.Scan(ug);
+	}
+}
+}
+namespace SYTATOR.DSM2
+{
+public partial class DSM_Group_API
+{
+	public unsafe DSM_Group_API()
+	{
+		ug	=	(RALSANIX_USB.USB_Group*)Module1.@new((uint)sizeof(RALSANIX_USB.USB_Group));
+		RALSANIX_USB.USB_Group.Scan(ug);
+	}
+}
+}
+namespace SYTATOR.WM
+{
+public partial class WM_Group_API
+{
+	public unsafe WM_Group_API()
+	{
+		ug	=	(RALSANIX_USB.USB_Group*)Module1.@new((uint)sizeof(RALSANIX_USB.USB_Group));
+		RALSANIX_USB.USB_Group.Scan(ug);
+	}
+}
+}
