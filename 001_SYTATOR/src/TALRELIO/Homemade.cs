@@ -597,7 +597,7 @@ namespace SYTATOR
 	#endregion
 
 	#region Common_Module_API
-	public class Common_Module_API : Common_API
+	public partial class Common_Module_API : Common_API
 	{
 		#region Constructors
 		public Common_Module_API()
