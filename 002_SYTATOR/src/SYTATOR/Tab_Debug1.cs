@@ -199,7 +199,7 @@ namespace SYTATOR
 
         private void LA_OE_CheckedChanged(object sender, EventArgs e)
         {
-            if (_LA_OE.Checked) Command("!la_oe1 1");
+            if (_LA_OE.Checked) Command("!la_oe 1");
             else Command("!la_oe 0");
         }
 
