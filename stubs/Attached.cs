@@ -45,7 +45,7 @@ namespace RALSANIX_USB
 					SimulatedModule m = new SimulatedModule(w[0].ToUpperInvariant(),
 						int.Parse(w[1], CultureInfo.InvariantCulture), int.Parse(w[2], CultureInfo.InvariantCulture),
 						int.Parse(w[3], CultureInfo.InvariantCulture), uint.Parse(w[4], CultureInfo.InvariantCulture));
-					string hex = string.Concat(w, 5, w.Length - 5);
+					string hex = string.Join("", w, 5, w.Length - 5);
 					for (int i = 0; i + 1 < hex.Length; i += 2)
 						m.Eprom[(uint)(i / 2)] = byte.Parse(hex.Substring(i, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
 					list.Add(m);
