@@ -97,12 +97,18 @@ internal partial class Module1
         {
             return;
         }
+        string text = Text(y);
+        File.AppendAllText(LogFile(log), (text.Length == 0 ? x : x + " " + text) + Environment.NewLine);
+    }
+
+    // The path of the log's file in the log folder.
+    internal static unsafe string LogFile(MY_LOG* log)
+    {
         string name = Text((sbyte*)ReadSlot((void*)((nint)log + 0)));
         if (name.Length == 0)
         {
             name = DefaultLogName;
         }
-        string text = Text(y);
-        File.AppendAllText(Path.Combine(logFolder, name), (text.Length == 0 ? x : x + " " + text) + Environment.NewLine);
+        return Path.Combine(logFolder, name);
     }
 }
