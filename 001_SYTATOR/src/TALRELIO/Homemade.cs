@@ -264,7 +264,7 @@ namespace SYTATOR
 		public bool auto_armed { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _auto_armed; return value; } }
 		public bool synci_enable { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _synci_enable; return value; } }
 		public bool synco_enable { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _synco_enable; return value; } }
-		public bool slave_mode { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _slave_mode; return value; } }
+		public unsafe bool slave_mode { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _slave_mode; return value; } [param: MarshalAs(UnmanagedType.U1)] set { _slave_mode = value; Module1.SetCommonBit(device, Module1.REG_STATUS, 0x10u, value); } }
 		internal bool asic_ckrst
 		{
 			[param: MarshalAs(UnmanagedType.U1)]
@@ -289,7 +289,7 @@ namespace SYTATOR
 		/// <summary>
 		/// The directory is a single space, not an empty string, when bit 0 of Options is clear.
 		/// </summary>
-		internal unsafe string File_Directory { get { string value; if ((Options & 1) == 0) value = " "; else value = new string(Module1.GetWaveformBuffer(manager)); return value; } }
+		internal unsafe string File_Directory { get { string value; if ((Options & 1) == 0) value = " "; else value = new string(Module1.GetWaveformBuffer(manager)); return value; } set { if ((Options & 1) == 0) return; sbyte* s = Module1.NewString(value); Module1.string_delete((sbyte**)((byte*)manager + 0xA0)); Module1.strasgn((sbyte**)((byte*)manager + 0xA0), s); Module1.@delete(s); } }
 
 		internal unsafe void analyze_WF(int i)
 		{
@@ -357,8 +357,8 @@ namespace SYTATOR
 				double value = Clock; return value;
 			}
 		}
-		internal bool ate { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _ate; return value; } }
-		internal bool memory_dll { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _dll; return value; } }
+		internal unsafe bool ate { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _ate; return value; } [param: MarshalAs(UnmanagedType.U1)] set { _ate = value; Module1.SetCommonBit(device, Module1.REG_ASIC + 2, 0x80u, value); } }
+		internal unsafe bool memory_dll { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _dll; return value; } [param: MarshalAs(UnmanagedType.U1)] set { _dll = value; Module1.SetCommonBit(device, Module1.REG_ASIC + 2, 0x10u, value); } }
 		internal bool gal_rsel
 		{
 			[param: MarshalAs(UnmanagedType.U1)]
