@@ -959,7 +959,7 @@ namespace SYTATOR
         private void DataLengthChanged(object sender, EventArgs e)
         {
             try { DataLength = DataLength; }
-            catch (Exception ex) { if (tb_Delay.Text.Length != 0) MessageBox.Show("DataLength Invalid Number " + tb_Delay.Text); }
+            catch (Exception ex) { if (tb_DataLength.Text.Length != 0) MessageBox.Show("DataLength Invalid Number " + tb_DataLength.Text); }
         }
 
         public double Clock { get { return ((Double)get_clock_frequency()); } }
