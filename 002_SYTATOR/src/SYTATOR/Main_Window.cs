@@ -360,6 +360,9 @@ namespace SYTATOR
             common.programmable_profile = programmable_profile;
             common.does_programmable_profile_exist = true;
             common.flash_waveform = new Flash_Waveform();
+            // The firmware file for the update menu is the one named after the module in the
+            // working directory; the update dialog reports a missing one.
+            common.FW_FILE = device.device_name + ".hex";
 
             _API_Info.Click += new EventHandler(common.PHY_API_Info);
             _Device_Info.Click += new EventHandler(common.PHY_DeviceInfo);

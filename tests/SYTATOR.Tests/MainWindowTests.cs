@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SYTATOR;
+using Xunit;
+
+// The main window opened on the stand-in's modules as Main does, with its panels driven as a user
+// would: each job must change what the simulated module holds.
+public class MainWindowTests : IDisposable
+{
+	Main_Window window;
+
+	public MainWindowTests()
+	{
+		RALSANIX_USB.Attached.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.txt"));
+		// The settings file the window reads at start, as save_setup writes it.
+		File.WriteAllText("Ralsanix.ini", "Clock_Frequency=2000000000\r\nFile_Directory=\r\nDump_Directory=\r\nMemory_Dump=False\r\n");
+	}
+
+	public void Dispose()
+	{
+		if (window != null)
+			window.Dispose();
+	}
+
+	Main_Window Open(uint sn)
+	{
+		window = new Main_Window();
+		window.Find_Modules();
+		window.Open_Module(window.module_sn.IndexOf(sn));
+		return window;
+	}
+
+	// What the module holds: register bytes, the start of its memory and its EPROM.
+	static byte[] Held(uint sn)
+	{
+		RALSANIX_USB.SimulatedModule m = RALSANIX_USB.Attached.Find(sn);
+		List<byte> b = new List<byte>();
+		for (int r = 0; r < 1024; r++)
+			b.Add(m.Registers[0, r]);
+		for (uint a = 0; a < 0x10000; a++)
+		{
+			b.Add(m.Memory[a]);
+			b.Add(m.Eprom[a]);
+		}
+		return b.ToArray();
+	}
+
+	static void ReachesModule(uint sn, Action job)
+	{
+		byte[] before = Held(sn);
+		job();
+		Assert.NotEqual(before, Held(sn));
+	}
+
+	static T Find<T>(Control panel, string name) where T : Control
+	{
+		return (T)panel.Controls.Find(name, true)[0];
+	}
+
+	static string[] Tabs(Main_Window w)
+	{
+		return w._TB.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+	}
+
+	// Clicks a menu item and closes the modal dialog it opens; gives the dialog's type name.
+	static string DialogOf(ToolStripMenuItem item)
+	{
+		string shown = null;
+		Timer t = new Timer();
+		t.Interval = 100;
+		t.Tick += delegate
+		{
+			foreach (Form f in Application.OpenForms)
+				if (f.Modal)
+				{
+					shown = f.GetType().Name;
+					f.DialogResult = DialogResult.Cancel;
+					t.Stop();
+					return;
+				}
+		};
+		t.Start();
+		item.PerformClick();
+		t.Stop();
+		return shown;
+	}
+
+	[Fact]
+	public void AwgWindowHasItsPanelsAndEachSendsItsValueToTheModule()
+	{
+		Main_Window w = Open(1001);
+		Assert.Equal(new[] { "Waveform", "Module Parameter", "Signature", "Debug 1", "Debug 2", "Status", "Profile", "Marker Filter", "Debug" }, Tabs(w));
+
+		ReachesModule(1001, () => w.waveform_awg.Delay = 0x40);
+		Assert.Equal(0x40u, w.awg.delay);
+		ReachesModule(1001, () => w.module_parameter_awg._SEL.Value = 2);
+		ReachesModule(1001, () => w.tab_debug1._MUX0_SEL.Value = 2);
+		ReachesModule(1001, () => Find<CheckBox>(w.debug2, "0").Checked = false);
+		ReachesModule(1001, () => w.signature._RSEL.Checked = !w.signature._RSEL.Checked);
+		ReachesModule(1001, () => Find<CheckBox>(w._TB, "_Slave").Checked = true);
+		ReachesModule(1001, () => w.programmable_profile._Loop_Count_Profile_Enable.Checked = true);
+		Assert.True(w.device.loop_count_profile_enabled);
+		ReachesModule(1001, () => Find<CheckBox>(w.marker_filter, "_Marker_Filter_Enable").Checked = false);
+		Assert.False(w.device.marker_filter_enable);
+		ReachesModule(1001, () => Find<CheckBox>(w.tab_debug, "_ASIC_Reset").Checked = true);
+	}
+
+	[Fact]
+	public void DsmWindowHasItsPanelsAndEachSendsItsValueToTheModule()
+	{
+		Main_Window w = Open(2001);
+		Assert.Equal(new[] { "Waveform", "Module Parameter", "Signature", "Status", "Profile", "Marker Filter", "Debug" }, Tabs(w));
+
+		ReachesModule(2001, () => Find<CheckBox>(w.waveform_dsm, "_Marker2_Enabled").Checked = false);
+		Assert.False(w.dsm.marker2_enabled);
+		ReachesModule(2001, () => w.module_parameter_dsm._LDD_DUTY.Value = 5);
+		Assert.Equal(5u << 10, w.dsm.lddduty);
+	}
+
+	[Fact]
+	public void EachMenuOpensItsDialog()
+	{
+		Main_Window w = Open(1001);
+		File.WriteAllText(w.device.device_name + ".hex", ":00000001FF\r\n");
+		Assert.Equal("API_Info", DialogOf(w._API_Info));
+		Assert.Equal("Device_Info", DialogOf(w._Device_Info));
+		Assert.Equal("Firmware_Info", DialogOf(w._Firmware_Info));
+		Assert.Equal("FirmwareUpdate", DialogOf(w._Firmware_Update));
+		Assert.Equal("Option", DialogOf(w._Preference));
+		Assert.Equal("ISINC", DialogOf(w._ScaleFilter));
+	}
+
+	[Fact]
+	public void RalsanixIniIsWrittenAndReadBackByTheNextWindow()
+	{
+		Main_Window w = Open(1001);
+		w.programmable_profile.Loop_Count_Profile = "1,2,3";
+		// Setting the clock saves the settings file.
+		w.ClockSet(3000000000);
+		Assert.Contains("Clock_Frequency=3000000000", File.ReadAllText("Ralsanix.ini"));
+
+		Main_Window next = Open(1001);
+		Assert.Equal(3000000000, next.common.ClockFrequency);
+		Assert.Equal(3000000000, next.signature.ClockFrequency);
+		Assert.Equal("1,2,3", next.programmable_profile.Loop_Count_Profile);
+		w.Dispose();
+	}
+}
