@@ -140,6 +140,21 @@ internal unsafe partial class Module1
 	{
 		return UsbControlBlock.ReadRegister(LinkOf(module), 0, REG_MODULE_FLAGS);
 	}
+
+	/// <summary>Reads a value of bytes bytes, low byte first, from consecutive registers of a bank.</summary>
+	internal static uint ReadBankedValue(TALRELIO.Module_FPGA* fpga, byte bank, byte register, int bytes)
+	{
+		uint value = 0;
+		for (int i = bytes - 1; i >= 0; i--)
+			value = (value << 8) | (byte)fgf(fpga, bank, (byte)(register + i));
+		return value;
+	}
+
+	internal static void WriteBankedValue(TALRELIO.Module_FPGA* fpga, byte bank, byte register, int bytes, uint value)
+	{
+		for (int i = 0; i < bytes; i++)
+			fgb(fpga, bank, (byte)(register + i), (byte)(value >> (8 * i)));
+	}
 	#endregion
 
 	#region DEVICE IDENTITY

@@ -45,16 +45,12 @@ internal unsafe partial class Module1
 	/// <summary>A 32-bit value in four registers of bank 1, low byte first.</summary>
 	internal static uint DsmValue(void* dsm, byte register)
 	{
-		uint value = 0;
-		for (int i = 3; i >= 0; i--)
-			value = (value << 8) | (byte)fgf(DsmFpga(dsm), BANK_DSM, (byte)(register + i));
-		return value;
+		return ReadBankedValue(DsmFpga(dsm), BANK_DSM, register, 4);
 	}
 
 	internal static void DsmValue(void* dsm, byte register, uint value)
 	{
-		for (int i = 0; i < 4; i++)
-			fgb(DsmFpga(dsm), BANK_DSM, (byte)(register + i), (byte)(value >> (8 * i)));
+		WriteBankedValue(DsmFpga(dsm), BANK_DSM, register, 4, value);
 	}
 
 	#region DSM2
