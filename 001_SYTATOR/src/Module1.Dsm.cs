@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Text;
 using RALSANIX_USB;
 
 /// <summary>
@@ -19,9 +20,21 @@ internal unsafe partial class Module1
 	internal const byte DSM_LDD_OC = 56;		// 32 bits
 	internal const byte DSM_LDD_DUTY = 60;		// 32 bits
 	internal const byte DSM_IQ = 64;			// bit 0 IQ A, 1 IQ B, 2 reset AB, 3 mixed mode, 4 RZ mode
-	internal const byte DSM_STROBE = 65;		// bit 0 IQ sync, bit 1 flush (the memory address back to 0)
+	internal const byte DSM_STROBE = 65;		// bit 0 IQ sync, bit 1 flush (the memory address back to 0), bit 2 address clock
 	// The waveform codes Waveform_DSM names.
 	internal const int DSM_TRIANGLE = 2, DSM_USER_DEFINE = 256;
+
+	internal static void dsm_write_bit(TALRELIO.DSM.DSM301* dsm, byte register, byte bit, bool state)
+	{
+		DsmBit(dsm, register, bit, state);
+	}
+
+	/// <summary>Raises one bit of a register and lowers it again.</summary>
+	internal static void dsm_pulse(TALRELIO.DSM.DSM301* dsm, byte register, byte bit)
+	{
+		DsmBit(dsm, register, bit, true);
+		DsmBit(dsm, register, bit, false);
+	}
 
 	internal static void ResetDsm301Mode(TALRELIO.DSM.DSM301* dsm, uint mode)
 	{
@@ -71,40 +84,25 @@ internal unsafe partial class Module1
 	#endregion
 
 	#region DSM WAVEFORM FILES
-	// A waveform file holds "key=value" lines: the name, the code, the values in hex and the
-	// user-defined file of code 256.
-	// user-defined file of code 256. The marker line holds the marker register (bit 0 enabled, bit 1
-	// polarity).
-	static readonly byte[] dsmFileRegisters = { DSM_CODE, DSM_CHIRP1, DSM_CHIRP2, DSM_CHIRP3, DSM_RESET_TIME1, DSM_RESET_TIME2, DSM_RESET_TIME3,
-		DSM_MARKER_START, DSM_MARKER_WIDTH, DSM_DATALENGTH, DSM_DELAY };
-	static readonly string[] dsmFileKeys = { "code", "chirp1", "chirp2", "chirp3", "reset_t1", "reset_t2", "reset_t3",
-		"marker_start", "marker_width", "data_length", "delay" };
+	// A DSM waveform file has the "key=value" lines of the waveform files fpc reads (name, code,
+	// data_length, delay, marker2 as "start width enabled polarity", user_file) and the DSM's own:
+	// chirp1..chirp3, reset_t1..reset_t3 and memory_depth, in hex.
+	static readonly byte[] dsmFileRegisters = { DSM_CHIRP1, DSM_CHIRP2, DSM_CHIRP3, DSM_RESET_TIME1, DSM_RESET_TIME2, DSM_RESET_TIME3, DSM_DATALENGTH, DSM_DELAY };
+	static readonly string[] dsmFileKeys = { "chirp1", "chirp2", "chirp3", "reset_t1", "reset_t2", "reset_t3", "data_length", "delay" };
 
 	/// <summary>Writes the module's current waveform to path under name.</summary>
 	internal static void dsm_save_WF(TALRELIO.DSM.DSM301* dsm, string path, string name, string user_filename)
 	{
-		using (StreamWriter file = new StreamWriter(path, false))
-		{
-			file.WriteLine("name=" + name);
-			for (int i = 0; i < dsmFileKeys.Length; i++)
-				file.WriteLine(dsmFileKeys[i] + "=" + DsmValue(dsm, dsmFileRegisters[i]).ToString("X"));
-			file.WriteLine("memory_depth=" + ReadCommonRegister(dsm_parser(dsm), REG_MEMORY_DEPTH, 4).ToString("X"));
-			file.WriteLine("marker=" + fgf(DsmFpga(dsm), BANK_DSM, DSM_MARKER).ToString("X"));
-			file.WriteLine("user_filename=" + user_filename);
-		}
-	}
-
-	/// <summary>The "key=value" lines of a waveform file, keys in lower case.</summary>
-	internal static Dictionary<string, string> dsm_read_WF(string path)
-	{
-		Dictionary<string, string> values = new Dictionary<string, string>();
-		foreach (string line in File.ReadAllLines(path))
-		{
-			int eq = line.IndexOf('=');
-			if (eq > 0)
-				values[line.Substring(0, eq).Trim().ToLowerInvariant()] = line.Substring(eq + 1).Trim();
-		}
-		return values;
+		StringBuilder s = new StringBuilder();
+		s.Append("name=").Append(name).Append("\r\n");
+		s.Append("code=").Append((int)DsmValue(dsm, DSM_CODE)).Append("\r\n");
+		for (int i = 0; i < dsmFileKeys.Length; i++)
+			s.AppendFormat("{0}={1:X}\r\n", dsmFileKeys[i], DsmValue(dsm, dsmFileRegisters[i]));
+		s.AppendFormat("marker2={0:X} {1:X} {2} {3}\r\n", DsmValue(dsm, DSM_MARKER_START), DsmValue(dsm, DSM_MARKER_WIDTH),
+			DsmBit(dsm, DSM_MARKER, 0) ? 1 : 0, DsmBit(dsm, DSM_MARKER, 1) ? 1 : 0);
+		s.AppendFormat("memory_depth={0:X}\r\n", ReadCommonRegister(dsm_parser(dsm), REG_MEMORY_DEPTH, 4));
+		s.Append("user_file=").Append(user_filename).Append("\r\n");
+		File.WriteAllText(path, s.ToString());
 	}
 
 	/// <summary>
@@ -113,69 +111,39 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static string dsm_load_WF(TALRELIO.DSM.DSM301* dsm, string path)
 	{
-		Dictionary<string, string> values = dsm_read_WF(path);
-		string text;
-		for (int i = 0; i < dsmFileKeys.Length; i++)
+		string user_file = "";
+		foreach (string line in File.ReadAllLines(path))
 		{
-			if (values.TryGetValue(dsmFileKeys[i], out text))
-				DsmValue(dsm, dsmFileRegisters[i], Hex(text));
+			int eq = line.IndexOf('=');
+			if (eq < 0)
+				continue;
+			string key = line.Substring(0, eq).Trim().ToLowerInvariant();
+			string value = line.Substring(eq + 1).Trim();
+			string[] w = value.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+			int i = Array.IndexOf(dsmFileKeys, key);
+			if (i >= 0)
+				DsmValue(dsm, dsmFileRegisters[i], Convert.ToUInt32(value, 16));
+			else if (key == "code")
+				DsmValue(dsm, DSM_CODE, (uint)int.Parse(value, CultureInfo.InvariantCulture));
+			else if (key == "marker2")
+			{
+				DsmValue(dsm, DSM_MARKER_START, Convert.ToUInt32(w[0], 16));
+				DsmValue(dsm, DSM_MARKER_WIDTH, Convert.ToUInt32(w[1], 16));
+				DsmBit(dsm, DSM_MARKER, 0, w[2] != "0");
+				DsmBit(dsm, DSM_MARKER, 1, w[3] != "0");
+			}
+			else if (key == "memory_depth")
+				WriteCommonRegister(dsm_parser(dsm), REG_MEMORY_DEPTH, 4, Convert.ToUInt32(value, 16));
+			else if (key == "user_file")
+				user_file = value;
 		}
-		if (values.TryGetValue("memory_depth", out text))
-			WriteCommonRegister(dsm_parser(dsm), REG_MEMORY_DEPTH, 4, Hex(text));
-		if (values.TryGetValue("marker", out text))
-			fgb(DsmFpga(dsm), BANK_DSM, DSM_MARKER, (byte)Hex(text));
-		return values.TryGetValue("user_filename", out text) ? text : "";
-	}
-
-	/// <summary>
-	/// Fills the manager's records from the waveform files (ending in ext) of its directory, in
-	/// name order: +8 the name, +12 the file name, +16 the folder.
-	/// </summary>
-	internal static void dsm_manager_refresh(TALRELIO.WF_Manager* manager, string ext)
-	{
-		int count = *(int*)((byte*)manager + 0xA8);
-		byte* records = (byte*)(*(int*)((byte*)manager + 0xAC));
-		for (int i = 0; i < count; i++)
-			ClearWaveformUnit((WaveformUnit*)(records + i * 156));
-		@delete((void*)records);
-		*(int*)((byte*)manager + 0xAC) = 0;
-		*(int*)((byte*)manager + 0xA8) = 0;
-
-		string folder = Text(GetWaveformBuffer(manager));
-		string[] files = Directory.GetFiles(folder, "*" + ext);
-		Array.Sort(files, StringComparer.Ordinal);
-		records = (byte*)@new((uint)(files.Length * 156 + 156));
-		for (int i = 0; i < files.Length; i++)
-		{
-			Dictionary<string, string> values = dsm_read_WF(files[i]);
-			string name;
-			if (!values.TryGetValue("name", out name))
-				name = Path.GetFileNameWithoutExtension(files[i]);
-			byte* record = records + i * 156;
-			dsm_assign(record + 8, name);
-			dsm_assign(record + 12, Path.GetFileName(files[i]));
-			dsm_assign(record + 16, folder);
-		}
-		*(int*)((byte*)manager + 0xAC) = (int)records;
-		*(int*)((byte*)manager + 0xA8) = files.Length;
-	}
-
-	static uint Hex(string text)
-	{
-		return uint.Parse(text, NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+		return user_file;
 	}
 
 	/// <summary>The common parser of the DSM object (3456 bytes in).</summary>
 	internal static TALRELIO.SYTATOR_Common_Parser* dsm_parser(TALRELIO.DSM.DSM301* dsm)
 	{
 		return (TALRELIO.SYTATOR_Common_Parser*)((byte*)dsm + 3456);
-	}
-
-	internal static void dsm_assign(byte* slot, string text)
-	{
-		sbyte* s = NewString(text);
-		strasgn((sbyte**)slot, s);
-		@delete(s);
 	}
 
 	/// <summary>

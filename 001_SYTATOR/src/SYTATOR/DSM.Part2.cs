@@ -63,9 +63,9 @@ public partial class DSMX
 	public unsafe bool rz_mode	{	set{	Module1.DsmBit(dsm, Module1.DSM_IQ, 4, value);	}	}
 	public unsafe uint lddoc	{	set{	Module1.DsmValue(dsm, Module1.DSM_LDD_OC, value);	}	}
 	public unsafe uint lddduty	{	set{	Module1.DsmValue(dsm, Module1.DSM_LDD_DUTY, value);	}	}
-	public unsafe void sync()	{	Module1.DsmBit(dsm, Module1.DSM_STROBE, 0, true);	Module1.DsmBit(dsm, Module1.DSM_STROBE, 0, false);	}
+	public unsafe void sync()	{	Module1.dsm_pulse(dsm301, Module1.DSM_STROBE, 0);	}
 	/// <summary>Sets the memory address back to 0.</summary>
-	public unsafe void flush()	{	Module1.DsmBit(dsm, Module1.DSM_STROBE, 1, true);	Module1.DsmBit(dsm, Module1.DSM_STROBE, 1, false);	}
+	public unsafe void flush()	{	Module1.dsm_pulse(dsm301, Module1.DSM_STROBE, 1);	}
 	/// <summary>Stops the memory: not armed, not triggered, not in a loop (restart arms it again).</summary>
 	public unsafe void stop()
 	{
@@ -124,16 +124,19 @@ public partial class DSMX
 
 	#region Waveform files
 	public int WF_number	{	get{	return	get_WF_number();	}	}
-	private unsafe byte* WF_record(int i)	{	return	*(byte**)((byte*)manager + 172) + i * 156;	}
+	private unsafe byte* WF_record(int i)	{	return	(byte*)Module1.ReadSlot((byte*)manager + 172) + i * 156;	}
 	public unsafe string get_WF_name(int i)		{	return	Module1.Text((sbyte*)Module1.ReadSlot(WF_record(i) + 8));	}
 	public unsafe string get_WF_filename(int i)	{	return	Module1.Text((sbyte*)Module1.ReadSlot(WF_record(i) + 12));	}
 	public string WF_filename	{	set{	__WF_filename	= value;	}	}
 	public string WF_name	{	set{	__WF_name	= value;	}	}
+	/// <summary>Reads the waveform directory again for the DSM waveform files.</summary>
 	public unsafe void manager_refresh()
 	{
 		if ((Options & 1) == 0)
 			return;
-		Module1.dsm_manager_refresh(manager, Module1.Text(waveform_ext));
+		Module1.string_delete((sbyte**)((byte*)manager + 0xA4));
+		Module1.strasgn((sbyte**)((byte*)manager + 0xA4), waveform_ext);
+		Module1.RefreshWfManager(manager);
 	}
 	/// <summary>
 	/// Saves the module's current waveform in the waveform directory, under the file and name
@@ -144,7 +147,7 @@ public partial class DSMX
 		string ext	= Module1.Text(waveform_ext);
 		if (!__WF_filename.EndsWith(ext))
 		{	__WF_filename	+= ext;	}
-		Module1.dsm_save_WF(dsm301, System.IO.Path.Combine(File_Directory, __WF_filename), __WF_name, __user_filename);
+		Module1.dsm_save_WF(dsm301, Module1.FilePath(File_Directory, __WF_filename), __WF_name, __user_filename);
 	}
 	/// <summary>Makes waveform i the current one and puts it into the module.</summary>
 	internal override unsafe void update_wf(int i)
@@ -154,7 +157,9 @@ public partial class DSMX
 			return;
 		__WF_filename	= get_WF_filename(i);
 		__WF_name	= get_WF_name(i);
-		__user_filename	= Module1.dsm_load_WF(dsm301, System.IO.Path.Combine(Module1.Text((sbyte*)Module1.ReadSlot(WF_record(i) + 16)), __WF_filename));
+		sbyte* path	= Module1.WaveformFilePath((TALRELIO.WFU*)WF_record(i));
+		__user_filename	= Module1.dsm_load_WF(dsm301, Module1.Text(path));
+		Module1.@delete(path);
 	}
 	public string user_filename	{	get{	return	__user_filename;	}	set{	__user_filename	= value;	}	}
 	/// <summary>
