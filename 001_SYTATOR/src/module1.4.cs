@@ -308,7 +308,10 @@ internal unsafe partial class Module1
 
     internal static void UnlinkWaveformFile(WaveformUnit* unit)
     {
-        _unlink(*(Int32*)((Byte*)unit + 12));
+        // The file name at offset 12 is joined to the folder at offset 16.
+        SByte* path = WaveformFilePath(unit);
+        _unlink((Int32)path);
+        delete(path);
     }
 
     /// <summary>

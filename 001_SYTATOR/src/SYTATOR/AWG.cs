@@ -75,7 +75,7 @@ public partial class AWG_Group_API : System.IDisposable
 }
 namespace SYTATOR.AWG
 {
-public class AWG_API : Common_API_AWG
+public partial class AWG_API : Common_API_AWG
 {	//Generic Function
 	private unsafe TALRELIO.AWG.AWG_CLR* awg;
 	private unsafe void ReleaseResources()

@@ -209,6 +209,7 @@ namespace AWG_WIN
             this._Hamming.TabStop = true;
             this._Hamming.Text = "Hamming";
             this._Hamming.UseVisualStyleBackColor = true;
+            this._Hamming.CheckedChanged += new System.EventHandler(this._Window_Change);
             // 
             // _Hanning
             // 
@@ -220,6 +221,7 @@ namespace AWG_WIN
             this._Hanning.TabStop = true;
             this._Hanning.Text = "Hanning";
             this._Hanning.UseVisualStyleBackColor = true;
+            this._Hanning.CheckedChanged += new System.EventHandler(this._Window_Change);
             // 
             // _Blackman
             // 
@@ -231,6 +233,7 @@ namespace AWG_WIN
             this._Blackman.TabStop = true;
             this._Blackman.Text = "Blackman";
             this._Blackman.UseVisualStyleBackColor = true;
+            this._Blackman.CheckedChanged += new System.EventHandler(this._Window_Change);
             // 
             // _TDT
             // 

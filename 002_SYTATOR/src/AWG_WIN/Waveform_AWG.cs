@@ -166,6 +166,14 @@ namespace AWG_WIN
                
         public void Delete_Waveform_File(object sender, EventArgs e)
         {
+            int i = GetCurrentWF();
+            if (i < 0) return;
+            if (MessageBox.Show("You are about to delete the Waveform " + awg.get_name(i), "Warning", MessageBoxButtons.OKCancel) == DialogResult.OK)
+            {
+                awg.delete_WF(i);
+                Refresh_Waveform_File_Menu(sender, e);
+            }
+            return;
         }
         
         public void Refresh_Waveform_File_Menu(object sender, EventArgs e)
@@ -344,9 +352,9 @@ namespace AWG_WIN
             if (!awg.need_list)
                 return;
             Talk("save: " + awg.get_filename(OldWF));
-            // Parameters are saved only for codes that use a list. The path is the file name as
-            // stored, without the directory.
-            WF.save_xml(awg.get_filename(OldWF));
+            // Parameters are saved only for codes that use a list, to the file Current_WF_FileName
+            // reads for that waveform.
+            WF.save_xml(awg.get_WF_directory(OldWF) + @"\" + WF.GenericFileName(awg.get_filename(OldWF)));
         }
 
         private void UserDefineFile_Changed()
@@ -629,7 +637,7 @@ namespace AWG_WIN
             get
             {
                 // GetCurrentWF is called twice, so with no selection the message is shown twice.
-                return awg.get_WF_directory(GetCurrentWF()) +  @"\" + awg.get_filename(GetCurrentWF());
+                return awg.get_WF_directory(GetCurrentWF()) +  @"\" + WF.GenericFileName(awg.get_filename(GetCurrentWF()));
             }
         }
         /// <summary>
