@@ -205,9 +205,7 @@ internal unsafe partial class Module1
 		TALRELIO.SYTATOR_Common_Parser* parser = (TALRELIO.SYTATOR_Common_Parser*)(clr + (kind == 1 ? 3472 : 3456));
 		WriteSlot(parser, clr);
 		*(int*)((nint)parser + 4) = kind;
-		TALRELIO.SRAM_PORT* port = (TALRELIO.SRAM_PORT*)(clr + parts[(int)Part.Sram]);
-		InitializeSramPort(port, 0u);
-		WriteSlot(port, u);
+		InitializeSramPort((TALRELIO.SRAM_PORT*)(clr + parts[(int)Part.Sram]), 0u);
 		InitFlashModule((TALRELIO.Module_Flash*)(clr + parts[(int)Part.Flash]));
 		return clr;
 	}
@@ -335,11 +333,24 @@ internal unsafe partial class Module1
 
 	// Parts that hold nothing of their own to free.
 	internal static void ResetDevice(TALRELIO.DEVICE* device) { }
-	internal static void ResetWaveform(TALRELIO.WAVEFORM* waveform) { }
 	internal static void ResetModuleZero(TALRELIO.Module_0* module) { }
 	internal static void ResetMuxDac(TALRELIO.AWG.MUXDAC* muxdac) { }
 	internal static void ResetUserDefinedGroup(TALRELIO.Module_User_Defined* group) { }
 	internal static void ReleaseFwInstaller(FW_Installer* installer) { }
+
+	/// <summary>Frees what the waveform part holds: its current record (+252) and its user-defined data (+96).</summary>
+	internal static void ResetWaveform(TALRELIO.WAVEFORM* waveform)
+	{
+		byte* record = (byte*)ReadSlot((byte*)waveform + 252);
+		if (record != null)
+		{
+			fof((int)record);
+			@delete(record);
+			WriteSlot((byte*)waveform + 252, null);
+		}
+		@delete(ReadSlot((byte*)waveform + 96));
+		WriteSlot((byte*)waveform + 96, null);
+	}
 
 	/// <summary>The parser forgets the object it belongs to.</summary>
 	internal static void ResetCommonParser(TALRELIO.SYTATOR_Common_Parser* parser)
