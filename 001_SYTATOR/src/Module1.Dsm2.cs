@@ -18,13 +18,12 @@ internal unsafe partial class Module1
 	internal const byte DSM_MARKER_WIDTH = 28;
 	internal const byte DSM_DATALENGTH = 32;
 	internal const byte DSM_DDS_COUNTER = 36;
-	// Run control: bit 0 free run, 1 arm, 2 abort, 3 triangle chirp, 4 DDS reset, 5 burst mode,
-	// 6 DDS reset from the waveform memory.
-	internal const byte DSM_CONTROL = 40;
+	internal const byte DSM_CONTROL = 40;		// run control: bit 0 free run, 1 arm, 2 abort, 3 triangle chirp, 4 burst mode
 	internal const byte DSM_MARKER = 41;		// bit 0 enable, bit 1 polarity
 	internal const byte DSM_LEVEL_CONTROL = 42;	// bit 0 chirp, bit 1 upward marker, bit 2 downward marker
 	// What the module has (read only): bit 0 level control, bit 1 marker filter, bit 2 full-length marker.
 	internal const byte DSM_OPTIONS = 43;
+	internal const byte DSM_DDS = 44;			// the DDS: bit 0 held in reset, bit 1 reset from the waveform memory
 	#endregion
 
 	internal static TALRELIO.Module_FPGA* DsmFpga(void* dsm)
@@ -58,8 +57,8 @@ internal unsafe partial class Module1
 	internal static void dsm2_arm(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 1, x); }
 	internal static void dsm2_abort(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 2, x); }
 	internal static void dsm2_triangle(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 3, x); }
-	internal static void dsm2_ddsrst(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 4, x); }
-	internal static void dsm2_burst_mode(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 5, x); }
+	internal static void dsm2_ddsrst(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_DDS, 0, x); }
+	internal static void dsm2_burst_mode(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 4, x); }
 	internal static void dsm2_level_control_chirp(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_LEVEL_CONTROL, 0, x); }
 	internal static void dsm2_level_control_upward_marker(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_LEVEL_CONTROL, 1, x); }
 	internal static void dsm2_level_control_downward_marker(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_LEVEL_CONTROL, 2, x); }
@@ -98,13 +97,13 @@ internal unsafe partial class Module1
 	/// <summary>Whether the DDS is reset from the waveform memory (1) or not (0).</summary>
 	internal static void dsm_write_dds_reset(TALRELIO.DSM.DSM301* dsm, uint x)
 	{
-		DsmBit(dsm, DSM_CONTROL, 6, x != 0);
+		DsmBit(dsm, DSM_DDS, 1, x != 0);
 	}
 
 	/// <summary>Holds the DDS in reset (1) or lets it run (0).</summary>
 	internal static void dsm_dds_reset(TALRELIO.DDS* dds, uint x)
 	{
-		DsmBit(dds, DSM_CONTROL, 4, x != 0);
+		DsmBit(dds, DSM_DDS, 0, x != 0);
 	}
 
 	/// <summary>Loads the DDS counter with value (0 clears it).</summary>
