@@ -62,7 +62,7 @@ public partial class DSMX
 	public unsafe bool mixed_mode	{	set{	Module1.DsmBit(dsm, Module1.DSM_IQ, 3, value);	}	}
 	public unsafe bool rz_mode	{	set{	Module1.DsmBit(dsm, Module1.DSM_IQ, 4, value);	}	}
 	public unsafe uint lddoc	{	set{	Module1.DsmValue(dsm, Module1.DSM_LDD_OC, value);	}	}
-	public unsafe uint lddduty	{	set{	Module1.DsmValue(dsm, Module1.DSM_LDD_DUTY, value);	}	}
+	public unsafe uint lddduty	{	get{	return	Module1.DsmValue(dsm, Module1.DSM_LDD_DUTY);	}	set{	Module1.DsmValue(dsm, Module1.DSM_LDD_DUTY, value);	}	}
 	public unsafe void sync()	{	Module1.dsm_pulse(dsm301, Module1.DSM_STROBE, 0);	}
 	/// <summary>Sets the memory address back to 0.</summary>
 	public unsafe void flush()	{	Module1.dsm_pulse(dsm301, Module1.DSM_STROBE, 1);	}
