@@ -354,7 +354,7 @@ namespace AWG_WIN
             Talk("save: " + awg.get_filename(OldWF));
             // Parameters are saved only for codes that use a list, to the file Current_WF_FileName
             // reads for that waveform.
-            WF.save_xml(awg.get_WF_directory(OldWF) + @"\" + WF.GenericFileName(awg.get_filename(OldWF)));
+            WF.save_xml(awg.get_WF_directory(OldWF) + @"\" + awg.get_filename(OldWF));
         }
 
         private void UserDefineFile_Changed()
@@ -637,7 +637,7 @@ namespace AWG_WIN
             get
             {
                 // GetCurrentWF is called twice, so with no selection the message is shown twice.
-                return awg.get_WF_directory(GetCurrentWF()) +  @"\" + WF.GenericFileName(awg.get_filename(GetCurrentWF()));
+                return awg.get_WF_directory(GetCurrentWF()) +  @"\" + awg.get_filename(GetCurrentWF());
             }
         }
         /// <summary>
