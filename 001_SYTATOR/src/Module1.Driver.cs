@@ -1,12 +1,12 @@
 using System;
-using System.Runtime.InteropServices;
 using RALSANIX_USB;
 
 /// <summary>
 /// The driver core: how the parts of a module object reach the module. Every part that talks to the
 /// module keeps the object's UsbControlBlock pointer in the 4-byte slot at its +0 (OpenClr puts it
 /// there); the link only stores and returns bytes per (bank, register), and every rule below
-/// (banks, the indirect port, parameter blocks, option and identity bits) is the driver's.
+/// (banks, the indirect port, parameter blocks, the flash, common, user-defined and ASIC lines) is
+/// the driver's.
 /// </summary>
 internal unsafe partial class Module1
 {
