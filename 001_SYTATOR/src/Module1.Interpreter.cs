@@ -88,7 +88,7 @@ internal partial class Module1
             SetErrorText(center, text);
         }
         SetMessageCode(center, (uint)code);
-        sbyte* entry = NewString(line + (code == 0 ? " : " : " : error: ") + answer);
+        sbyte* entry = NewString(code != 0 ? line + " : error: " + answer : answer.Length == 0 ? line : line + " : " + answer);
         LogMessage((MY_LOG*)PartOf(parser, Part.Log), entry);
         @delete(entry);
         @delete(none);
