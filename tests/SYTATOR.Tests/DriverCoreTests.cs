@@ -99,4 +99,28 @@ public unsafe class DriverCoreTests
 		Assert.Equal(9, Registers[Module1.BANK_INDIRECT + 1, 5]);
 		Module1.DestroyDsm2Clr((TALRELIO.DSM2.DSM2_CLR*)clr, 1u);
 	}
+
+	[Fact]
+	public void AsicChannelBReachesRegisterFourWithItsSelector()
+	{
+		byte* clr = (byte*)Module1.OpenClr(3, Dsm2Sn);
+		Module1.SetChannelB((TALRELIO.FW_ASIC*)(clr + 1120), 0x3C);
+		Assert.Equal(0x3C, Registers[Module1.BANK_FW_ASIC, 16]);
+		Assert.Equal(0x01, Registers[Module1.BANK_FW_ASIC, 17]);
+		Module1.DestroyDsm2Clr((TALRELIO.DSM2.DSM2_CLR*)clr, 1u);
+	}
+
+	[Fact]
+	public void SynValueGoesOutWithTheLatchAndTheLinesEndLow()
+	{
+		byte* clr = (byte*)Module1.OpenClr(3, Dsm2Sn);
+		TALRELIO.SYN.SynContext* syn = (TALRELIO.SYN.SynContext*)Module1.@new(36u);
+		Module1.WriteSlot(syn, clr + 24);
+		Module1.UpdateSynValue(syn, 0x12345678u);
+		Assert.Equal(0x78, Registers[0, Module1.SYN_DATA + 8]);
+		Assert.Equal(0x12, Registers[0, Module1.SYN_DATA + 11]);
+		Assert.Equal(0, Registers[0, Module1.SYN_LINES]);
+		Module1.@delete(syn);
+		Module1.DestroyDsm2Clr((TALRELIO.DSM2.DSM2_CLR*)clr, 1u);
+	}
 }
