@@ -17,7 +17,8 @@ using System.Text;
 // The answer goes to the message slot of the module's Message_Center and an error to its error slot
 // (code 0 after a command that ran, 1 for an unknown command, 2 for a bad argument, 3 when the
 // module or a file cannot be reached); a command that fails changes nothing. While the module's log
-// is on, every command and its outcome go to it.
+// is on, every command and its outcome go to it; a log file that cannot be written adds a note to
+// the error slot.
 //
 // Where the commands land (FPGA registers of bank 0 unless said):
 //   "!slave", "!trigger_auto": the slave (0x10) and auto-armed (0x08) bits of the status register
@@ -89,7 +90,16 @@ internal partial class Module1
         }
         SetMessageCode(center, (uint)code);
         sbyte* entry = NewString(code != 0 ? line + " : error: " + answer : answer.Length == 0 ? line : line + " : " + answer);
-        LogMessage((MY_LOG*)PartOf(parser, Part.Log), entry);
+        try
+        {
+            LogMessage((MY_LOG*)PartOf(parser, Part.Log), entry);
+        }
+        catch (IOException e)
+        {
+            sbyte* note = NewString("log not written: " + e.Message);
+            AppendErrorText(center, note);
+            @delete(note);
+        }
         @delete(entry);
         @delete(none);
         @delete(text);
