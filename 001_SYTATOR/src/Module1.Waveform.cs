@@ -671,7 +671,6 @@ internal unsafe partial class Module1
 
         *(int*)((byte*)wave + 1200) = 0;
         *(int*)((byte*)wave + 84) = (int)n;
-        *(int*)((byte*)wave + 1140) = (int)n;
         *(int*)((byte*)wave + 92) = (int)RoundToUint(wave, ApplyGainOffset(wave, 0.0));
         *(int*)((byte*)wave + 1196) = *(int*)((byte*)wave + 1188) + *(int*)((byte*)wave + 1192);
         // The sine starts at the phase of its grid.

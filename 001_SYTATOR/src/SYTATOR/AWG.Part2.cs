@@ -8,10 +8,13 @@ public partial class AWG_API
 	/// <summary>
 	/// Opens the AWG module with serial number sn and sets up the common part and the waveform
 	/// defaults: full scale 2047 around the middle code, gain 1, a 12-bit mask, ISINC factors 1.
+	/// With no such module, awg stays null.
 	/// </summary>
 	public unsafe void ini(uint sn)
 	{
 		awg	= (TALRELIO.AWG.AWG_CLR*)Module1.OpenClr(1, sn);
+		if (awg == null)
+		{	return;	}
 		ini_common((TALRELIO.SYTATOR_Common_Parser*)((byte*)awg + 3472));
 		*(int*)((byte*)Wave + 1116)	= 2047;
 		*(double*)((byte*)Wave + 1120)	= 1.0;
