@@ -22,25 +22,24 @@ using System.Text;
 internal unsafe partial class Module1
 {
     #region AWG251 registers
-    // The AWG251 parameter registers, in a bank of the link of their own. Each 18-bit value takes
-    // three registers, packed by ComputeAwg251Bits (bits 16-17 ride at bits 22-23), low byte first.
-    internal const int BANK_AWG251 = 0x500;
-    internal const int AWG251_DELAY = 0x00;
-    internal const int AWG251_DATA_LENGTH = 0x03;
-    // Marker n (0..3): start at 0x10 + 8n, width at 0x13 + 8n, control at 0x16 + 8n (bit 0 enabled,
+    // The AWG251 parameter registers, 0xC0 and up of bank 0. Each 18-bit value takes three
+    // registers, packed by ComputeAwg251Bits (bits 16-17 ride at bits 22-23), low byte first.
+    internal const int AWG251_DELAY = 0xC0;
+    internal const int AWG251_DATA_LENGTH = 0xC3;
+    // Marker n (0..3): start at 0xD0 + 8n, width at 0xD3 + 8n, control at 0xD6 + 8n (bit 0 enabled,
     // bit 1 polarity).
-    internal const int AWG251_MARKER = 0x10;
-    internal const int AWG251_CHANNEL = 0x30;
-    internal const int AWG251_AVC_A = 0x31;		// 16 bits each, low byte first, as the LA and LDD values
-    internal const int AWG251_AVC_B = 0x33;
+    internal const int AWG251_MARKER = 0xD0;
+    internal const int AWG251_CHANNEL = 0xF0;
+    internal const int AWG251_AVC_A = 0xF1;		// 16 bits each, low byte first, as the LA and LDD values
+    internal const int AWG251_AVC_B = 0xF3;
     // Bit 0 RZ of channel A, bit 1 RZ of channel B, bit 2 LA polarity.
-    internal const int AWG251_CONTROL = 0x35;
-    internal const int AWG251_DAC_SEL = 0x36;
-    internal const int AWG251_DAC_SEL_OFFSET = 0x37;
-    internal const int AWG251_LADCC = 0x38;
-    internal const int AWG251_LADLY = 0x3A;
-    internal const int AWG251_LDDDUTY = 0x3C;
-    internal const int AWG251_LDDOC = 0x3E;
+    internal const int AWG251_CONTROL = 0xF5;
+    internal const int AWG251_DAC_SEL = 0xF6;
+    internal const int AWG251_DAC_SEL_OFFSET = 0xF7;
+    internal const int AWG251_LADCC = 0xF8;
+    internal const int AWG251_LADLY = 0xFA;
+    internal const int AWG251_LDDDUTY = 0xFC;
+    internal const int AWG251_LDDOC = 0xFE;
     // Bytes from one channel's memory to the next; a sample word is 2 bytes.
     internal const uint AWG_CHANNEL_MEMORY = 0x200000;
 
@@ -52,27 +51,27 @@ internal unsafe partial class Module1
     internal static void AwgWriteParam(TALRELIO.AWG.AWG251* awg, int reg, uint value)
     {
         uint word = ComputeAwg251Bits(awg, value);
-        RALSANIX_USB.UsbControlBlock.WriteRegister(AwgLink(awg), BANK_AWG251, reg, (byte)(word & 0xFF));
-        RALSANIX_USB.UsbControlBlock.WriteRegister(AwgLink(awg), BANK_AWG251, reg + 1, (byte)(word >> 8 & 0xFF));
-        RALSANIX_USB.UsbControlBlock.WriteRegister(AwgLink(awg), BANK_AWG251, reg + 2, (byte)(word >> 16 & 0xFF));
+        RALSANIX_USB.UsbControlBlock.WriteRegister(AwgLink(awg), 0, reg, (byte)(word & 0xFF));
+        RALSANIX_USB.UsbControlBlock.WriteRegister(AwgLink(awg), 0, reg + 1, (byte)(word >> 8 & 0xFF));
+        RALSANIX_USB.UsbControlBlock.WriteRegister(AwgLink(awg), 0, reg + 2, (byte)(word >> 16 & 0xFF));
     }
 
     internal static uint AwgReadParam(TALRELIO.AWG.AWG251* awg, int reg)
     {
-        uint word = RALSANIX_USB.UsbControlBlock.ReadRegister(AwgLink(awg), BANK_AWG251, reg);
-        word |= (uint)RALSANIX_USB.UsbControlBlock.ReadRegister(AwgLink(awg), BANK_AWG251, reg + 1) << 8;
-        word |= (uint)RALSANIX_USB.UsbControlBlock.ReadRegister(AwgLink(awg), BANK_AWG251, reg + 2) << 16;
+        uint word = RALSANIX_USB.UsbControlBlock.ReadRegister(AwgLink(awg), 0, reg);
+        word |= (uint)RALSANIX_USB.UsbControlBlock.ReadRegister(AwgLink(awg), 0, reg + 1) << 8;
+        word |= (uint)RALSANIX_USB.UsbControlBlock.ReadRegister(AwgLink(awg), 0, reg + 2) << 16;
         return word & 0xFFFF | (word >> 22 & 3) << 16;
     }
 
     internal static void AwgWriteByte(TALRELIO.AWG.AWG251* awg, int reg, byte value)
     {
-        RALSANIX_USB.UsbControlBlock.WriteRegister(AwgLink(awg), BANK_AWG251, reg, value);
+        RALSANIX_USB.UsbControlBlock.WriteRegister(AwgLink(awg), 0, reg, value);
     }
 
     internal static byte AwgReadByte(TALRELIO.AWG.AWG251* awg, int reg)
     {
-        return RALSANIX_USB.UsbControlBlock.ReadRegister(AwgLink(awg), BANK_AWG251, reg);
+        return RALSANIX_USB.UsbControlBlock.ReadRegister(AwgLink(awg), 0, reg);
     }
 
     internal static void AwgWriteWord(TALRELIO.AWG.AWG251* awg, int reg, uint value)

@@ -96,7 +96,7 @@ public unsafe class AwgTests
 			awg.rz_b = true;
 			awg.awg801_ladcc = 31 << 10;
 			// 18-bit values travel with bits 16-17 at bits 22-23 of the three registers.
-			Assert.Equal(new byte[] { 0x45, 0x23, 0x40 }, new[] { Module.Registers[0x500, 0x18], Module.Registers[0x500, 0x19], Module.Registers[0x500, 0x1A] });
+			Assert.Equal(new byte[] { 0x45, 0x23, 0x40 }, new[] { Module.Registers[0, 0xD8], Module.Registers[0, 0xD9], Module.Registers[0, 0xDA] });
 			Assert.Equal(0x12345u, awg.marker2_start);
 			Assert.Equal(1u, awg.marker2_width);
 			Assert.True(awg.marker3_polarity);
