@@ -21,8 +21,14 @@ namespace AWG_WIN
         }
 
         /// <summary>
-        /// Shows the parameters kept for file. Without such a parameter file the grid starts empty,
-        /// with one column for each specific parameter of awg's current waveform code.
+        /// The values of one row of the AWG's parameter grid: cycles, amplitude and phase (the
+        /// duty for the square).
+        /// </summary>
+        private static readonly string[] __row = { "Cycles", "Amplitude", "Phase" };
+
+        /// <summary>
+        /// Shows the parameters kept for file. Without such a parameter file the grid starts at 0,
+        /// with the rows that awg's current waveform code has specific parameters for.
         /// </summary>
         public void ini(ref SYTATOR.AWG.AWG_API awg, string file)
         {
@@ -32,7 +38,7 @@ namespace AWG_WIN
             if (File.Exists(xml))
                 load_xml(xml);
             else
-                setup_grid(0, (ushort)awg.waveform_specific_parameter_n(awg.code));
+                setup_grid((ushort)(awg.waveform_specific_parameter_n(awg.code) / __row.Length), (ushort)__row.Length);
         }
 
         /// <summary>
@@ -123,12 +129,15 @@ namespace AWG_WIN
             for (int y = 0; y < ny; y++)
             {
                 DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-                column.HeaderText = "P" + y.ToString();
+                column.HeaderText = y < __row.Length ? __row[y] : "P" + y.ToString();
                 column.ValueType = typeof(double);
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
                 _Grid.Columns.Add(column);
             }
             if (nx > 0 && ny > 0) _Grid.Rows.Add(nx);
+            for (int x = 0; x < nx; x++)
+                for (int y = 0; y < ny; y++)
+                    _Grid.Rows[x].Cells[y].Value = 0.0;
         }
 
         /// <summary>
