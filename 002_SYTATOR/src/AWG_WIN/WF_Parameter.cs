@@ -43,11 +43,12 @@ namespace AWG_WIN
 
         /// <summary>
         /// The parameter file that belongs to a waveform file: the same name with the extension
-        /// ".xml". A name that already ends in ".xml" is returned unchanged.
+        /// ".xml", its backslashes (the panels join folder and name with one) turned into this
+        /// system's separator. A parameter file name is returned unchanged.
         /// </summary>
         public string GenericFileName(string file)
         {
-            return Path.ChangeExtension(file, ".xml");
+            return Path.ChangeExtension(file.Replace('\\', Path.DirectorySeparatorChar), ".xml");
         }
 
         /// <summary>
