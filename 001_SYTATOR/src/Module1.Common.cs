@@ -305,22 +305,16 @@ internal unsafe partial class Module1
 	}
 	#endregion
 
-	#region WAVEFORM FILES
-	/// <summary>
-	/// Analyses the file of a waveform record: the int at 32 gets the size of the file at folder
-	/// (16) and file name (12), or 0 when there is no such file.
-	/// </summary>
-	internal static void fpc(TALRELIO.WFU* unit)
-	{
-		string path = Path.Combine(Text((sbyte*)ReadSlot((byte*)unit + 16)), Text((sbyte*)ReadSlot((byte*)unit + 12)));
-		*(int*)((byte*)unit + 32) = File.Exists(path) ? (int)new FileInfo(path).Length : 0;
-	}
-	#endregion
-
 	#region USER PAGES
 	internal static void fjj(TALRELIO.SRAM_PORT* port, uint ramNumber)
 	{
 		SetSramSize(port, ramNumber);
+	}
+
+	/// <summary>The page's own clear, as the manager's ClearUserPage does for its embedded page.</summary>
+	internal static void ClearUserPage(TALRELIO.User_Page* page)
+	{
+		ResetUserPageState(page);
 	}
 
 	internal static void ReleaseUserPageData(TALRELIO.User_Page* page)

@@ -41,9 +41,8 @@ namespace SYTATOR
 			__loop_count_profile = Module1.NewString("");
 			__auto_trigger_period_profile = Module1.NewString("");
 
-			manager = (TALRELIO.WF_Manager*)Module1.@new((uint)sizeof(TALRELIO.WF_Manager));
 			sbyte* directory = Module1.NewString(Environment.CurrentDirectory);
-			Module1.strasgn((sbyte**)((byte*)manager + 0xA0), directory);
+			manager = Module1.NewWfManager(directory, waveform_ext);
 			Module1.@delete(directory);
 			Options |= 1;
 
@@ -336,9 +335,8 @@ namespace SYTATOR
 				string key = line.Substring(0, eq).Trim().ToLowerInvariant(), value = line.Substring(eq + 1).Trim();
 				if (key == "file_directory" && (Options & 1) != 0)
 				{
-					Module1.string_delete((sbyte**)((byte*)manager + 0xA0));
 					sbyte* s = Module1.NewString(value);
-					Module1.strasgn((sbyte**)((byte*)manager + 0xA0), s);
+					Module1.SetWfDirectory(manager, s);
 					Module1.@delete(s);
 				}
 				if (key == "dump_directory")
