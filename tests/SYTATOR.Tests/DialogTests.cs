@@ -10,6 +10,7 @@ public unsafe class DialogTests : IDisposable
 {
 	readonly string dir = Path.Combine(Path.GetTempPath(), "sytator-dialogs-" + Guid.NewGuid().ToString("N"));
 	readonly List<IDisposable> opened = new List<IDisposable>();
+	Main_Window window;
 
 	public DialogTests()
 	{
@@ -17,19 +18,23 @@ public unsafe class DialogTests : IDisposable
 		// A DSM module whose EPROM holds its identity: device "DSM-A"/"bench", category 0x33, sub 1,
 		// aux 2, serial 2001; firmware "FW-OLD"/"old", category 5, version 1, subversion 2, aux 3.
 		string modules = Path.Combine(dir, "modules.txt");
-		File.WriteAllText(modules, "DSM 51 1 0 2001 " + Identity("DSM-A", "bench", "FW-OLD", "old", 0x33, 1, 2, 2001, 5, 1, 2, 3) + "\n");
+		// An AWG module with category 0x14, sub-category 0 (module id 0x1400), serial 1001.
+		File.WriteAllText(modules, "DSM 51 1 0 2001 " + Identity("DSM-A", "bench", "FW-OLD", "old", 0x33, 1, 2, 2001, 5, 1, 2, 3) + "\n"
+			+ "AWG 20 0 0 1001 " + Identity("AWG-A", "bench", "FW-AWG", "awg", 0x14, 0, 1, 1001, 6, 1, 0, 0) + "\n");
 		RALSANIX_USB.Attached.Load(modules);
 	}
 
 	public void Dispose()
 	{
+		if (window != null)
+			Drive<Form>(null, () => window.Dispose());
 		foreach (IDisposable d in opened)
 			d.Dispose();
 		RALSANIX_USB.Attached.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.txt"));
 		Directory.Delete(dir, true);
 	}
 
-	// The identity block as the EPROM keeps it (Module1.ReadEpromIdentity), in hex.
+	// The identity block as the EPROM keeps it (Module1.ReadEpromIdentity), with 8 user pages, in hex.
 	static string Identity(string name, string alias, string fwName, string fwAlias, params ushort[] numbers)
 	{
 		byte* b = stackalloc byte[86];
@@ -44,6 +49,7 @@ public unsafe class DialogTests : IDisposable
 			b[64 + i * 2] = (byte)numbers[i];
 			b[65 + i * 2] = (byte)(numbers[i] >> 8);
 		}
+		b[82] = 8;	// user pages
 		Module1.EncodeBuffer(null, b, 86);
 		StringBuilder s = new StringBuilder();
 		for (int i = 0; i < 86; i++)
@@ -61,26 +67,34 @@ public unsafe class DialogTests : IDisposable
 		return api;
 	}
 
-	// Runs act on the dialog of type T once it is shown (from inside its modal loop); what act
-	// throws is kept and the dialog closed, so the test fails instead of hanging.
+	// Runs call; act gets the dialog of type T once it is shown (inside its modal loop), and every
+	// other modal dialog (a message box) is closed with OK. What act
+	// throws is kept and its dialog closed, so the test fails instead of hanging.
 	static Exception failure;
-	static void WhenShown<T>(Action<T> act) where T : Form
+	static void Drive<T>(Action<T> act, Action call) where T : Form
 	{
 		Timer timer = new Timer();
 		timer.Interval = 50;
 		timer.Tick += (s, e) =>
 		{
 			foreach (Form f in Application.OpenForms)
-				if (f is T && f.Visible)
+				if (f.Modal && f.Visible)
 				{
-					timer.Stop();
-					timer.Dispose();
-					try { act((T)f); }
-					catch (Exception ex) { failure = ex; f.DialogResult = DialogResult.Abort; }
+					if (act != null && f is T)
+					{
+						Action<T> a = act;
+						act = null;
+						try { a((T)f); }
+						catch (Exception ex) { failure = ex; f.DialogResult = DialogResult.Abort; }
+					}
+					else
+						f.DialogResult = DialogResult.OK;
 					return;
 				}
 		};
 		timer.Start();
+		try { call(); }
+		finally { timer.Stop(); timer.Dispose(); }
 	}
 
 	static string Shown(Form f, string control) { return f.Controls.Find(control, true)[0].Text; }
@@ -99,12 +113,12 @@ public unsafe class DialogTests : IDisposable
 		Module_Control_Common menus = new Module_Control_Common();
 		menus.device = Open(2001);
 		string api = null, name = null, sn = null, fw = null;
-		WhenShown<API_Info>(f => { api = Shown(f, "_Description"); f.DialogResult = DialogResult.OK; });
-		menus.PHY_API_Info(null, EventArgs.Empty);
-		WhenShown<Device_Info>(f => { name = Shown(f, "_Name"); sn = Shown(f, "_SN"); f.DialogResult = DialogResult.OK; });
-		menus.PHY_DeviceInfo(null, EventArgs.Empty);
-		WhenShown<Firmware_Info>(f => { fw = Shown(f, "_Name") + " " + Shown(f, "_Version") + "." + Shown(f, "_Subversion"); f.DialogResult = DialogResult.OK; });
-		menus.PHY_FirmwareInfo(null, EventArgs.Empty);
+		Drive<API_Info>(f => { api = Shown(f, "_Description"); f.DialogResult = DialogResult.OK; },
+			() => menus.PHY_API_Info(null, EventArgs.Empty));
+		Drive<Device_Info>(f => { name = Shown(f, "_Name"); sn = Shown(f, "_SN"); f.DialogResult = DialogResult.OK; },
+			() => menus.PHY_DeviceInfo(null, EventArgs.Empty));
+		Drive<Firmware_Info>(f => { fw = Shown(f, "_Name") + " " + Shown(f, "_Version") + "." + Shown(f, "_Subversion"); f.DialogResult = DialogResult.OK; },
+			() => menus.PHY_FirmwareInfo(null, EventArgs.Empty));
 		Check();
 		Assert.Equal(menus.device.api_description, api);
 		Assert.Equal("DSM-A", name);
@@ -152,13 +166,12 @@ public unsafe class DialogTests : IDisposable
 			Record(0, 0, 0xDE, 0xAD, 0xBE, 0xEF),
 			Record(0, 1) });
 		string before = null, offered = null;
-		WhenShown<FirmwareUpdate>(f =>
+		Drive<FirmwareUpdate>(f =>
 		{
 			before = Shown(f, "_NameCurrent") + " " + Shown(f, "_VersionCurrent");
 			offered = Shown(f, "_NameFile") + " " + Shown(f, "_VersionFile");
 			((Button)f.Controls.Find("_Update", true)[0]).PerformClick();
-		});
-		menus.FirmwareUpdate(null, EventArgs.Empty);
+		}, () => menus.FirmwareUpdate(null, EventArgs.Empty));
 		Check();
 		Assert.Equal("FW-OLD 1", before);
 		Assert.Equal("FW-NEW 7", offered);
@@ -183,15 +196,14 @@ public unsafe class DialogTests : IDisposable
 		menus.ini_setup(ini);
 		string waveforms = Path.Combine(dir, "waveforms");
 		string shown = null;
-		WhenShown<Option>(f =>
+		Drive<Option>(f =>
 		{
 			shown = f.FileDirectory;
 			f.FileDirectory = waveforms;
 			f.MemoryDump = true;
 			f.FunctionConsoleResponse = true;
 			f.DialogResult = DialogResult.OK;
-		});
-		menus.Preference(null, EventArgs.Empty);
+		}, () => menus.Preference(null, EventArgs.Empty));
 		Check();
 		Assert.Equal(Environment.CurrentDirectory, shown);
 		Assert.Equal(waveforms, menus.device.File_Directory);
@@ -201,5 +213,122 @@ public unsafe class DialogTests : IDisposable
 		string saved = File.ReadAllText(ini);
 		Assert.Contains("File_Directory=" + waveforms, saved);
 		Assert.Contains("Function_Console_Response=True", saved);
+	}
+
+	// The main window on module sn, as Main opens it; message boxes on the way are closed.
+	Main_Window OpenWindow(uint sn)
+	{
+		File.WriteAllText("Ralsanix.ini", "Clock_Frequency=2000000000\r\n");
+		Drive<Form>(null, () =>
+		{
+			window = new Main_Window();
+			window.Find_Modules();
+			window.Open_Module(window.module_sn.IndexOf(sn));
+		});
+		return window;
+	}
+
+	static T Find<T>(Control c, string name) where T : Control { return (T)c.Controls.Find(name, true)[0]; }
+
+	// A click on a button of a panel whose window is not on screen (PerformClick needs it shown).
+	static void Click(Button b)
+	{
+		typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
+	}
+
+	// The AWG window with one waveform file, a.wfa (a sine), in its list and selected.
+	Main_Window OpenAwgWithAWaveform()
+	{
+		Main_Window w = OpenWindow(1001);
+		File.WriteAllText(Path.Combine(dir, "a.wfa"), "name=A\r\ncode=0\r\ndata_length=400\r\ndelay=0\r\ngrid=1 3\r\n4 1 0\r\n");
+		w.awg.File_Directory = dir;
+		Drive<Form>(null, () => w.waveform_awg.Refresh_Waveform_File_Menu(null, null));
+		return w;
+	}
+
+	[Fact]
+	public void ChoosingAWaveformCodeSwitchesThePanelToItsParameterGrid()
+	{
+		Main_Window w = OpenAwgWithAWaveform();
+		string[] offered = null;
+		Drive<SYTATOR.Waveform_Code>(f =>
+		{
+			ListBox list = Find<ListBox>(f, "_WaveformList");
+			offered = new string[list.Items.Count];
+			list.Items.CopyTo(offered, 0);
+			list.SelectedIndex = Array.IndexOf(offered, "4: Multi-Tone");
+			f.DialogResult = DialogResult.OK;
+		}, () => w.waveform_awg.NeedWaveformDetailList(null, EventArgs.Empty));
+		Check();
+		Assert.Equal(new[] { "0: Sine", "1: Square", "2: Triangle", "3: Sawtooth", "4: Multi-Tone", "256: User-Defined" }, offered);
+		Assert.Equal(4, w.waveform_awg.WaveformCode);
+		Assert.Equal(4, w.awg.code);
+		AWG_WIN.WF_Parameter grid = Find<AWG_WIN.WF_Parameter>(w.waveform_awg, "WF");
+		Assert.Equal(8, grid.para_grid_nx);
+		Assert.Equal(3, grid.para_grid_ny);
+	}
+
+	[Fact]
+	public void SaveAsOnTheAwgPanelWritesTheNewFileWithTheEditedGrid()
+	{
+		Main_Window w = OpenAwgWithAWaveform();
+		string offered = null;
+		Drive<AWG_WIN.Waveform_Utility_AWG>(f =>
+		{
+			offered = f.FileName + " " + f.WaveformName + " " + f.Code + " " + Shown(f, "_DataLength");
+			f.FileName = "b";
+			f.WaveformName = "B";
+			f.DataLength = 0x800;
+			Find<DataGridView>(f.WF, "_Grid").Rows[0].Cells[1].Value = 0.5;
+			((Button)f.AcceptButton).PerformClick();
+		}, () => w.waveform_awg.SaveAs_Waveform_File(null, EventArgs.Empty));
+		Check();
+		Assert.Equal("a A 0 400", offered);
+		string saved = File.ReadAllText(Path.Combine(dir, "b.wfa"));
+		Assert.Contains("name=B", saved);
+		Assert.Contains("data_length=800", saved);
+		// The grid edited in the dialog is kept beside the new file.
+		Assert.Contains("<value>0.5</value>", File.ReadAllText(Path.Combine(dir, "b.xml")));
+	}
+
+	[Fact]
+	public void SaveAsOnTheDsmPanelWritesTheNewFileWithTheUsersChirp()
+	{
+		Main_Window w = OpenWindow(2001);
+		w.dsm.File_Directory = dir;
+		w.dsm.chirp1 = 0x100;
+		w.dsm.WF_filename = "c";
+		w.dsm.WF_name = "C";
+		w.dsm.save_WF();
+		Drive<Form>(null, () => w.waveform_dsm.Refresh_Waveform_File_Menu(null, null));
+		string offered = null;
+		Drive<Waveform_Utility_DSM>(f =>
+		{
+			offered = f.FileName + " " + f.WaveformName + " " + Shown(f, "_Chirp1");
+			f.FileName = "d";
+			f.WaveformName = "D";
+			f.Chirp1 = 0x200;
+			((Button)f.AcceptButton).PerformClick();
+		}, () => w.waveform_dsm.SaveAs_Waveform_File(null, EventArgs.Empty));
+		Check();
+		Assert.Equal("c.wfd C 100", offered);
+		// The list offers the new file; choosing it loads the chirp given in the dialog.
+		ComboBox list = Find<ComboBox>(w.waveform_dsm, "_cmb_Waveform_File");
+		Drive<Form>(null, () => list.SelectedIndex = list.Items.IndexOf("D (d.wfd)"));
+		Assert.Equal(0x200u, w.dsm.chirp1);
+	}
+
+	[Fact]
+	public void AUserDefinedDsmFileGivesThePanelItsNumberOfPoints()
+	{
+		Main_Window w = OpenWindow(2001);
+		string file = Path.Combine(dir, "points.udd");
+		File.WriteAllText(file, "1000000\r\n2000000\r\n3000000\r\n");
+		Drive<Form>(null, () => w.waveform_dsm.WaveformCode = 256);
+		Find<TextBox>(w.waveform_dsm, "_FileName").Text = file;
+		Drive<Form>(null, () => Click(Find<Button>(w.waveform_dsm, "_Reload")));
+		Assert.Equal(file, w.dsm.user_filename);
+		Assert.Equal("3", Find<TextBox>(w.waveform_dsm, "_NumberOfPoint").Text);
+		Assert.Equal(3u, w.dsm.data_length);
 	}
 }
