@@ -183,6 +183,20 @@ public unsafe class DialogTests : IDisposable
 	}
 
 	[Fact]
+	public void AMissingFirmwareFileEndsInTheMenusMessageWithoutTheDialog()
+	{
+		Module_Control_Common menus = new Module_Control_Common();
+		menus.device = Open(2001);
+		menus.FW_FILE = Path.Combine(dir, "missing.hex");
+		bool shown = false;
+		Drive<FirmwareUpdate>(f => { shown = true; f.DialogResult = DialogResult.Cancel; },
+			() => menus.FirmwareUpdate(null, EventArgs.Empty));
+		Check();
+		Assert.False(shown);
+		Assert.Equal(1u, menus.device.firmware_version);
+	}
+
+	[Fact]
 	public void PreferencesGoBackToTheDeviceAndTheSettingsFileOnOK()
 	{
 		Module_Control_Common_AWG_DSM menus = new Module_Control_Common_AWG_DSM();
