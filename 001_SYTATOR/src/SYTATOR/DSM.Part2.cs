@@ -134,8 +134,6 @@ public partial class DSMX
 	{
 		if ((Options & 1) == 0)
 			return;
-		Module1.string_delete((sbyte**)((byte*)manager + 0xA4));
-		Module1.strasgn((sbyte**)((byte*)manager + 0xA4), waveform_ext);
 		Module1.RefreshWfManager(manager);
 	}
 	/// <summary>
