@@ -44,30 +44,35 @@ internal unsafe partial class Module1
 
 	#region DSM MEMORY
 	/// <summary>
-	/// Frequency word i of the chirp the registers describe. The first RESET_T2 samples hold the
-	/// start word, the last RESET_T3 samples hold the last word of the sweep, and the samples
-	/// between step by chirp3 (modulo 2^32, so a complemented step falls). The triangle code sweeps
-	/// up over the first half of those samples and back down over the second.
+	/// Words first..first+count-1 of the chirp the registers describe. The first RESET_T2 samples
+	/// hold the start word, the last RESET_T3 samples hold the last word of the sweep, and the
+	/// samples between step by chirp3 (modulo 2^32, so a complemented step falls). The triangle
+	/// code sweeps up over the first half of those samples and back down over the second.
 	/// </summary>
-	internal static uint dsm_chirp_word(TALRELIO.DSM.DSM301* dsm, uint i)
+	internal static void dsm_chirp_words(TALRELIO.DSM.DSM301* dsm, uint* words, uint first, uint count)
 	{
 		uint start = DsmValue(dsm, DSM_CHIRP1);
 		uint step = DsmValue(dsm, DSM_CHIRP3);
 		uint length = DsmValue(dsm, DSM_DATALENGTH);
 		uint t2 = DsmValue(dsm, DSM_RESET_TIME2);
 		uint t3 = DsmValue(dsm, DSM_RESET_TIME3);
+		bool triangle = (DsmValue(dsm, DSM_CODE) & 0xFFFFu) == DSM_TRIANGLE;
 		// Samples in the sweep itself; none when the holds fill the length.
 		uint sweep = (t2 + t3 < length) ? length - t2 - t3 : 0u;
-		uint k;
-		if (i < t2 || sweep == 0u)
-			k = 0u;
-		else if (i - t2 < sweep)
-			k = i - t2;
-		else
-			k = sweep - 1u;
-		if ((DsmValue(dsm, DSM_CODE) & 0xFFFFu) == DSM_TRIANGLE && k >= sweep / 2u)
-			k = sweep - 1u - k;
-		return start + k * step;
+		for (uint n = 0; n < count; n++)
+		{
+			uint i = first + n;
+			uint k;
+			if (i < t2 || sweep == 0u)
+				k = 0u;
+			else if (i - t2 < sweep)
+				k = i - t2;
+			else
+				k = sweep - 1u;
+			if (triangle && k >= sweep / 2u)
+				k = sweep - 1u - k;
+			words[n] = start + k * step;
+		}
 	}
 
 	internal static void dsm_write_memory(TALRELIO.DSM.DSM301* dsm, uint address, uint* words, uint count)

@@ -109,10 +109,7 @@ public partial class DSMX
 			if (user)
 			{	Module1.memcpy(block, __user_data + address, n * 4u);	}
 			else
-			{
-				for (uint i = 0; i < n; i++)
-				{	block[i]	= Module1.dsm_chirp_word(dsm301, address + i);	}
-			}
+			{	Module1.dsm_chirp_words(dsm301, block, address, n);	}
 			Module1.dsm_write_memory(dsm301, address, block, n);
 			__download_done	= address + n;
 		}
