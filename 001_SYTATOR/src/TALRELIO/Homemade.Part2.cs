@@ -13,7 +13,6 @@ namespace SYTATOR
 		#region Fields
 		double __clock;
 		bool __memory_dump;
-		string __dump_directory = "";
 		string signature_file;
 		#endregion
 
@@ -317,7 +316,18 @@ namespace SYTATOR
 			UsbControlBlock.WriteMemory(Module1.Uidc(device), 0, ramp, 256);
 		}
 		public bool memory_dump { get { return __memory_dump; } set { __memory_dump = value; } }
-		public string Dump_Directory { get { return __dump_directory; } set { __dump_directory = value; } }
+		/// <summary>Kept in the parser's slot at 8, where the interpreter's dump commands find it.</summary>
+		public unsafe string Dump_Directory
+		{
+			get { return Module1.Text((sbyte*)Module1.ReadSlot((byte*)device + 8)); }
+			set
+			{
+				sbyte* s = Module1.NewString(value);
+				Module1.string_delete((sbyte**)((byte*)device + 8));
+				Module1.strasgn((sbyte**)((byte*)device + 8), s);
+				Module1.@delete(s);
+			}
+		}
 		#endregion
 
 		#region Settings and menus
