@@ -127,4 +127,42 @@ public unsafe class CommonApiTests : IDisposable
 		api.user_page_purge();
 		Assert.Equal(8, api.upage_available);
 	}
+
+	[Fact]
+	public void DebugTabStartsTheAsicAndReadsItsRegistersBack()
+	{
+		Open(1, 1001, api);
+		using (Tab_Debug tab = new Tab_Debug())
+		{
+			tab.device = api;
+			tab.ini();
+			Assert.True(tab.PE);
+			Assert.False(tab.CK2S);
+			Assert.True(tab.RPSS);
+		}
+		Assert.Equal(0x20, Module(1001).Registers[0, Module1.REG_ASIC + 2]);
+	}
+
+	[Fact]
+	public void EpromWaveformIsSavedAndRunAgainAndTheSettingsFileSetsTheDirectories()
+	{
+		Open(1, 1001, api);
+		var m = Module(1001);
+		for (uint i = 0; i < 16; i++)
+			m.Memory[i] = (byte)(i * 3);
+		api.memory_depth = 16;
+		api.save_eprom_waveform();
+		for (uint i = 0; i < 16; i++)
+			m.Memory[i] = 0;
+		api.run_eprom_waveform();
+		Assert.Equal(45, m.Memory[15]);
+		Assert.Equal(1u, api.status & 1);
+
+		string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "h5-waveforms")).FullName;
+		File.WriteAllText("Ralsanix.ini", "Clock_Frequency=2000000000\r\nFile_Directory=" + dir + "\r\nDump_Directory=" + dir + "\r\n");
+		api.Ini();
+		Assert.Equal(dir, api.File_Directory);
+		Assert.Equal(dir, api.Dump_Directory);
+		File.Delete("Ralsanix.ini");
+	}
 }
