@@ -26,7 +26,9 @@ internal unsafe partial class Module1
 													// 0x08 auto trigger period profile, 0x10 marker filter
 	internal const byte REG_MARKER_COUNT = 124;		// 16 bits
 	internal const byte REG_MARKER_REPETITION = 126;// 16 bits
-	// The ASIC registers 0 to 2 (as Tab_Debug reads them), 3 status, then the ASIC settings.
+	// The ASIC registers 0 to 2 as Tab_Debug reads them (0: 0x80 reset, 0x40 KS, 0x20 WR, 0x10 ATE,
+	// 0x08 KE, 0x04 CKIE, 0x03 DIV; 1: 0x80 stop, 0x40 HSTC, 0x20 HSPC, 0x10 PE; 2: 0x40 CK2S,
+	// 0x20 RPSS), 3 the ASIC status (0x01 SS, 0x02 NP, 0x04 PASS1000), then the ASIC settings.
 	internal const byte REG_ASIC = 128;
 	internal const byte REG_ASIC_STATUS = 131;
 	internal const byte REG_ASIC_IP = 132;			// 32 bits

@@ -203,14 +203,16 @@ namespace SYTATOR
 
 		#region User pages and profiles
 		public unsafe short total_upage { get { return (short)Module1.GetCountValue(eprom); } }
-		/// <summary>Choosing a page also marks it used, until user_page_purge.</summary>
+		/// <summary>Choosing a page also marks it used (pages 0 to 63 have a mark), until user_page_purge.</summary>
 		public short user_page
 		{
 			get { return (short)reg(Module1.REG_USER_PAGE, 2); }
 			set
 			{
-				reg(Module1.REG_USER_PAGE, 2, (ushort)value);
-				bit((byte)(Module1.REG_PAGE_USED + value / 8), 1u << (value % 8), true);
+				int page = (ushort)value;
+				reg(Module1.REG_USER_PAGE, 2, (uint)page);
+				if (page < 64)
+					bit((byte)(Module1.REG_PAGE_USED + page / 8), 1u << (page % 8), true);
 			}
 		}
 		public short user_page_used_count
