@@ -160,9 +160,11 @@ public unsafe class InterpreterTests
 		File.WriteAllText(id, "device_name=Bench unit\ndevice_sn=1001\n");
 		using (AWG_API awg = OpenAwg())
 		{
+			RALSANIX_USB.SparseBytes eprom = RALSANIX_USB.Attached.Find("AWG", AwgSn).Eprom;
+			byte first = eprom[0];
 			awg.My_Intepreter("%eprom_id_file " + id);
 			awg.My_Intepreter("%eprom_id_set");
-			Assert.NotEqual(0xFF, RALSANIX_USB.Attached.Find("AWG", AwgSn).Eprom[0]);
+			Assert.NotEqual(first, eprom[0]);
 			awg.My_Intepreter("%eprom_id_file " + back);
 			awg.My_Intepreter("%eprom_id_get");
 			string[] lines = File.ReadAllLines(back);
