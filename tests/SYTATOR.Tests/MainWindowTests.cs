@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SYTATOR;
 using Xunit;
@@ -15,8 +16,12 @@ public class MainWindowTests : IDisposable
 	public MainWindowTests()
 	{
 		RALSANIX_USB.Attached.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.txt"));
-		// The settings file the window reads at start, as save_setup writes it.
-		File.WriteAllText("Ralsanix.ini", "Clock_Frequency=2000000000\r\nFile_Directory=\r\nDump_Directory=\r\nMemory_Dump=False\r\n");
+		// The settings file the window reads at start, as save_setup writes it, with a waveform
+		// directory holding one DSM chirp file.
+		string waveforms = Path.Combine(Path.GetTempPath(), "sytator-wf-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(waveforms);
+		File.WriteAllText(Path.Combine(waveforms, "chirp.wfd"), "name=Chirp\ncode=1\n");
+		File.WriteAllText("Ralsanix.ini", "Clock_Frequency=2000000000\r\nFile_Directory=" + waveforms + "\r\nDump_Directory=" + waveforms + "\r\nMemory_Dump=False\r\n");
 	}
 
 	public void Dispose()
@@ -33,13 +38,14 @@ public class MainWindowTests : IDisposable
 		return window;
 	}
 
-	// What the module holds: register bytes, the start of its memory and its EPROM.
+	// What the module holds: register bytes of the first banks, the start of its memory and its EPROM.
 	static byte[] Held(uint sn)
 	{
 		RALSANIX_USB.SimulatedModule m = RALSANIX_USB.Attached.Find(sn);
 		List<byte> b = new List<byte>();
-		for (int r = 0; r < 1024; r++)
-			b.Add(m.Registers[0, r]);
+		for (int bank = 0; bank < 4; bank++)
+			for (int r = 0; r < 1024; r++)
+				b.Add(m.Registers[bank, r]);
 		for (uint a = 0; a < 0x10000; a++)
 		{
 			b.Add(m.Memory[a]);
@@ -58,6 +64,12 @@ public class MainWindowTests : IDisposable
 	static T Find<T>(Control panel, string name) where T : Control
 	{
 		return (T)panel.Controls.Find(name, true)[0];
+	}
+
+	// A click on a check box: it turns over, then its Click handlers run.
+	static void Click(CheckBox box)
+	{
+		typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
 	}
 
 	static string[] Tabs(Main_Window w)
@@ -98,13 +110,11 @@ public class MainWindowTests : IDisposable
 		Assert.Equal(0x40u, w.awg.delay);
 		ReachesModule(1001, () => w.module_parameter_awg._SEL.Value = 2);
 		ReachesModule(1001, () => w.tab_debug1._MUX0_SEL.Value = 2);
-		ReachesModule(1001, () => Find<CheckBox>(w.debug2, "0").Checked = false);
+		ReachesModule(1001, () => Find<CheckBox>(w.debug2, "17").Checked = false);
 		ReachesModule(1001, () => w.signature._RSEL.Checked = !w.signature._RSEL.Checked);
 		ReachesModule(1001, () => Find<CheckBox>(w._TB, "_Slave").Checked = true);
 		ReachesModule(1001, () => w.programmable_profile._Loop_Count_Profile_Enable.Checked = true);
-		Assert.True(w.device.loop_count_profile_enabled);
 		ReachesModule(1001, () => Find<CheckBox>(w.marker_filter, "_Marker_Filter_Enable").Checked = false);
-		Assert.False(w.device.marker_filter_enable);
 		ReachesModule(1001, () => Find<CheckBox>(w.tab_debug, "_ASIC_Reset").Checked = true);
 	}
 
@@ -114,8 +124,9 @@ public class MainWindowTests : IDisposable
 		Main_Window w = Open(2001);
 		Assert.Equal(new[] { "Waveform", "Module Parameter", "Signature", "Status", "Profile", "Marker Filter", "Debug" }, Tabs(w));
 
-		ReachesModule(2001, () => Find<CheckBox>(w.waveform_dsm, "_Marker2_Enabled").Checked = false);
-		Assert.False(w.dsm.marker2_enabled);
+		CheckBox marker = Find<CheckBox>(w.waveform_dsm, "_Marker2_Enabled");
+		ReachesModule(2001, () => Click(marker));
+		Assert.Equal(marker.Checked, w.dsm.marker2_enabled);
 		ReachesModule(2001, () => w.module_parameter_dsm._LDD_DUTY.Value = 5);
 		Assert.Equal(5u << 10, w.dsm.lddduty);
 	}

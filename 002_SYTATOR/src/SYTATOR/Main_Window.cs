@@ -51,7 +51,7 @@ namespace SYTATOR
         public Main_Window()
         {
             InitializeComponent();
-            log = new MyLog("SYTATOR");
+            log = new MyLog("Function_Console");
             console.Command = new command_delegate(Command);
             console.ini_Fn(FN_FILE);
         }
@@ -134,8 +134,8 @@ namespace SYTATOR
 
         /// <summary>
         /// Opens the module, builds its panels, joins the menus and then reads the settings file;
-        /// ini_setup comes last because it hands the clock to Signature and the profiles to
-        /// Programmable_Profile.
+        /// ini_setup comes after Signature and Programmable_Profile, to which it hands the clock and
+        /// the profiles, and before the waveform panels start.
         /// </summary>
         internal void Open_Module(int i)
         {
@@ -147,6 +147,18 @@ namespace SYTATOR
             Join_Menus();
             Text = "SYTATOR - " + module_name[i];
             common.ini_setup(INI_FILE);
+            // The waveform panels list the files of the directory the settings file names.
+            if (awg != null)
+            {
+                waveform_awg.ini();
+                waveform_awg.UserPageControl(true);
+                waveform_awg.Refresh_Waveform_File_Menu(null, null);
+            }
+            else
+            {
+                waveform_dsm.ini();
+                waveform_dsm.UserPageControl(true);
+            }
             _StatusLabel.Text = "Ready";
         }
 
@@ -213,9 +225,6 @@ namespace SYTATOR
             waveform_awg._StatusLabel = _StatusLabel;
             waveform_awg.user_page_control = new UserPageControl();
             waveform_awg.user_page_control.device = awg;
-            waveform_awg.ini();
-            waveform_awg.UserPageControl(true);
-            waveform_awg.Refresh_Waveform_File_Menu(null, null);
 
             _SaveWaveform.Click += new EventHandler(waveform_awg.Save_Waveform_File);
             _SaveAsWaveform.Click += new EventHandler(waveform_awg.SaveAs_Waveform_File);
@@ -275,8 +284,6 @@ namespace SYTATOR
             waveform_dsm.enable_GUI = new Void_Void_Delegate(enable_GUI);
             waveform_dsm._StatusProgress = _StatusProgress;
             waveform_dsm.user_page_control.device = dsm;
-            waveform_dsm.ini();
-            waveform_dsm.UserPageControl(true);
 
             _SaveWaveform.Click += new EventHandler(waveform_dsm.Save_Waveform_File);
             _SaveAsWaveform.Click += new EventHandler(waveform_dsm.SaveAs_Waveform_File);
