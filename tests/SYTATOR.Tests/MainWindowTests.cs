@@ -152,11 +152,11 @@ public class MainWindowTests : IDisposable
 		// Setting the clock saves the settings file.
 		w.ClockSet(3000000000);
 		Assert.Contains("Clock_Frequency=3000000000", File.ReadAllText("Ralsanix.ini"));
+		w.Dispose();
 
 		Main_Window next = Open(1001);
 		Assert.Equal(3000000000, next.common.ClockFrequency);
 		Assert.Equal(3000000000, next.signature.ClockFrequency);
 		Assert.Equal("1,2,3", next.programmable_profile.Loop_Count_Profile);
-		w.Dispose();
 	}
 }

@@ -16,6 +16,11 @@ namespace SYTATOR
             {
                 components.Dispose();
             }
+            // The function console's log is let go, so a window made after this one can open it.
+            if (disposing)
+            {
+                log.close();
+            }
             base.Dispose(disposing);
         }
 

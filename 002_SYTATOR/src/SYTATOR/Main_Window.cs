@@ -388,7 +388,6 @@ namespace SYTATOR
                 common.save_setup(sender, e);
                 device.Dispose();
             }
-            log.close();
         }
 
         private void Exit_Click(object sender, EventArgs e)
