@@ -132,6 +132,24 @@ public class MainWindowTests : IDisposable
 	}
 
 	[Fact]
+	public void ACommandTypedInTheConsoleReachesTheModuleAndAnUnknownOneShowsItsError()
+	{
+		Main_Window w = Open(1001);
+		ReachesModule(1001, () => w.console.Event_Interpreter("!slave 1"));
+		w.console.Event_Interpreter("!foo 3");
+		Assert.Contains("!slave 1\n!foo 3\nunknown command: !foo", w.FunctionConsole.Text);
+	}
+
+	[Fact]
+	public void ADsm2ModuleOfTheDsmListIsNotOpened()
+	{
+		Main_Window w = Open(3001);
+		Assert.Null(w.device);
+		Assert.Empty(Tabs(w));
+		Assert.Contains("cannot be opened", w.FunctionConsole.Text);
+	}
+
+	[Fact]
 	public void EachMenuOpensItsDialog()
 	{
 		Main_Window w = Open(1001);

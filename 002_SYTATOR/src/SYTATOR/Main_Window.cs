@@ -121,7 +121,7 @@ namespace SYTATOR
                 open.Text = "Open";
                 open.DialogResult = DialogResult.OK;
                 chooser.Text = "Choose a module";
-                chooser.ClientSize = new Size(320, 160);
+                chooser.ClientSize = new Size(420, 160);
                 chooser.StartPosition = FormStartPosition.CenterParent;
                 chooser.Controls.Add(list);
                 chooser.Controls.Add(open);
@@ -137,12 +137,32 @@ namespace SYTATOR
         /// ini_setup comes after Signature and Programmable_Profile, to which it hands the clock and
         /// the profiles, and before the waveform panels start.
         /// </summary>
-        internal void Open_Module(int i)
+        internal unsafe void Open_Module(int i)
         {
             if (module_kind[i] == 1)
-                Open_AWG(module_sn[i]);
+            {
+                awg = new AWG_API();
+                awg.ini(module_sn[i]);
+                device = awg;
+            }
             else
-                Open_DSM(module_sn[i]);
+            {
+                dsm = new DSMX();
+                dsm.ini(module_sn[i]);
+                device = dsm;
+            }
+            // The DSM group lists the DSM2 modules too, which DSMX does not open.
+            if (device.device == null)
+            {
+                Talk(module_name[i] + " cannot be opened");
+                device = awg = null;
+                dsm = null;
+                return;
+            }
+            if (awg != null)
+                Open_AWG();
+            else
+                Open_DSM();
             Open_Shared();
             Join_Menus();
             Text = "SYTATOR - " + module_name[i];
@@ -162,12 +182,8 @@ namespace SYTATOR
             _StatusLabel.Text = "Ready";
         }
 
-        private void Open_AWG(uint sn)
+        private void Open_AWG()
         {
-            awg = new AWG_API();
-            awg.ini(sn);
-            device = awg;
-
             module_parameter_awg = new Module_Parameter_AWG();
             tab_debug1 = new Tab_Debug1();
             signature = new Signature();
@@ -244,12 +260,8 @@ namespace SYTATOR
             Add_Tab("Debug 2", debug2);
         }
 
-        private void Open_DSM(uint sn)
+        private void Open_DSM()
         {
-            dsm = new DSMX();
-            dsm.ini(sn);
-            device = dsm;
-
             module_parameter_dsm = new Moudule_Parameter_DSM();
             signature = new Signature();
             waveform_dsm = new Waveform_DSM();
