@@ -179,7 +179,6 @@ namespace SYTATOR
                 waveform_dsm.ini();
                 waveform_dsm.UserPageControl(true);
             }
-            _StatusLabel.Text = "Ready";
         }
 
         private void Open_AWG()
