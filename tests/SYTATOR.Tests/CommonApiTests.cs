@@ -1,11 +1,12 @@
 using System;
 using System.IO;
 using SYTATOR;
+using SYTATOR.AWG;
 using Xunit;
 
 public unsafe class CommonApiTests : IDisposable
 {
-	readonly Common_Module_API api = new Common_Module_API();
+	Common_Module_API api;
 
 	public CommonApiTests()
 	{
@@ -14,15 +15,16 @@ public unsafe class CommonApiTests : IDisposable
 
 	public void Dispose()
 	{
-		api.Dispose();
+		if (api != null)
+			api.Dispose();
 	}
 
-	// Opens the module as AWG_API.ini and DSMX2.ini do: the driver's object, then the common part.
-	Common_Module_API Open(int kind, uint sn, Common_Module_API into)
+	// Opens the AWG module as the main window does; AWG_API.ini ends in ini_common.
+	static AWG_API Open(uint sn)
 	{
-		byte* clr = (byte*)Module1.OpenClr(kind, sn);
-		into.ini_common((TALRELIO.SYTATOR_Common_Parser*)(clr + (kind == 1 ? 3472 : 3456)));
-		return into;
+		AWG_API awg = new AWG_API();
+		awg.ini(sn);
+		return awg;
 	}
 
 	static RALSANIX_USB.SimulatedModule Module(uint sn) { return RALSANIX_USB.Attached.Find(sn); }
@@ -30,7 +32,7 @@ public unsafe class CommonApiTests : IDisposable
 	[Fact]
 	public void IdentityComesFromTheEpromOfTheSettingsFile()
 	{
-		Open(1, 1002, api);
+		api = Open(1002);
 		Assert.Equal(1002u, api.device_sn);
 		Assert.Equal(19u, api.device_cat);
 		Assert.Equal(1u, api.device_aux);
@@ -46,7 +48,7 @@ public unsafe class CommonApiTests : IDisposable
 	[Fact]
 	public void ArmThenStatusShowsItAndRestartRearms()
 	{
-		Open(1, 1001, api);
+		api = Open(1001);
 		api.loop_count = 0;
 		api.arm();
 		api.trigger = true;
@@ -61,7 +63,7 @@ public unsafe class CommonApiTests : IDisposable
 	[Fact]
 	public void SignatureSavedToFileGoesBackToTheEpromAndReadsBackByFrequency()
 	{
-		Open(1, 1002, api);
+		api = Open(1002);
 		string file = api.device_name + "_1002_signature.txt";
 		File.Delete(file);
 		api.set_signature_fpga(2000, 40, 58, true, 1, 0, 0, true, false, true, false, false, true, false, false,
@@ -70,7 +72,7 @@ public unsafe class CommonApiTests : IDisposable
 		Assert.True(api.is_signature_file_exist);
 		Module(1002).Eprom[Module1.EPROM_SIGNATURES] = 0xFF;	// the EPROM loses its table
 		api.signature_setup_file_to_eprom();
-		using (Common_Module_API again = Open(1, 1002, new Common_Module_API()))
+		using (AWG_API again = Open(1002))
 		{
 			Assert.Equal(40, again.signature_vref(2000));
 			Assert.True(again.signature_tc2(2000));
@@ -84,11 +86,11 @@ public unsafe class CommonApiTests : IDisposable
 	[Fact]
 	public void WithoutTheFpgaTheAsicSignatureKeepsItsSelects()
 	{
-		Open(1, 1001, api);
+		api = Open(1001);
 		*((byte*)Module1.PartOf(api.device, Module1.Part.Fpga) + 400) = 0;
 		Assert.False(api.is_fpga_exist);
 		api.set_signature(1500, 30, 20, false, 2, true, false, true, false, true, 12);
-		using (Common_Module_API again = Open(1, 1001, new Common_Module_API()))
+		using (AWG_API again = Open(1001))
 		{
 			Assert.True(again.signature_rsel(1500));
 			Assert.False(again.signature_resel(1500));
@@ -100,7 +102,7 @@ public unsafe class CommonApiTests : IDisposable
 	[Fact]
 	public void WithoutASignatureFileTheEpromStaysAndTheErrorIsLeft()
 	{
-		Open(1, 1001, api);
+		api = Open(1001);
 		File.Delete(api.device_name + "_1001_signature.txt");
 		byte before = Module(1001).Eprom[Module1.EPROM_SIGNATURES];
 		api.signature_setup_file_to_eprom();
@@ -113,7 +115,7 @@ public unsafe class CommonApiTests : IDisposable
 	[Fact]
 	public void UserPageProfileIsStoredInTheModuleAndApplied()
 	{
-		Open(1, 1001, api);
+		api = Open(1001);
 		api.user_page_profile = "0,1,2,3";
 		api.user_page_profile_enabled = true;
 		var m = Module(1001);
@@ -131,7 +133,7 @@ public unsafe class CommonApiTests : IDisposable
 	[Fact]
 	public void DebugTabStartsTheAsicAndReadsItsRegistersBack()
 	{
-		Open(1, 1001, api);
+		api = Open(1001);
 		using (Tab_Debug tab = new Tab_Debug())
 		{
 			tab.device = api;
@@ -146,7 +148,7 @@ public unsafe class CommonApiTests : IDisposable
 	[Fact]
 	public void EpromWaveformIsSavedAndRunAgainAndTheSettingsFileSetsTheDirectories()
 	{
-		Open(1, 1001, api);
+		api = Open(1001);
 		var m = Module(1001);
 		for (uint i = 0; i < 16; i++)
 			m.Memory[i] = (byte)(i * 3);
