@@ -22,7 +22,7 @@ using System.Text;
 //
 // Where the commands land (FPGA registers of bank 0 unless said):
 //   "!slave", "!trigger_auto": the slave (0x10) and auto-armed (0x08) bits of the status register
-//     that Common_API.status reads; "!ckrst": bit 0x10 of the first ASIC register
+//     that Common_API.status reads; "!ckrst": bit 0x08 of the third ASIC register
 //   register 34 bits 0..7: rst, pre, rsel, resel, sesel, dac_reset, la_oe, mux_rst
 //   register 32: bit 0 synco, bit 4 synci (kept at +421/+422 of the FPGA part); bit 5 pulses the
 //     memory flush of a module without the DSM strobes
@@ -135,7 +135,7 @@ internal partial class Module1
                 break;
             case "!ckrst":
                 if (!Flag(w, out a)) return Bad(word, ref answer);
-                SetCommonBit(parser, REG_ASIC, 0x10u, a != 0);
+                SetCommonBit(parser, REG_ASIC + 2, 0x08u, a != 0);
                 break;
             case "!synco":
                 if (!Flag(w, out a)) return Bad(word, ref answer);

@@ -54,7 +54,7 @@ public unsafe class InterpreterTests
 			awg.My_Intepreter("!slave 1");
 			awg.My_Intepreter("!trigger_auto 1");
 			Assert.Equal(0x11, Registers("AWG", AwgSn)[0, 34]);
-			Assert.Equal(0x10, Registers("AWG", AwgSn)[0, Module1.REG_ASIC] & 0x10);
+			Assert.Equal(0x08, Registers("AWG", AwgSn)[0, Module1.REG_ASIC + 2] & 0x08);
 			Assert.Equal(0x18u, awg.status & 0x18u);
 			Assert.True(awg.slave_mode && awg.auto_armed);
 			awg.gal_rst = true;			// "!rst 0"

@@ -357,7 +357,7 @@ namespace SYTATOR
 				double value = Clock; return value;
 			}
 		}
-		internal unsafe bool ate { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _ate; return value; } [param: MarshalAs(UnmanagedType.U1)] set { _ate = value; Module1.SetCommonBit(device, Module1.REG_ASIC + 2, 0x80u, value); } }
+		internal unsafe bool ate { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _ate; return value; } [param: MarshalAs(UnmanagedType.U1)] set { _ate = value; Module1.SetCommonBit(device, Module1.REG_ASIC, 0x10u, value); } }
 		internal unsafe bool memory_dll { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _dll; return value; } [param: MarshalAs(UnmanagedType.U1)] set { _dll = value; Module1.SetCommonBit(device, Module1.REG_ASIC + 2, 0x10u, value); } }
 		internal bool gal_rsel
 		{
