@@ -352,9 +352,11 @@ internal unsafe partial class Module1
 		WriteSlot((byte*)waveform + 96, null);
 	}
 
-	/// <summary>The parser forgets the object it belongs to.</summary>
+	/// <summary>The parser forgets the object it belongs to and frees its dump directory (+8) and EPROM ID file (+12).</summary>
 	internal static void ResetCommonParser(TALRELIO.SYTATOR_Common_Parser* parser)
 	{
+		string_delete((sbyte**)((byte*)parser + 8));
+		string_delete((sbyte**)((byte*)parser + 12));
 		WriteSlot(parser, null);
 		*(int*)((nint)parser + 4) = 0;
 	}
@@ -366,10 +368,12 @@ internal unsafe partial class Module1
 		ClearReadyFlag((TALRELIO.Module_FPGA*)((nint)clr + 488));
 	}
 
+	/// <summary>The same for a DSM or DSM2 object, whose teardown has no step of its own for the parser (+3456).</summary>
 	internal static void ShutdownDsm2Clr(TALRELIO.DSM2.DSM2_CLR* clr)
 	{
 		*(byte*)((nint)clr + 488 + 400) = 0;
 		ClearReadyFlag((TALRELIO.Module_FPGA*)((nint)clr + 488));
+		ResetCommonParser((TALRELIO.SYTATOR_Common_Parser*)((nint)clr + 3456));
 	}
 	#endregion
 }
