@@ -329,7 +329,17 @@ internal unsafe partial class Module1
 	internal static void ResetEpromModule(TALRELIO.Module_EPROM* eprom) { ReleaseEpromResources(eprom); }
 	internal static void ResetSramPort(TALRELIO.SRAM_PORT* port) { ReleaseSramPort(port); }
 	internal static void ReleaseSignatureManager(TALRELIO.SIGNATURE_MANAGER* manager) { ClearSignature(manager); }
-	internal static void ReleaseWfManager(TALRELIO.WF_Manager* manager) { ReleaseAllWaveforms(manager); }
+
+	/// <summary>Frees the records and what NewWfManager allocated: the record array (+0xAC), the directory (+0xA0) and the extension (+0xA4).</summary>
+	internal static void ReleaseWfManager(TALRELIO.WF_Manager* manager)
+	{
+		ReleaseAllWaveforms(manager);
+		@delete(ReadSlot((byte*)manager + 0xAC));
+		WriteSlot((byte*)manager + 0xAC, null);
+		*(int*)((byte*)manager + 0xA8) = 0;
+		string_delete((sbyte**)((byte*)manager + 0xA0));
+		string_delete((sbyte**)((byte*)manager + 0xA4));
+	}
 
 	// Parts that hold nothing of their own to free.
 	internal static void ResetDevice(TALRELIO.DEVICE* device) { }
