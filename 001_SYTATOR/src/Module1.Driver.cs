@@ -225,6 +225,12 @@ internal unsafe partial class Module1
 		strasgn((sbyte**)((byte*)system + 52), folder);
 		@delete(folder);
 	}
+
+	/// <summary>Frees the source folder LoadSystemSettings assigned (ReleaseCommonEnv frees only the copy at +76).</summary>
+	internal static void ReleaseSystemSettings(JSYS* system)
+	{
+		string_delete((sbyte**)((byte*)system + 52));
+	}
 	#endregion
 
 	#region FLASH
@@ -371,19 +377,21 @@ internal unsafe partial class Module1
 		*(int*)((nint)parser + 4) = 0;
 	}
 
-	/// <summary>Before its parts are torn down, the FPGA part stops taking register toggles.</summary>
+	/// <summary>Before its parts are torn down, the FPGA part stops taking register toggles and the environment (+24) frees its source folder.</summary>
 	internal static void ShutdownAwgClr(TALRELIO.AWG.AWG_CLR* clr)
 	{
 		*(byte*)((nint)clr + 488 + 400) = 0;
 		ClearReadyFlag((TALRELIO.Module_FPGA*)((nint)clr + 488));
+		ReleaseSystemSettings((JSYS*)((nint)clr + 24));
 	}
 
-	/// <summary>The same for a DSM or DSM2 object, whose teardown has no step of its own for the parser (+3456).</summary>
+	/// <summary>The same for a DSM or DSM2 object (environment at +380), whose teardown has no step of its own for the parser (+3456).</summary>
 	internal static void ShutdownDsm2Clr(TALRELIO.DSM2.DSM2_CLR* clr)
 	{
 		*(byte*)((nint)clr + 488 + 400) = 0;
 		ClearReadyFlag((TALRELIO.Module_FPGA*)((nint)clr + 488));
 		ResetCommonParser((TALRELIO.SYTATOR_Common_Parser*)((nint)clr + 3456));
+		ReleaseSystemSettings((JSYS*)((nint)clr + 380));
 	}
 	#endregion
 }
