@@ -385,6 +385,25 @@ internal partial class Module1
         return path;
     }
 
+    // With Common_API.memory_dump on (the debug part's byte at 4), a download writes the count bytes
+    // of module memory it filled from address, as they are, to <module name>_<sn>.bin in the dump
+    // directory.
+    internal static unsafe void DumpDownload(TALRELIO.SYTATOR_Common_Parser* parser, uint address, uint count)
+    {
+        if (*((byte*)PartOf(parser, Part.Debug) + 4) == 0)
+        {
+            return;
+        }
+        byte[] data = new byte[count];
+        fixed (byte* p = data)
+        {
+            RALSANIX_USB.UsbControlBlock.ReadMemory(LinkOf(PartOf(parser, Part.Sram)), address, p, count);
+        }
+        byte* eprom = PartOf(parser, Part.Eprom);
+        string name = Text((sbyte*)ReadSlot(eprom + 8)) + "_" + *(ushort*)(eprom + 34) + ".bin";
+        File.WriteAllBytes(Path.Combine(DumpDirectory(parser), name), data);
+    }
+
     // The ID file: "key=value" lines of the identity the EPROM holds (Common_API's names; numbers in
     // decimal, texts of at most 16 characters). Setting writes the keys the file names and keeps the
     // others as the EPROM holds them.

@@ -693,6 +693,7 @@ internal unsafe partial class Module1
             }
         }
         *(int*)((byte*)wave + 1200) = 100;
+        DumpDownload(parser, AWG_CHANNEL_MEMORY * AwgReadByte(awg, AWG251_CHANNEL), 2 * n);
     }
     #endregion
 }

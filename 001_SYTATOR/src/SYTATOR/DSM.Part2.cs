@@ -114,6 +114,7 @@ public partial class DSMX
 			__download_done	= address + n;
 		}
 		Module1.@delete(block);
+		Module1.DumpDownload(device, 0u, length * 4u);
 		__download_total	= System.Math.Max(length, 1u);
 		__download_done	= __download_total;
 	}

@@ -12,7 +12,6 @@ namespace SYTATOR
 	{
 		#region Fields
 		double __clock;
-		bool __memory_dump;
 		string signature_file;
 		#endregion
 
@@ -317,7 +316,12 @@ namespace SYTATOR
 				ramp[i] = (byte)i;
 			UsbControlBlock.WriteMemory(Module1.Uidc(device), 0, ramp, 256);
 		}
-		public bool memory_dump { get { return __memory_dump; } set { __memory_dump = value; } }
+		/// <summary>Kept in the debug part's byte at 4, where the downloads find it (Module1.DumpDownload).</summary>
+		public unsafe bool memory_dump
+		{
+			get { return *((byte*)Module1.PartOf(device, Module1.Part.Debug) + 4) != 0; }
+			set { *((byte*)Module1.PartOf(device, Module1.Part.Debug) + 4) = (byte)(value ? 1 : 0); }
+		}
 		/// <summary>Kept in the parser's slot at 8, where the interpreter's dump commands find it.</summary>
 		public unsafe string Dump_Directory
 		{
