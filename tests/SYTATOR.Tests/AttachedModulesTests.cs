@@ -18,8 +18,8 @@ public unsafe class AttachedModulesTests
 		{
 			Assert.Equal(2, g.number);
 			Assert.Equal(new ushort[] { 1001, 1002 }, new[] { g.get_sn(0), g.get_sn(1) });
-			Assert.Equal(new ushort[] { 19, 2, 1 }, new[] { g.get_cat(1), g.get_cat_sub(1), g.get_aux(1) });
-			Assert.Equal("Arbitrary waveform generator, DDS board", g.get_module_name(0));
+			Assert.Equal(new ushort[] { 24, 0, 3 }, new[] { g.get_cat(1), g.get_cat_sub(1), g.get_aux(1) });
+			Assert.Equal("Arbitrary waveform generator, dual-channel DDS board", g.get_module_name(0));
 		}
 	}
 
@@ -31,7 +31,7 @@ public unsafe class AttachedModulesTests
 		using (SYTATOR.WM.WM_Group_API wm = new SYTATOR.WM.WM_Group_API())
 		{
 			Assert.Equal(2, dsm.number);
-			Assert.Equal(30, dsm.get_cat(0));
+			Assert.Equal(80, dsm.get_cat(0));
 			Assert.Equal("Digital signal module, second generation", dsm.get_module_name(1));
 			Assert.Equal(3001, dsm2.get_sn(1));
 			Assert.Equal(4001, wm.get_sn(0));

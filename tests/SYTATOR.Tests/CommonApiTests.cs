@@ -34,11 +34,11 @@ public unsafe class CommonApiTests : IDisposable
 	{
 		api = Open(1002);
 		Assert.Equal(1002u, api.device_sn);
-		Assert.Equal(19u, api.device_cat);
-		Assert.Equal(1u, api.device_aux);
-		Assert.Equal(0x1302u, api.module_id);
-		Assert.Equal(0x1302u, Module1.DeviceTypeId);
-		Assert.Equal("AWG-DDS-EXT", api.device_name);
+		Assert.Equal(24u, api.device_cat);
+		Assert.Equal(3u, api.device_aux);
+		Assert.Equal((uint)TalreLio_V2p0.common_data.cat_id.ASIC13_DDS_BOARD, api.module_id);
+		Assert.Equal((uint)TalreLio_V2p0.common_data.cat_id.ASIC13_DDS_BOARD, Module1.DeviceTypeId);
+		Assert.Equal("AWG-DDS-MUX", api.device_name);
 		Assert.Equal(1u, api.firmware_version);
 		Assert.Equal(16, api.total_upage);
 		Assert.Equal(1u, api.option & 1);

@@ -111,8 +111,9 @@ public unsafe class DsmTests : IDisposable
 		dsm.data_length = 10;
 		Assert.Equal(2u, dsm.user_define_file(file, 1e9));
 		dsm.download();
-		Assert.Equal(4294967u, Memory(0));
-		Assert.Equal(8589934u, Memory(1));
+		// The module is 0x5001 with aux 2, whose full sampling frequency is the word 2^24.
+		Assert.Equal(16777u, Memory(0));
+		Assert.Equal(33554u, Memory(1));
 		Assert.Equal(0x55u, Memory(2));
 	}
 

@@ -73,6 +73,10 @@ public unsafe class InterpreterTests
 		{
 			panel.awg = awg;
 			panel.Command = new Void_String_Delegate(awg.My_Intepreter);
+			// The module has a mux: ini sets the LA defaults, which the panel echoes to the
+			// signature panel's controls, joined as the main window joins them.
+			panel.Signature_LA_POL = new CheckBox();
+			panel.Signature_MUX_SEL = new TrackBar();
 			panel.ini();
 			CheckBox laOe = (CheckBox)panel.Controls.Find("_LA_OE", true)[0];
 			CheckBox muxRst = (CheckBox)panel.Controls.Find("_MUX_RST", true)[0];
