@@ -154,16 +154,20 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Reads a user-defined waveform file: one frequency in Hz a line (blank lines skipped), each
 	/// turned into a frequency word of full / sampling. Gives back the words in a new buffer and
-	/// their number in count.
+	/// their number in count. With no such file (none chosen yet, or the file dialog cancelled)
+	/// there are no words.
 	/// </summary>
 	internal static uint* dsm_user_define_file(string filename, double sampling, double full, uint* count)
 	{
 		List<uint> words = new List<uint>();
-		foreach (string line in File.ReadAllLines(filename))
+		if (File.Exists(filename))
 		{
-			if (line.Trim().Length == 0)
-				continue;
-			words.Add((uint)(full * (double.Parse(line.Trim(), CultureInfo.InvariantCulture) / sampling)));
+			foreach (string line in File.ReadAllLines(filename))
+			{
+				if (line.Trim().Length == 0)
+					continue;
+				words.Add((uint)(full * (double.Parse(line.Trim(), CultureInfo.InvariantCulture) / sampling)));
+			}
 		}
 		uint* data = (uint*)@new((uint)(words.Count * 4 + 4));
 		for (int i = 0; i < words.Count; i++)

@@ -157,4 +157,33 @@ public unsafe class DsmTests : IDisposable
 		Assert.True(dsm.marker2_enabled);
 		Assert.False(dsm.marker2_polarity);
 	}
+
+	[Fact]
+	public void UserDefinedReloadWithNoFileChosenGivesNoPoints()
+	{
+		// The panel's Reload, or its file dialog cancelled, reads the name it has: none yet.
+		Assert.Equal(0u, dsm.user_define_file("", 1e9));
+	}
+
+	[Fact]
+	public void PickingAWaveformShowsItsMarkerFlags()
+	{
+		dsm.marker2_enabled = false;
+		dsm.marker2_polarity = false;
+		dsm.WF_filename = "chirp_b";
+		dsm.WF_name = "Chirp B";
+		dsm.save_WF();
+		dsm.manager_refresh();
+		using (Waveform_DSM panel = new Waveform_DSM())
+		{
+			panel.device = dsm;
+			panel.get_clock_frequency = () => 1e9;
+			panel.get_full_frequency_word = () => 0x100000000ul;
+			((CheckBox)Field(panel, "_Marker2_Enabled")).Checked = true;
+			((CheckBox)Field(panel, "_Marker2_Polarity")).Checked = true;
+			panel.update_WF(0);
+			Assert.False(((CheckBox)Field(panel, "_Marker2_Enabled")).Checked);
+			Assert.False(((CheckBox)Field(panel, "_Marker2_Polarity")).Checked);
+		}
+	}
 }

@@ -824,6 +824,8 @@ namespace SYTATOR
         {
             _Marker2_Start.Text = Marker2_Start.ToString("X");
             _Marker2_Width.Text = Marker2_Width.ToString("X");
+            _Marker2_Enabled.Checked = Marker2_Enabled;
+            _Marker2_Polarity.Checked = Marker2_Polarity;
         }
 
         private UInt32 MarkerChanged(TextBox x, UInt32 y, int z)
