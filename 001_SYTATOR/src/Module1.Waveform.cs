@@ -605,12 +605,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Reads a user-defined file (.uda): lines "time value", time in seconds rising, value from -1
     /// to 1. The waveform is sampled at the clock frequency from time 0 to the last time, between
-    /// points on the straight line. Returns the number of samples.
+    /// points on the straight line. Returns the number of samples; no file (none chosen yet) gives
+    /// none.
     /// </summary>
     internal static uint LoadUserDefinedFile(TALRELIO.WAVEFORM* wave, string file, double clock)
     {
         List<double> times = new List<double>(), values = new List<double>();
-        foreach (string line in File.ReadAllLines(file))
+        foreach (string line in File.Exists(file) ? File.ReadAllLines(file) : new string[0])
         {
             string[] w = line.Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
             if (w.Length < 2)
@@ -640,12 +641,12 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Reads a user-defined stream file (.udas): DAC codes in hex, any number on a line, one sample
-    /// each. Returns the number of samples.
+    /// each. Returns the number of samples; no file (none chosen yet) gives none.
     /// </summary>
     internal static uint LoadUserDefinedStream(TALRELIO.WAVEFORM* wave, string file)
     {
         List<double> codes = new List<double>();
-        foreach (string line in File.ReadAllLines(file))
+        foreach (string line in File.Exists(file) ? File.ReadAllLines(file) : new string[0])
             foreach (string w in line.Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries))
                 codes.Add(Convert.ToUInt32(w, 16));
         SetUserData(wave, codes, true);

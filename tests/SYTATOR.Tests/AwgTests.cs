@@ -174,6 +174,65 @@ public unsafe class AwgTests
 		}
 	}
 
+	// The main window on module 1001 with folder as its waveform directory; its first file is chosen.
+	static SYTATOR.Main_Window Window(string folder)
+	{
+		File.WriteAllText("Ralsanix.ini", "File_Directory=" + folder + "\r\n");
+		SYTATOR.Main_Window w = new SYTATOR.Main_Window();
+		w.Find_Modules();
+		w.Open_Module(w.module_sn.IndexOf(Sn));
+		return w;
+	}
+
+	static double[] Shown(SYTATOR.Main_Window w)
+	{
+		DataGridView grid = (DataGridView)w.waveform_awg.Controls.Find("_Grid", true)[0];
+		double[] cells = new double[(grid.Rows.Count - 1) * 3];
+		for (int i = 0; i < cells.Length; i++) cells[i] = (double)grid.Rows[i / 3].Cells[i % 3].Value;
+		return cells;
+	}
+
+	[Fact]
+	public void TheGridOfAWaveformFileWithoutParameterFileIsShownAndDownloaded()
+	{
+		string folder = TempFolder();
+		File.WriteAllText(Path.Combine(folder, "a.wfa"), "name=A\r\ncode=0\r\ndata_length=40\r\ngrid=1 3\r\n2 0.5 90\r\n");
+		using (SYTATOR.Main_Window w = Window(folder))
+		{
+			Assert.Equal(new[] { 2, 0.5, 90 }, Shown(w));
+			w.waveform_awg.DownLoadWaveform(null, EventArgs.Empty);
+			for (uint i = 0; i < 0x40; i++)
+			{
+				double x = 0.5 * Math.Sin(2 * 3.1415926 * (i * 2.0 / 0x40 + 0.25));
+				Assert.Equal((uint)Math.Floor((x + 1) * 2047 + 0.5), Word(0x200000 / 2 * w.awg.channel_select + i) & 0xFFF);
+			}
+		}
+	}
+
+	[Fact]
+	public void SavingUnderANewNameLeavesTheOldParametersAndKeepsTheGridInBothFiles()
+	{
+		string folder = TempFolder();
+		File.WriteAllText(Path.Combine(folder, "a.wfa"), "name=A\r\ncode=0\r\ndata_length=40\r\ngrid=1 3\r\n2 0.5 90\r\n");
+		using (SYTATOR.Main_Window w = Window(folder))
+		{
+			((DataGridView)w.waveform_awg.Controls.Find("_Grid", true)[0]).Rows[0].Cells[0].Value = 3.0;
+			w.awg.wf_set_filename("b.wfa");
+			w.waveform_awg.Save_Waveform_File(null, EventArgs.Empty);
+			Assert.False(File.Exists(Path.Combine(folder, "a.xml")));
+			Assert.Contains("grid=1 3\r\n3 0.5 90", File.ReadAllText(Path.Combine(folder, "b.wfa")));
+			Assert.Contains("<value>3</value>", File.ReadAllText(Path.Combine(folder, "b.xml")));
+			// A code with another grid shape than the parameter file's gets its own rows.
+			((ComboBox)w.waveform_awg.Controls.Find("cmb_Waveform", true)[0]).SelectedIndex = 1;
+			Assert.Equal(new[] { 3, 0.5, 90 }, Shown(w));
+			w.waveform_awg.WaveformCode = 4;
+			Assert.Equal(24, Shown(w).Length);
+			// User-Defined before any file is chosen has no points.
+			w.waveform_awg.WaveformCode = 0x100;
+			Assert.Equal(0u, w.awg.data_length);
+		}
+	}
+
 	[Fact]
 	public void EachWindowButtonOfTheIsincDialogReachesTheModuleWindow()
 	{

@@ -76,6 +76,16 @@ public partial class AWG_API
 		Module1.SetWaveformPath(Record, text);
 		Module1.@delete(text);
 	}
+	/// <summary>
+	/// The file the current waveform is saved to, folder and name joined.
+	/// </summary>
+	internal unsafe string wf_get_filename()
+	{
+		sbyte* path = Module1.WaveformFilePath(Record);
+		string s = Module1.Text(path);
+		Module1.@delete(path);
+		return s;
+	}
 	internal unsafe void wf_set_name(string s)
 	{
 		sbyte* text = Module1.NewString(s);
@@ -117,6 +127,10 @@ public partial class AWG_API
 	internal int waveform_specific_parameter_n(int c) { return (int)Module1.WaveformGridRows(c) * 3; }
 	internal unsafe void para_grid_ini(ushort nx, ushort ny) { Module1.fpo(Record, nx, ny); }
 	internal unsafe void para_grid_assign(ushort x, ushort y, double value) { Module1.fpm(Record, x, y, value); }
+	/// <summary>
+	/// Value x, y of the current waveform's grid, as its file gave it; 0 outside the grid.
+	/// </summary>
+	internal unsafe double para_grid_value(ushort x, ushort y) { return Module1.GridValue(Record, x, y); }
 	public unsafe uint delay
 	{
 		get { return Module1.AwgReadParam(A251, Module1.AWG251_DELAY); }

@@ -44,6 +44,7 @@ namespace AWG_WIN
             // 
             this._Grid.AllowUserToAddRows = true;
             this._Grid.AllowUserToDeleteRows = true;
+            this._Grid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this._Grid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this._Grid.Dock = System.Windows.Forms.DockStyle.Fill;
             this._Grid.Location = new System.Drawing.Point(3, 16);

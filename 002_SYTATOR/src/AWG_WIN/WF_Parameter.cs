@@ -27,18 +27,27 @@ namespace AWG_WIN
         private static readonly string[] __row = { "Cycles", "Amplitude", "Phase" };
 
         /// <summary>
-        /// Shows the parameters kept for file. Without such a parameter file the grid starts at 0,
-        /// with the rows that awg's current waveform code has specific parameters for.
+        /// Shows the parameters kept for file when they have the rows that awg's current waveform
+        /// code has specific parameters for. Otherwise (no such parameter file, or one kept for
+        /// another code) the grid has those rows, filled from the current waveform's own grid (0
+        /// where it has none).
         /// </summary>
         public void ini(ref SYTATOR.AWG.AWG_API awg, string file)
         {
             this.awg = awg;
             _GB_Parameter.Text = awg.style();
+            ushort nx = (ushort)(awg.waveform_specific_parameter_n(awg.code) / __row.Length), ny = (ushort)__row.Length;
             string xml = GenericFileName(file);
             if (File.Exists(xml))
+            {
                 load_xml(xml);
-            else
-                setup_grid((ushort)(awg.waveform_specific_parameter_n(awg.code) / __row.Length), (ushort)__row.Length);
+                if (para_grid_nx == nx && para_grid_ny == ny)
+                    return;
+            }
+            setup_grid(nx, ny);
+            for (ushort x = 0; x < nx; x++)
+                for (ushort y = 0; y < ny; y++)
+                    _Grid.Rows[x].Cells[y].Value = awg.para_grid_value(x, y);
         }
 
         /// <summary>

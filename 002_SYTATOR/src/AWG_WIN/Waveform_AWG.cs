@@ -212,9 +212,10 @@ namespace AWG_WIN
         {
             int i;
             
-            // The WF parameters are written to OldWF's file before awg saves. OldWF is the last
-            // waveform selected, not necessarily the current index.
+            // The WF parameters are written beside the waveform's file before awg saves.
             ConcludeWaveformCode();
+            // The waveform file keeps the grid its parameter file gets.
+            SetupParameterGrid();
             awg.wf_save();
 
             // The index is read before the refresh, because Setup_WaveformList resets the
@@ -351,10 +352,10 @@ namespace AWG_WIN
             Talk("old_need_list: " + old_need_list);
             if (!awg.need_list)
                 return;
-            Talk("save: " + awg.get_filename(OldWF));
-            // Parameters are saved only for codes that use a list, to the file Current_WF_FileName
-            // reads for that waveform.
-            WF.save_xml(awg.get_WF_directory(OldWF) + @"\" + awg.get_filename(OldWF));
+            Talk("save: " + awg.wf_get_filename());
+            // Parameters are saved only for codes that use a list, beside the file awg saves the
+            // waveform to (after Save As the new one), where Current_WF_FileName reads them.
+            WF.save_xml(awg.wf_get_filename());
         }
 
         private void UserDefineFile_Changed()
