@@ -222,11 +222,13 @@ public unsafe class AwgTests
 			Assert.False(File.Exists(Path.Combine(folder, "a.xml")));
 			Assert.Contains("grid=1 3\r\n3 0.5 90", File.ReadAllText(Path.Combine(folder, "b.wfa")));
 			Assert.Contains("<value>3</value>", File.ReadAllText(Path.Combine(folder, "b.xml")));
-			// A code with another grid shape than the parameter file's gets its own rows.
+			// A code with another grid shape than the parameter file's gets its own rows, the file's first.
 			((ComboBox)w.waveform_awg.Controls.Find("cmb_Waveform", true)[0]).SelectedIndex = 1;
 			Assert.Equal(new[] { 3, 0.5, 90 }, Shown(w));
 			w.waveform_awg.WaveformCode = 4;
-			Assert.Equal(24, Shown(w).Length);
+			double[] tones = Shown(w);
+			Assert.Equal(24, tones.Length);
+			Assert.Equal(3, tones[0]);
 			// User-Defined before any file is chosen has no points.
 			w.waveform_awg.WaveformCode = 0x100;
 			Assert.Equal(0u, w.awg.data_length);

@@ -27,27 +27,30 @@ namespace AWG_WIN
         private static readonly string[] __row = { "Cycles", "Amplitude", "Phase" };
 
         /// <summary>
-        /// Shows the parameters kept for file when they have the rows that awg's current waveform
-        /// code has specific parameters for. Otherwise (no such parameter file, or one kept for
-        /// another code) the grid has those rows, filled from the current waveform's own grid (0
-        /// where it has none).
+        /// Shows the rows that awg's current waveform code has specific parameters for: the values
+        /// kept for file where its parameter file has them, else those of the current waveform's own
+        /// grid (0 where it has none). A parameter file kept for a code of another shape thus gives
+        /// its first rows only.
         /// </summary>
         public void ini(ref SYTATOR.AWG.AWG_API awg, string file)
         {
             this.awg = awg;
             _GB_Parameter.Text = awg.style();
             ushort nx = (ushort)(awg.waveform_specific_parameter_n(awg.code) / __row.Length), ny = (ushort)__row.Length;
+            double[,] kept = new double[0, 0];
             string xml = GenericFileName(file);
             if (File.Exists(xml))
             {
                 load_xml(xml);
-                if (para_grid_nx == nx && para_grid_ny == ny)
-                    return;
+                kept = new double[para_grid_nx, para_grid_ny];
+                for (ushort x = 0; x < para_grid_nx; x++)
+                    for (ushort y = 0; y < para_grid_ny; y++)
+                        kept[x, y] = para_grid_value(x, y);
             }
             setup_grid(nx, ny);
             for (ushort x = 0; x < nx; x++)
                 for (ushort y = 0; y < ny; y++)
-                    _Grid.Rows[x].Cells[y].Value = awg.para_grid_value(x, y);
+                    _Grid.Rows[x].Cells[y].Value = x < kept.GetLength(0) && y < kept.GetLength(1) ? kept[x, y] : awg.para_grid_value(x, y);
         }
 
         /// <summary>
