@@ -42,6 +42,8 @@ namespace AWG_WIN
             }
         }
         bool _stream = false;
+        /// <summary>The file filter of the open dialog when stream is off.</summary>
+        protected string plain_filter = "AWG User Defined Files (*.uda)|*.uda|All Files (*.*)|*.*";
         private System.ComponentModel.IContainer components = null;
         public UserDefineWF_AWG()
         {
@@ -80,7 +82,7 @@ namespace AWG_WIN
                 if (stream)
                     dlg.Filter = "AWG User Defined Stream Files (*.udas)|*.udas|All Files (*.*)|*.*";
                 else
-                    dlg.Filter = "AWG User Defined Files (*.uda)|*.uda|All Files (*.*)|*.*";
+                    dlg.Filter = plain_filter;
                 // FileChanged fires even when the dialog is cancelled, so listeners reload the
                 // current name.
                 if (dlg.ShowDialog() == DialogResult.OK)
