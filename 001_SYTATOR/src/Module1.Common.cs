@@ -92,8 +92,10 @@ internal unsafe partial class Module1
 	// The identity block at EPROM address 0, kept coded by EncodeBuffer: device name, device
 	// alias, firmware name and firmware alias (16 bytes each, zero-padded); eight 16-bit numbers
 	// (device category, sub-category, aux, serial number, firmware category, version, subversion,
-	// aux) into the shorts at 28..42; the option word; the number of user pages.
+	// aux) into the shorts at 28..42; the option word (bit 0 multi-module sync, bit 1 the module has
+	// an FPGA); the number of user pages.
 	internal const uint EPROM_IDENTITY = 0, EPROM_IDENTITY_LENGTH = 86;
+	internal const uint OPTION_FPGA = 2;
 	internal const uint EPROM_SIGNATURES = 0x100;	// count (a count never written reads as none), then 16 bytes a signature
 	internal const int SIGNATURE_CAPACITY = 64;
 	internal const uint EPROM_WAVEFORM = 0x800;		// length (4 bytes), then the waveform file

@@ -198,7 +198,6 @@ internal unsafe partial class Module1
 		}
 		InitCommonEnv((Common_ENV*)(clr + parts[(int)Part.Env]));
 		TALRELIO.Module_FPGA* fpga = (TALRELIO.Module_FPGA*)(clr + parts[(int)Part.Fpga]);
-		*(byte*)((nint)fpga + 400) = 1;
 		// Registers 39..42 count in thousandths of the value WriteScaledValue is given.
 		*(double*)((nint)fpga + 8) = 1000.0;
 		InitMessageCenter((TALRELIO.Message_Center*)(clr + parts[(int)Part.MessageCenter]));

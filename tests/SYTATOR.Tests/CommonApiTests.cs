@@ -86,11 +86,10 @@ public unsafe class CommonApiTests : IDisposable
 	[Fact]
 	public void WithoutTheFpgaTheAsicSignatureKeepsItsSelects()
 	{
-		api = Open(1001);
-		*((byte*)Module1.PartOf(api.device, Module1.Part.Fpga) + 400) = 0;
+		api = Open(1002);	// its identity's option word has no FPGA bit
 		Assert.False(api.is_fpga_exist);
 		api.set_signature(1500, 30, 20, false, 2, true, false, true, false, true, 12);
-		using (AWG_API again = Open(1001))
+		using (AWG_API again = Open(1002))
 		{
 			Assert.True(again.signature_rsel(1500));
 			Assert.False(again.signature_resel(1500));

@@ -141,6 +141,17 @@ public class MainWindowTests : IDisposable
 	}
 
 	[Fact]
+	public void AModuleWithoutAnFpgaGetsTheStatusPanelWhoseTriggerButtonTriggersTheModule()
+	{
+		Main_Window w = Open(1002);
+		Assert.Null(w.status_configuration_fpga);
+		Assert.Same(w.status_configuration, w._TB.TabPages.Cast<TabPage>().Single(p => p.Text == "Status").Controls[0]);
+		Assert.Equal(0u, w.device.status & 0x02);
+		Find<ToolStrip>(w, "toolStrip1").Items.Cast<ToolStripItem>().Single(i => i.Text == "Trigger").PerformClick();
+		Assert.Equal(0x02u, w.device.status & 0x02);
+	}
+
+	[Fact]
 	public void ADsm2ModuleOfTheDsmListIsNotOpened()
 	{
 		Main_Window w = Open(3001);

@@ -7,8 +7,8 @@ using SYTATOR.AWG;
 using Xunit;
 
 // The panels of the main window take the branch of the module the stand-in's settings give:
-// AWG 1001 is ASIC19_DDS_BOARD (dual channel), AWG 1002 ASIC13_DDS_BOARD with aux 3, DSM 2001
-// ZOOK_BOARD (0x5001) with aux 2.
+// AWG 1001 is ASIC19_DDS_BOARD (dual channel), AWG 1002 ASIC13_DDS_BOARD with aux 3 and no FPGA,
+// DSM 2001 ZOOK_BOARD (0x5001) with aux 2.
 public class ModuleIdentityTests : IDisposable
 {
 	Main_Window window;
@@ -61,19 +61,19 @@ public class ModuleIdentityTests : IDisposable
 	}
 
 	[Fact]
-	public void MuxAwgRecordsItsMuxLanesAndLaPolarityInTheSignature()
+	public void MuxAwgWithoutAnFpgaRecordsItsAsicSelectsInTheSignature()
 	{
 		Main_Window w = Open(1002);
 		Assert.False(Shows(w.waveform_awg, "_MultiChannel"));
 		Assert.True(Shows(w.module_parameter_awg, "_DAC_Clock_Control"));
-		w.tab_debug1._MUX1_SEL.Value = 2;
-		w.signature._LA_POL.Checked = true;
+		Assert.True(Shows(w.signature, "_RSEL") && !Shows(w.signature, "_Timing_Control_0"));
+		bool rsel = !w.signature._RSEL.Checked;
+		w.signature._RSEL.Checked = rsel;
 		Record(w.signature);
 		using (AWG_API again = new AWG_API())
 		{
 			again.ini(1002);
-			Assert.Equal(2 << 2, again.signature_muxsel(2000));
-			Assert.True(again.signature_la_pol(2000));
+			Assert.Equal(rsel, again.signature_rsel(2000));
 		}
 	}
 

@@ -24,7 +24,7 @@ namespace SYTATOR
 		{
 			device = parser;
 			TALRELIO.Module_EPROM* eprom = this.eprom;
-			Module1.ReadEpromIdentity(eprom);
+			read_identity();
 			// The signature layout and the revision test in Module1.3.cs follow the module.
 			Module1.DeviceTypeId = module_id;
 			Module1.DeviceRevision = device_aux;
@@ -54,6 +54,16 @@ namespace SYTATOR
 			fwi = (FW_Installer*)Module1.@new((uint)sizeof(FW_Installer));
 			Module1.WriteSlot(fwi, Module1.PartOf(parser, Module1.Part.Uidc));
 			Module1.WriteSlot((byte*)fwi + 4, eprom);
+		}
+
+		/// <summary>
+		/// Reads the identity from the module's EPROM; whether the module has an FPGA (the FPGA part's
+		/// present byte, which gates its register toggles) is bit 1 of the identity's option word.
+		/// </summary>
+		unsafe void read_identity()
+		{
+			Module1.ReadEpromIdentity(eprom);
+			*((byte*)fpga + 400) = (byte)((Module1.GetWordFromBytes(eprom) & Module1.OPTION_FPGA) != 0 ? 1 : 0);
 		}
 
 		unsafe TALRELIO.Module_EPROM* eprom { get { return (TALRELIO.Module_EPROM*)Module1.PartOf(device, Module1.Part.Eprom); } }
@@ -372,7 +382,7 @@ namespace SYTATOR
 				error("Module " + sn + " not found");
 				return;
 			}
-			Module1.ReadEpromIdentity(eprom);
+			read_identity();
 		}
 
 		/// <summary>
@@ -421,7 +431,7 @@ namespace SYTATOR
 	public partial class Common_Module_API
 	{
 		public uint module_status { get { return status; } }
-		/// <summary>The option word of the EPROM identity; bit 0 is multi-module sync.</summary>
+		/// <summary>The option word of the EPROM identity; bit 0 is multi-module sync, bit 1 an FPGA present.</summary>
 		public unsafe uint option { get { return Module1.GetWordFromBytes((TALRELIO.Module_EPROM*)Module1.PartOf(device, Module1.Part.Eprom)); } }
 		unsafe TALRELIO.Module_FPGA* fpga_part { get { return (TALRELIO.Module_FPGA*)Module1.PartOf(device, Module1.Part.Fpga); } }
 		public unsafe uint clock_readback { get { return Module1.GetRegister6Value(fpga_part); } }
