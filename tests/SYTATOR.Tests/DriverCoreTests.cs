@@ -123,4 +123,40 @@ public unsafe class DriverCoreTests
 		Module1.@delete(syn);
 		Module1.DestroyDsm2Clr((TALRELIO.DSM2.DSM2_CLR*)clr, 1u);
 	}
+
+	[Fact]
+	public void OpenedFhmModuleTakesItsGainAndDdsIqBits()
+	{
+		using (SYTATOR.FHM.FHM_API f = new SYTATOR.FHM.FHM_API())
+		{
+			f.ini(5001);
+			Assert.True(f.is_device_exist);
+			f.gain_i = 0x5A;
+			f.dds_iq(2, true);
+			f.dds_iq(0, true);
+			f.dds_iq(2, false);
+			RALSANIX_USB.RegisterBytes r = RALSANIX_USB.Attached.Find(5001).Registers;
+			Assert.Equal(0x5A, r[0, Module1.FHM_I_GAIN]);
+			Assert.Equal(0x01, r[0, Module1.FHM_DDS_IQ]);
+		}
+	}
+
+	[Fact]
+	public void OpenedWmSendsItsFrequencyAndPhasesWithAMasterReset()
+	{
+		using (SYTATOR.WM.WM_API w = new SYTATOR.WM.WM_API())
+		{
+			w.ini(4001);
+			w.freq_A = 0x01020304;
+			w.tsel0_phase = 9;
+			RALSANIX_USB.RegisterBytes r = RALSANIX_USB.Attached.Find(4001).Registers;
+			Assert.Equal(0, r[0, Module1.WM_FREQ_A]);
+			w.reset_master();
+			Assert.Equal(0x04, r[0, Module1.WM_FREQ_A]);
+			Assert.Equal(0x01, r[0, Module1.WM_FREQ_A + 3]);
+			Assert.Equal(9, r[0, Module1.WM_TSEL0_PHASE]);
+			Assert.Equal(0x01020304u, w.freq_A);
+			Assert.Equal(9, w.tsel0_phase);
+		}
+	}
 }

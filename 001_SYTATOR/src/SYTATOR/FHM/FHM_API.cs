@@ -1,6 +1,6 @@
 namespace SYTATOR.FHM
 {
-public class FHM_API : Common_API
+public partial class FHM_API : Common_API
 {
 	private unsafe RALSANIX_USB.USB_Group* ug;
 	private unsafe TALRELIO.FHM.FHM_CLR* fhm;
@@ -14,6 +14,7 @@ public class FHM_API : Common_API
 		{
 			Module1.delete((void*)ini_file_name);
 			__is_device_exist	=	false;
+			ReleaseModule();
 			Module1.destroy_USB_Group(ug);
 			if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); }
 		}

@@ -41,16 +41,17 @@ public partial class WM_Group_API : System.IDisposable
 }
 namespace SYTATOR.WM
 {
-public class WM_API : Common_API
+public partial class WM_API : Common_API
 {
 	/// <summary>
-	/// wm points to a native ColorDisplay whose lifetime this class does not end; dispose only
-	/// frees ini_file_name.
+	/// wm points to the native ColorDisplay that ini opens; dispose frees ini_file_name, then the
+	/// display with its link and the tc cache.
 	/// </summary>
 	private unsafe ColorDisplay* wm;
 	private unsafe void ReleaseResources()
 		{
 			Module1.delete((void*)ini_file_name);
+			ReleaseModule();
 		}
 	private void ReleaseUnmanaged()
 		{
@@ -180,7 +181,7 @@ public class WM_API : Common_API
 	internal unsafe bool	rz	{	set{	Module1.fp_wm_rz(wm,value);	}	}
 	internal ushort	__Clock;
 	/// <summary>
-	/// __Clock is returned as stored; nothing shown here sets it.
+	/// __Clock is returned as stored; ini reads it from the module.
 	/// </summary>
 	internal ushort	Clock	{	get	{	return	__Clock;	}	}
 	internal void	ini_default_value()
