@@ -9,35 +9,8 @@ using Xunit;
 
 // The main window opened on the stand-in's modules as Main does, with its panels driven as a user
 // would: each job must change what the simulated module holds.
-public class MainWindowTests : IDisposable
+public class MainWindowTests : WindowTest
 {
-	Main_Window window;
-
-	public MainWindowTests()
-	{
-		RALSANIX_USB.Attached.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.txt"));
-		// The settings file the window reads at start, as save_setup writes it, with a waveform
-		// directory holding one DSM chirp file.
-		string waveforms = Path.Combine(Path.GetTempPath(), "sytator-wf-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(waveforms);
-		File.WriteAllText(Path.Combine(waveforms, "chirp.wfd"), "name=Chirp\ncode=1\n");
-		File.WriteAllText("Ralsanix.ini", "Clock_Frequency=2000000000\r\nFile_Directory=" + waveforms + "\r\nDump_Directory=" + waveforms + "\r\nMemory_Dump=False\r\n");
-	}
-
-	public void Dispose()
-	{
-		if (window != null)
-			window.Dispose();
-	}
-
-	Main_Window Open(uint sn)
-	{
-		window = new Main_Window();
-		window.Find_Modules();
-		window.Open_Module(window.module_sn.IndexOf(sn));
-		return window;
-	}
-
 	// What the module holds: register bytes of the first banks, the start of its memory and its EPROM.
 	static byte[] Held(uint sn)
 	{

@@ -9,33 +9,8 @@ using Xunit;
 // The panels of the main window take the branch of the module the stand-in's settings give:
 // AWG 1001 is ASIC19_DDS_BOARD (dual channel), AWG 1002 ASIC13_DDS_BOARD with aux 3 and no FPGA,
 // DSM 2001 ZOOK_BOARD (0x5001) with aux 2.
-public class ModuleIdentityTests : IDisposable
+public class ModuleIdentityTests : WindowTest
 {
-	Main_Window window;
-
-	public ModuleIdentityTests()
-	{
-		RALSANIX_USB.Attached.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.txt"));
-		string waveforms = Path.Combine(Path.GetTempPath(), "sytator-h13-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(waveforms);
-		File.WriteAllText(Path.Combine(waveforms, "chirp.wfd"), "name=Chirp\ncode=1\n");
-		File.WriteAllText("Ralsanix.ini", "Clock_Frequency=2000000000\r\nFile_Directory=" + waveforms + "\r\nDump_Directory=" + waveforms + "\r\nMemory_Dump=False\r\n");
-	}
-
-	public void Dispose()
-	{
-		if (window != null)
-			window.Dispose();
-	}
-
-	Main_Window Open(uint sn)
-	{
-		window = new Main_Window();
-		window.Find_Modules();
-		window.Open_Module(window.module_sn.IndexOf(sn));
-		return window;
-	}
-
 	static bool Shows(Control panel, string name)
 	{
 		return panel.Controls.Find(name, true).Length == 1;
