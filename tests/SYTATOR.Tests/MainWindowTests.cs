@@ -102,6 +102,9 @@ public class MainWindowTests : WindowTest
 		Assert.Equal(marker.Checked, w.dsm.marker2_enabled);
 		ReachesModule(2001, () => w.module_parameter_dsm._LDD_DUTY.Value = 5);
 		Assert.Equal(5u << 10, w.dsm.lddduty);
+		// The tool strip's Trigger reaches the FPGA status panel's handler.
+		Find<ToolStrip>(w, "toolStrip1").Items.Cast<ToolStripItem>().Single(i => i.Text == "Trigger").PerformClick();
+		Assert.Equal(0x02u, w.device.status & 0x02);
 	}
 
 	[Fact]

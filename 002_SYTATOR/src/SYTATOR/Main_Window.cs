@@ -341,11 +341,11 @@ namespace SYTATOR
                 status_configuration.UpdateInfiniteLoop = new Status_Configuration.delegate_null(UpdateInfiniteLoop);
                 status_configuration.ini();
                 Add_Tab("Status", status_configuration);
-                // Trigger_Clicked has no button on the panel: the tool strip carries it.
-                ToolStripButton trigger = new ToolStripButton("Trigger");
-                trigger.Click += new EventHandler(status_configuration.Trigger_Clicked);
-                toolStrip1.Items.Add(trigger);
             }
+            // Trigger_Clicked has no button on either status panel: the tool strip carries it.
+            ToolStripButton trigger = new ToolStripButton("Trigger");
+            trigger.Click += (status_configuration_fpga != null) ? new EventHandler(status_configuration_fpga.Trigger_Clicked) : new EventHandler(status_configuration.Trigger_Clicked);
+            toolStrip1.Items.Add(trigger);
 
             programmable_profile = new Programmable_Profile();
             programmable_profile.device = device;
