@@ -52,18 +52,12 @@ internal unsafe partial class Module1
 
 	internal static uint ReadCommonRegister(TALRELIO.SYTATOR_Common_Parser* device, byte register, int bytes)
 	{
-		TALRELIO.Module_FPGA* fpga = (TALRELIO.Module_FPGA*)PartOf(device, Part.Fpga);
-		uint value = 0;
-		for (int i = bytes - 1; i >= 0; i--)
-			value = (value << 8) | (byte)ffn(fpga, (byte)(register + i));
-		return value;
+		return ReadBankedValue((TALRELIO.Module_FPGA*)PartOf(device, Part.Fpga), 0, register, bytes);
 	}
 
 	internal static void WriteCommonRegister(TALRELIO.SYTATOR_Common_Parser* device, byte register, int bytes, uint value)
 	{
-		TALRELIO.Module_FPGA* fpga = (TALRELIO.Module_FPGA*)PartOf(device, Part.Fpga);
-		for (int i = 0; i < bytes; i++, value >>= 8)
-			ffr(fpga, (byte)(register + i), (byte)(value & 255));
+		WriteBankedValue((TALRELIO.Module_FPGA*)PartOf(device, Part.Fpga), 0, register, bytes, value);
 	}
 
 	internal static void SetCommonBit(TALRELIO.SYTATOR_Common_Parser* device, byte register, uint mask, bool state)
