@@ -15,6 +15,14 @@ internal partial class Module1
 
     private static string logFolder = "";
 
+    /// <summary>A group filled with the attached modules, freed by DestroyUsbGroup.</summary>
+    internal static unsafe RALSANIX_USB.USB_Group* NewUsbGroup()
+    {
+        RALSANIX_USB.USB_Group* group = (RALSANIX_USB.USB_Group*)@new((uint)sizeof(RALSANIX_USB.USB_Group));
+        RALSANIX_USB.USB_Group.Scan(group);
+        return group;
+    }
+
     internal static unsafe void destroy_USB_Group(RALSANIX_USB.USB_Group* group)
     {
         // The callers call this before they check the group for null.

@@ -5,8 +5,7 @@ public partial class AWG_Group_API
 {
 	public unsafe AWG_Group_API()
 	{
-		ug	=	(RALSANIX_USB.USB_Group*)Module1.@new((uint)sizeof(RALSANIX_USB.USB_Group));
-		RALSANIX_USB.USB_Group.Scan(ug);
+		ug	=	Module1.NewUsbGroup();
 	}
 }
 }
@@ -16,8 +15,7 @@ public partial class DSM_Group_API
 {
 	public unsafe DSM_Group_API()
 	{
-		ug	=	(RALSANIX_USB.USB_Group*)Module1.@new((uint)sizeof(RALSANIX_USB.USB_Group));
-		RALSANIX_USB.USB_Group.Scan(ug);
+		ug	=	Module1.NewUsbGroup();
 	}
 }
 }
@@ -27,8 +25,7 @@ public partial class DSM_Group_API
 {
 	public unsafe DSM_Group_API()
 	{
-		ug	=	(RALSANIX_USB.USB_Group*)Module1.@new((uint)sizeof(RALSANIX_USB.USB_Group));
-		RALSANIX_USB.USB_Group.Scan(ug);
+		ug	=	Module1.NewUsbGroup();
 	}
 }
 }
@@ -38,8 +35,7 @@ public partial class WM_Group_API
 {
 	public unsafe WM_Group_API()
 	{
-		ug	=	(RALSANIX_USB.USB_Group*)Module1.@new((uint)sizeof(RALSANIX_USB.USB_Group));
-		RALSANIX_USB.USB_Group.Scan(ug);
+		ug	=	Module1.NewUsbGroup();
 	}
 }
 }
