@@ -92,7 +92,7 @@ internal unsafe partial class Module1
 	internal const uint OPTION_FPGA = 2;
 	internal const uint EPROM_SIGNATURES = 0x100;	// count (a count never written reads as none), then 16 bytes a signature
 	internal const int SIGNATURE_CAPACITY = 64;
-	internal const uint EPROM_WAVEFORM = 0x800;		// length (4 bytes), then the waveform file
+	internal const uint EPROM_WAVEFORM = 0x800;		// module address and byte count (4 bytes each), then the bytes
 
 	/// <summary>
 	/// Reads the identity block into the EPROM part. A block never written (all 0xFF) clears the

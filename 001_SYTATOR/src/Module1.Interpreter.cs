@@ -385,6 +385,15 @@ internal partial class Module1
         return path;
     }
 
+    // Every download ends here with the module memory it filled: the device part keeps its place
+    // (+4 address, +8 byte count) for the EPROM waveform, then DumpDownload.
+    internal static unsafe void EndDownload(TALRELIO.SYTATOR_Common_Parser* parser, uint address, uint count)
+    {
+        *(uint*)(PartOf(parser, Part.Device) + 4) = address;
+        *(uint*)(PartOf(parser, Part.Device) + 8) = count;
+        DumpDownload(parser, address, count);
+    }
+
     // With Common_API.memory_dump on (the debug part's byte at 4), a download writes the count bytes
     // of module memory it filled from address, as they are, to <module name>_<sn>.bin in the dump
     // directory.

@@ -656,9 +656,10 @@ internal unsafe partial class Module1
 
     #region Download
     /// <summary>
-    /// Writes the current waveform of an AWG module to the memory of its selected channel through its
-    /// SRAM port, one 1020-byte block at a time, and moves the progress at offset 1200 from 0 to 100.
-    /// Each sample is a 16-bit word, low byte first: the 12-bit code and the four marker bits above it.
+    /// Writes the current waveform of an AWG module to the memory of its selected channel, from its
+    /// user page on, through its SRAM port, one 1020-byte block at a time, and moves the progress at
+    /// offset 1200 from 0 to 100. Each sample is a 16-bit word, low byte first: the 12-bit code and
+    /// the four marker bits above it.
     /// </summary>
     internal static void DownloadWaveform(TALRELIO.SYTATOR_Common_Parser* parser)
     {
@@ -676,8 +677,11 @@ internal unsafe partial class Module1
         // The sine starts at the phase of its grid.
         *(double*)((byte*)wave + 1144) = GridValue(record, 0, 2);
 
+        // Channel B's memory follows channel A's; each user page has an equal share of the channel's.
+        uint start = AWG_CHANNEL_MEMORY * AwgReadByte(awg, AWG251_CHANNEL)
+            + ReadCommonRegister(parser, REG_USER_PAGE, 2) * (AWG_CHANNEL_MEMORY / GetCountValue((TALRELIO.Module_EPROM*)PartOf(parser, Part.Eprom)));
         // +8 the memory address the next block goes to, +12 the block, +20 its fill.
-        *(uint*)((byte*)port + 8) = AWG_CHANNEL_MEMORY * AwgReadByte(awg, AWG251_CHANNEL);
+        *(uint*)((byte*)port + 8) = start;
         *(int*)((byte*)port + 20) = 0;
         byte* block = (byte*)ReadSlot((byte*)port + 12);
         for (uint i = 0; i < n; i++)
@@ -694,7 +698,7 @@ internal unsafe partial class Module1
             }
         }
         *(int*)((byte*)wave + 1200) = 100;
-        DumpDownload(parser, AWG_CHANNEL_MEMORY * AwgReadByte(awg, AWG251_CHANNEL), 2 * n);
+        EndDownload(parser, start, 2 * n);
     }
     #endregion
 }

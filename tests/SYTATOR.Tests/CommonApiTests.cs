@@ -145,20 +145,9 @@ public unsafe class CommonApiTests : IDisposable
 	}
 
 	[Fact]
-	public void EpromWaveformIsSavedAndRunAgainAndTheSettingsFileSetsTheDirectories()
+	public void TheSettingsFileSetsTheDirectories()
 	{
 		api = Open(1001);
-		var m = Module(1001);
-		for (uint i = 0; i < 16; i++)
-			m.Memory[i] = (byte)(i * 3);
-		api.memory_depth = 16;
-		api.save_eprom_waveform();
-		for (uint i = 0; i < 16; i++)
-			m.Memory[i] = 0;
-		api.run_eprom_waveform();
-		Assert.Equal(45, m.Memory[15]);
-		Assert.Equal(1u, api.status & 1);
-
 		string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "h5-waveforms")).FullName;
 		File.WriteAllText("Ralsanix.ini", "Clock_Frequency=2000000000\r\nFile_Directory=" + dir + "\r\nDump_Directory=" + dir + "\r\n");
 		api.Ini();

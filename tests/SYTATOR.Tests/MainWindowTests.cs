@@ -136,6 +136,70 @@ public class MainWindowTests : WindowTest
 		Assert.Contains("cannot be opened", w.FunctionConsole.Text);
 	}
 
+	static byte[] Bytes(uint sn, uint address, uint count)
+	{
+		RALSANIX_USB.SimulatedModule m = RALSANIX_USB.Attached.Find(sn);
+		return Enumerable.Range(0, (int)count).Select(i => m.Memory[address + (uint)i]).ToArray();
+	}
+
+	// A sine of 0x40 samples chosen on the AWG panel; phase is its grid's third cell.
+	static void Sine(Main_Window w, double phase)
+	{
+		File.WriteAllText(Path.Combine(w.device.File_Directory, "a.wfa"), "name=A\r\ncode=0\r\ndata_length=40\r\ngrid=1 3\r\n1 1 " + phase + "\r\n");
+		w.waveform_awg.Refresh_Waveform_File_Menu(null, null);
+		((ComboBox)w.waveform_awg.Controls.Find("cmb_Waveform", true)[0]).SelectedIndex = 0;
+	}
+
+	[Fact]
+	public void DownloadsToTwoUserPagesLeaveEachWaveformAtItsOwnPage()
+	{
+		// AWG 1001, channel B: 8 pages share the channel's 0x200000 bytes.
+		Main_Window w = Open(1001);
+		TrackBar page = Find<TrackBar>(w.waveform_awg, "TB_Page");
+		Sine(w, 0);
+		page.Value = 3;
+		w.waveform_awg.DownLoadWaveform(null, EventArgs.Empty);
+		byte[] first = Bytes(1001, 0x200000 + 3 * 0x40000, 0x80);
+		Sine(w, 90);
+		page.Value = 5;
+		w.waveform_awg.DownLoadWaveform(null, EventArgs.Empty);
+		Assert.Equal(first, Bytes(1001, 0x200000 + 3 * 0x40000, 0x80));
+		Assert.NotEqual(first, Bytes(1001, 0x200000 + 5 * 0x40000, 0x80));
+		Assert.NotEqual(new byte[0x80], first);
+		w.Dispose();
+
+		// DSM 2001: a page holds 0x10000 words of 4 bytes.
+		w = Open(2001);
+		page = Find<TrackBar>(w.waveform_dsm, "TB_Page");
+		w.waveform_dsm.DataLength = 0x100;
+		w.waveform_dsm.Chirp1 = 0x1000;
+		page.Value = 2;
+		w.waveform_dsm.DownLoadWaveform(null, EventArgs.Empty);
+		w.waveform_dsm.Chirp1 = 0x2000;
+		page.Value = 6;
+		w.waveform_dsm.DownLoadWaveform(null, EventArgs.Empty);
+		Assert.Equal(new byte[] { 0, 0x10, 0, 0 }, Bytes(2001, 2 * 0x40000, 4));
+		Assert.Equal(new byte[] { 0, 0x20, 0, 0 }, Bytes(2001, 6 * 0x40000, 4));
+	}
+
+	[Fact]
+	public void EpromWaveformSaveKeepsTheLastDownloadAndRunPutsItBackAtItsPlace()
+	{
+		Main_Window w = Open(1001);
+		Sine(w, 0);
+		Find<TrackBar>(w.waveform_awg, "TB_Page").Value = 2;
+		w.waveform_awg.DownLoadWaveform(null, EventArgs.Empty);
+		byte[] first = Bytes(1001, 0x200000 + 2 * 0x40000, 0x80);
+		w._EpromWaveformSave.PerformClick();
+		Sine(w, 90);
+		w.waveform_awg.DownLoadWaveform(null, EventArgs.Empty);
+		Assert.NotEqual(first, Bytes(1001, 0x200000 + 2 * 0x40000, 0x80));
+		Assert.Equal(0u, w.device.status & 1);
+		w._EpromWaveformRun.PerformClick();
+		Assert.Equal(first, Bytes(1001, 0x200000 + 2 * 0x40000, 0x80));
+		Assert.Equal(1u, w.device.status & 1);
+	}
+
 	[Fact]
 	public void EachMenuOpensItsDialog()
 	{

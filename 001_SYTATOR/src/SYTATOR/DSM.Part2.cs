@@ -90,7 +90,7 @@ public partial class DSMX
 		{	__progress	= (int)((ulong)__download_done * 100ul / __download_total);	}
 	}
 	/// <summary>
-	/// Fills the module memory with the current waveform, data_length words from address 0: the
+	/// Fills the module memory with the current waveform, data_length words from the user page: the
 	/// chirp the registers describe, or for code 256 the words of the user-defined file (as many
 	/// as it has). Written a block at a time, so update() can follow it.
 	/// </summary>
@@ -102,6 +102,7 @@ public partial class DSMX
 		{	length	= __user_points;	}
 		__download_done	= 0;
 		__download_total	= length;
+		uint first	= (uint)((ushort)user_page * upage_size);
 		uint* block	= (uint*)Module1.@new(1024u * 4u);
 		for (uint address = 0; address < length; address += 1024u)
 		{
@@ -110,11 +111,11 @@ public partial class DSMX
 			{	Module1.memcpy(block, __user_data + address, n * 4u);	}
 			else
 			{	Module1.dsm_chirp_words(dsm301, block, address, n);	}
-			Module1.dsm_write_memory(dsm301, address, block, n);
+			Module1.dsm_write_memory(dsm301, first + address, block, n);
 			__download_done	= address + n;
 		}
 		Module1.@delete(block);
-		Module1.DumpDownload(device, 0u, length * 4u);
+		Module1.EndDownload(device, first * 4u, length * 4u);
 		__download_total	= System.Math.Max(length, 1u);
 		__download_done	= __download_total;
 	}

@@ -386,34 +386,33 @@ namespace SYTATOR
 		}
 
 		/// <summary>
-		/// Keeps the waveform in the module memory (memory depth bytes) in the EPROM, after its
-		/// length, so run_eprom_waveform can put it back.
+		/// Keeps the module memory the last download filled in the EPROM, after its address and
+		/// byte count, so run_eprom_waveform can put it back there.
 		/// </summary>
 		public unsafe void save_eprom_waveform()
 		{
-			uint length = reg(Module1.REG_MEMORY_DEPTH, 4);
-			byte* data = (byte*)Module1.@new(length + 4);
-			*(uint*)data = length;
-			UsbControlBlock.ReadMemory(Module1.Uidc(device), 0, data + 4, length);
-			Module1.WriteEpromBytes(eprom, Module1.EPROM_WAVEFORM, data, length + 4);
+			uint* place = (uint*)(Module1.PartOf(device, Module1.Part.Device) + 4);
+			byte* data = (byte*)Module1.@new(place[1] + 8);
+			Module1.memcpy(data, place, 8);
+			UsbControlBlock.ReadMemory(Module1.Uidc(device), place[0], data + 8, place[1]);
+			Module1.WriteEpromBytes(eprom, Module1.EPROM_WAVEFORM, data, place[1] + 8);
 			Module1.@delete(data);
 		}
 
-		/// <summary>Puts the waveform kept in the EPROM back into the module memory and restarts it.</summary>
+		/// <summary>Puts the waveform kept in the EPROM back where it was downloaded and restarts it.</summary>
 		public unsafe void run_eprom_waveform()
 		{
-			uint length;
-			Module1.ReadEpromBytes(eprom, Module1.EPROM_WAVEFORM, (byte*)&length, 4);
-			if (length == 0xFEFEFEFEu)
+			uint* place = stackalloc uint[2];
+			Module1.ReadEpromBytes(eprom, Module1.EPROM_WAVEFORM, (byte*)place, 8);
+			if (place[1] == 0xFEFEFEFEu)
 			{
 				error("No waveform in the EPROM");
 				return;
 			}
-			byte* data = (byte*)Module1.@new(length);
-			Module1.ReadEpromBytes(eprom, Module1.EPROM_WAVEFORM + 4, data, length);
-			UsbControlBlock.WriteMemory(Module1.Uidc(device), 0, data, length);
+			byte* data = (byte*)Module1.@new(place[1]);
+			Module1.ReadEpromBytes(eprom, Module1.EPROM_WAVEFORM + 8, data, place[1]);
+			UsbControlBlock.WriteMemory(Module1.Uidc(device), place[0], data, place[1]);
 			Module1.@delete(data);
-			reg(Module1.REG_MEMORY_DEPTH, 4, length);
 			restart();
 		}
 
