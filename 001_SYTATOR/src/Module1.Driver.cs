@@ -177,7 +177,7 @@ internal unsafe partial class Module1
 		byte* clr = (byte*)@new(size);
 		int[] parts = kind == 1 ? awgParts : dsmParts;
 		UsbControlBlock* u = (UsbControlBlock*)(clr + parts[(int)Part.Uidc]);
-		if (!UsbControlBlock.Open(u, kind == 1 ? "AWG" : kind == 2 ? "DSM" : "DSM2", sn))
+		if (!OpenLink(u, kind, sn))
 		{
 			@delete(clr);
 			return null;
@@ -207,6 +207,17 @@ internal unsafe partial class Module1
 		InitializeSramPort((TALRELIO.SRAM_PORT*)(clr + parts[(int)Part.Sram]), 0u);
 		InitFlashModule((TALRELIO.Module_Flash*)(clr + parts[(int)Part.Flash]));
 		return clr;
+	}
+
+	/// <summary>
+	/// Opens the link on module sn for an object of the kind: an AWG object on an AWG; a DSM object on
+	/// any module the DSM group lists, DSM or DSM2; a DSM2 object on a DSM2.
+	/// </summary>
+	internal static bool OpenLink(UsbControlBlock* u, int kind, uint sn)
+	{
+		if (kind == 1)
+			return UsbControlBlock.Open(u, "AWG", sn);
+		return (kind == 2 && UsbControlBlock.Open(u, "DSM", sn)) || UsbControlBlock.Open(u, "DSM2", sn);
 	}
 	#endregion
 

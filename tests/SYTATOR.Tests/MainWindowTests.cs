@@ -128,12 +128,39 @@ public class MainWindowTests : WindowTest
 	}
 
 	[Fact]
-	public void ADsm2ModuleOfTheDsmListIsNotOpened()
+	public void TheDsm2ModuleOfTheDsmListOpensInTheDsmPanelsWithItsClockAndRz()
 	{
 		Main_Window w = Open(3001);
-		Assert.Null(w.device);
-		Assert.Empty(Tabs(w));
-		Assert.Contains("cannot be opened", w.FunctionConsole.Text);
+		Assert.Equal(new[] { "Waveform", "Module Parameter", "Signature", "Status", "Profile", "Marker Filter", "Debug" }, Tabs(w));
+		Assert.Single(w.module_parameter_dsm.Controls.Find("_Clock_Control", false));
+		ReachesModule(3001, () => Click(Find<CheckBox>(w.module_parameter_dsm, "_RZ")));
+		Assert.Equal(2 * w.common.ClockFrequency, w.waveform_dsm.SamplingFrequency);
+		w.waveform_dsm.DataLength = 0x10;
+		w.waveform_dsm.Chirp1 = 0x1234;
+		w.waveform_dsm.DownLoadWaveform(null, EventArgs.Empty);
+		Assert.Equal(new byte[] { 0x34, 0x12, 0, 0 }, Bytes(3001, 0, 4));
+	}
+
+	[Fact]
+	public void AModuleUnpluggedAfterTheListIsNotOpened()
+	{
+		window = new Main_Window();
+		window.Find_Modules();
+		RALSANIX_USB.Attached.Load("none.txt");
+		window.Open_Module(window.module_sn.IndexOf(3001));
+		Assert.Null(window.device);
+		Assert.Empty(Tabs(window));
+		Assert.Contains("cannot be opened", window.FunctionConsole.Text);
+	}
+
+	[Fact]
+	public void TheRzAwgModuleEnablesItsRzBoxWhichSetsTheModulesRzBit()
+	{
+		Main_Window w = Open(1003);
+		CheckBox rz = Find<CheckBox>(w.module_parameter_awg, "_RZ");
+		Assert.True(rz.Enabled);
+		ReachesModule(1003, () => rz.Checked = true);
+		Assert.True(w.awg.rz_a);
 	}
 
 	static byte[] Bytes(uint sn, uint address, uint count)

@@ -377,7 +377,7 @@ namespace SYTATOR
 			int kind = *(int*)((byte*)device + 4);
 			uint sn = device_sn;
 			UsbControlBlock.Close(uidc);
-			if (!UsbControlBlock.Open(uidc, kind == 1 ? "AWG" : kind == 2 ? "DSM" : "DSM2", sn))
+			if (!Module1.OpenLink(uidc, kind, sn))
 			{
 				error("Module " + sn + " not found");
 				return;

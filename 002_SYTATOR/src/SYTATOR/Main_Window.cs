@@ -151,7 +151,7 @@ namespace SYTATOR
                 dsm.ini(module_sn[i]);
                 device = dsm;
             }
-            // The DSM group lists the DSM2 modules too, which DSMX does not open.
+            // A module unplugged since the list was made cannot be opened.
             if (device.device == null)
             {
                 Talk(module_name[i] + " cannot be opened");
