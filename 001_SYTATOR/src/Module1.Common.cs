@@ -69,7 +69,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Writes a comma-separated profile to the module as a count and its entries; each entry is
 	/// multiplied by scale (1 for pages and loop counts, 1000 for periods in microseconds, kept in
-	/// nanoseconds).
+	/// nanoseconds). Each entry is read as atof reads it, so one that is not a number is 0.
 	/// </summary>
 	internal static void WriteProfile(TALRELIO.SYTATOR_Common_Parser* device, uint address, string profile, double scale)
 	{
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
 		uint* table = stackalloc uint[items.Length + 1];
 		table[0] = (uint)items.Length;
 		for (int i = 0; i < items.Length; i++)
-			table[i + 1] = (uint)(double.Parse(items[i].Trim(), CultureInfo.InvariantCulture) * scale);
+			table[i + 1] = (uint)(atof(items[i]) * scale);
 		UsbControlBlock.WriteMemory(Uidc(device), address, (byte*)table, (uint)(items.Length + 1) * 4);
 	}
 	#endregion

@@ -111,7 +111,8 @@ internal partial class Module1
         TALRELIO.Module_FPGA* fpga = (TALRELIO.Module_FPGA*)PartOf(parser, Part.Fpga);
         TALRELIO.DSM.DSM301* dsm = (TALRELIO.DSM.DSM301*)ReadSlot(parser);
         int kind = *(int*)((byte*)parser + 4);
-        string word = w[0];
+        // The command word is matched without regard to case (function-key macros come lowercased).
+        string word = w[0].ToLowerInvariant();
         uint a, b;
         int s;
 
@@ -160,12 +161,12 @@ internal partial class Module1
                 else
                     DsmBit(dsm, DSM_IQ, (byte)(word == "!iqsela" ? 0 : 1), a != 0);
                 break;
-            case "R0":
-            case "R1":
+            case "r0":
+            case "r1":
                 // The DDS reset of a DSM module; the DDS part sits at the start of its object.
                 if (w.Length != 1) return Bad(word, ref answer);
                 if (kind == 1) return NotForModule(word, ref answer);
-                dsm_dds_reset((TALRELIO.DDS*)dsm, word == "R1" ? 1u : 0u);
+                dsm_dds_reset((TALRELIO.DDS*)dsm, word == "r1" ? 1u : 0u);
                 break;
             case "k":
             case "kk":

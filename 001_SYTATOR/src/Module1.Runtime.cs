@@ -159,6 +159,13 @@ internal unsafe partial class Module1
 		return text == null ? "" : new string(text);
 	}
 
+	/// <summary>The number the text starts with (after white space), as atof reads it; 0 when none.</summary>
+	internal static double atof(string text)
+	{
+		System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(text, @"^\s*[+-]?(\d+\.?\d*|\.\d+)([eE][+-]?\d+)?");
+		return m.Success ? double.Parse(m.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture) : 0.0;
+	}
+
 	internal static double sin(double x) { return Math.Sin(x); }
 	internal static double cos(double x) { return Math.Cos(x); }
 	internal static double fabs(double x) { return Math.Abs(x); }

@@ -326,10 +326,15 @@ public unsafe class DialogTests : IDisposable
 		}, () => w.waveform_dsm.SaveAs_Waveform_File(null, EventArgs.Empty));
 		Check();
 		Assert.Equal("c.wfd C 100", offered);
-		// The list offers the new file; choosing it loads the chirp given in the dialog.
+		// The name typed without the extension is the file saved, chosen in the list with the chirp
+		// given in the dialog; the next Save writes to it, not to c.wfd.
 		ComboBox list = Find<ComboBox>(w.waveform_dsm, "_cmb_Waveform_File");
-		Drive<Form>(null, () => list.SelectedIndex = list.Items.IndexOf("D (d.wfd)"));
+		Assert.Equal("D (d.wfd)", list.SelectedItem);
 		Assert.Equal(0x200u, w.dsm.chirp1);
+		w.dsm.chirp1 = 0x300;
+		Drive<Form>(null, () => w.waveform_dsm.Save_Waveform_File(null, EventArgs.Empty));
+		Assert.Contains("chirp1=300", File.ReadAllText(Path.Combine(dir, "d.wfd")));
+		Assert.Contains("chirp1=100", File.ReadAllText(Path.Combine(dir, "c.wfd")));
 	}
 
 	[Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 // The main window opened on the stand-in's modules as Main does, with its panels driven as a user
 // would: each job must change what the simulated module holds.
-public class MainWindowTests : WindowTest
+public unsafe class MainWindowTests : WindowTest
 {
 	// What the module holds: register bytes of the first banks, the start of its memory and its EPROM.
 	static byte[] Held(uint sn)
@@ -114,6 +114,44 @@ public class MainWindowTests : WindowTest
 		ReachesModule(1001, () => w.console.Event_Interpreter("!slave 1"));
 		w.console.Event_Interpreter("!foo 3");
 		Assert.Contains("!slave 1\n!foo 3\nunknown command: !foo", w.FunctionConsole.Text);
+	}
+
+	[Fact]
+	public void AFunctionKeyMacroReachesTheInterpreterWhateverTheCaseOfItsCommand()
+	{
+		Main_Window w = Open(2001);
+		File.WriteAllText("macros.ini", "[1]\nR1\n");
+		w.console.ini_Fn("macros.ini");
+		w.console.Fn_Click(0);
+		Assert.True(Module1.DsmBit((void*)Module1.ReadSlot(w.device.device), Module1.DSM_DDS, 0));
+		Assert.DoesNotContain("unknown command", w.FunctionConsole.Text);
+	}
+
+	[Fact]
+	public void TheErrorsOfUsbReconnectAndEpromWaveformRunAppearInTheConsole()
+	{
+		Main_Window w = Open(1001);
+		w._EpromWaveformRun.PerformClick();
+		Assert.EndsWith("No waveform in the EPROM\n", w.FunctionConsole.Text);
+		RALSANIX_USB.Attached.Load("none.txt");
+		w._USB_Reconnect.PerformClick();
+		Assert.EndsWith("Module 1001 not found\n", w.FunctionConsole.Text);
+	}
+
+	[Fact]
+	public void AProfileEntryThatIsNotANumberIsWrittenAsZeroAndTheSettingsFileStillLoads()
+	{
+		Main_Window w = Open(1001);
+		w.programmable_profile.Loop_Count_Profile = "4,x";
+		w.programmable_profile.User_Page_Profile = "1,2";
+		Assert.Equal(new byte[] { 2, 0, 0, 0, 4, 0, 0, 0, 0, 0, 0, 0 }, Bytes(1001, Module1.PROFILE_LOOP_COUNT, 12));
+		Assert.Equal(new byte[] { 2, 0, 0, 0, 1 }, Bytes(1001, Module1.PROFILE_USER_PAGE, 5));
+		w.ClockSet(3000000000);
+		w.Dispose();
+
+		Main_Window next = Open(1001);
+		Assert.Equal("4,x", next.programmable_profile.Loop_Count_Profile);
+		Assert.Equal("1,2", next.programmable_profile.User_Page_Profile);
 	}
 
 	[Fact]

@@ -390,9 +390,9 @@ namespace SYTATOR
             _Device_Info.Click += new EventHandler(common.PHY_DeviceInfo);
             _Firmware_Info.Click += new EventHandler(common.PHY_FirmwareInfo);
             _Firmware_Update.Click += new EventHandler(common.FirmwareUpdate);
-            _USB_Reconnect.Click += new EventHandler(common.USB_Reconnect);
+            _USB_Reconnect.Click += Showing_Error(new EventHandler(common.USB_Reconnect));
             _EpromWaveformSave.Click += new EventHandler(common.EpromWaveformSave_Click);
-            _EpromWaveformRun.Click += new EventHandler(common.EpromWaveformRun_Click);
+            _EpromWaveformRun.Click += Showing_Error(new EventHandler(common.EpromWaveformRun_Click));
             _Preference.Click += new EventHandler(common.Preference);
         }
 
@@ -452,6 +452,25 @@ namespace SYTATOR
                 Talk(answer);
             if (error.Length != 0)
                 Talk(error);
+        }
+
+        /// <summary>
+        /// Runs a menu action on the module, then shows the error it left in the Message_Center as
+        /// Command does; an earlier error is cleared first, so only the action's own is shown.
+        /// </summary>
+        private unsafe EventHandler Showing_Error(EventHandler action)
+        {
+            return delegate (object sender, EventArgs e)
+            {
+                TALRELIO.Message_Center* center = (TALRELIO.Message_Center*)Module1.PartOf(device.device, Module1.Part.MessageCenter);
+                sbyte* none = Module1.NewString("");
+                Module1.SetErrorText(center, none);
+                Module1.@delete(none);
+                action(sender, e);
+                string error = Module1.Text(Module1.GetErrorText(center));
+                if (error.Length != 0)
+                    Talk(error);
+            };
         }
 
         internal double get_clock_frequency()

@@ -18,9 +18,10 @@ namespace SYTATOR
             MemoryDepth = 1024 * 1024;
         }
 
+        /// <summary>Handed back with the waveform extension DSMX.save_WF gives a name that lacks it.</summary>
         public string FileName
         {
-            get { return _FileName.Text; }
+            get { return _FileName.Text.EndsWith(".wfd") ? _FileName.Text : _FileName.Text + ".wfd"; }
             set { _FileName.Text = value; }
         }
 
