@@ -34,7 +34,7 @@ using System.Text;
 //     "!flush" is DSMX.flush, "k" and "kk" clock the memory address (bit 2 of its strobes),
 //     "R0"/"R1" its DDS reset
 //   "!mask": the DAC data mask the AWG sample generation applies (WAVEFORM +584); "!download":
-//     the current waveform to the AWG module's memory (DownloadWaveform)
+//     the current waveform to the AWG module's memory at its channel and user page (DownloadWaveform)
 internal partial class Module1
 {
     // The lines of register 34, bit 0 first.
