@@ -386,12 +386,18 @@ internal partial class Module1
         return path;
     }
 
-    // Every download ends here with the module memory it filled: the device part keeps its place
-    // (+4 address, +8 byte count) for the EPROM waveform, then DumpDownload.
+    // Where the last download landed, kept in the device part for the EPROM waveform: [0] its
+    // module address, [1] its byte count.
+    internal static unsafe uint* LastDownload(TALRELIO.SYTATOR_Common_Parser* parser)
+    {
+        return (uint*)(PartOf(parser, Part.Device) + 4);
+    }
+
+    // Every download ends here with the module memory it filled: its place is kept, then DumpDownload.
     internal static unsafe void EndDownload(TALRELIO.SYTATOR_Common_Parser* parser, uint address, uint count)
     {
-        *(uint*)(PartOf(parser, Part.Device) + 4) = address;
-        *(uint*)(PartOf(parser, Part.Device) + 8) = count;
+        LastDownload(parser)[0] = address;
+        LastDownload(parser)[1] = count;
         DumpDownload(parser, address, count);
     }
 

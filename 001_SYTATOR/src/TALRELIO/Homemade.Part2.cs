@@ -391,7 +391,7 @@ namespace SYTATOR
 		/// </summary>
 		public unsafe void save_eprom_waveform()
 		{
-			uint* place = (uint*)(Module1.PartOf(device, Module1.Part.Device) + 4);
+			uint* place = Module1.LastDownload(device);
 			byte* data = (byte*)Module1.@new(place[1] + 8);
 			Module1.memcpy(data, place, 8);
 			UsbControlBlock.ReadMemory(Module1.Uidc(device), place[0], data + 8, place[1]);
