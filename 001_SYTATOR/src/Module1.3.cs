@@ -398,7 +398,7 @@ internal partial class Module1
         {
             case 5632U:
                 bytes[2] |= (byte)((raw[28] & 3) << 5);
-                break;
+                goto default;
             case 6144U:
             case 6400U:
                 if (raw[22] != 0)
@@ -420,8 +420,8 @@ internal partial class Module1
             case 13057U:
             case 20481U:
                 bytes[2] |= (byte)((raw[21] & 3) << 5);
-                break;
-            // Types with no extra fields get zeros in bytes 5 and 6 so the block is fully written.
+                goto default;
+            // Types with nothing for bytes 5 and 6 get zeros there so the block is fully written.
             default:
                 bytes[6] = 0;
                 bytes[5] = 0;

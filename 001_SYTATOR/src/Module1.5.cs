@@ -301,8 +301,8 @@ internal partial class Module1
 					catch (OutOfMemoryException)
 					{
 						// If the larger allocation fails, it falls back to adding just 4 more
-						// entries, sized as the current count times 4 plus 8 bytes.
-						IntPtr block = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), new IntPtr((int)(*__pexit_list_size * 4 + 8)));
+						// entries, sized as the current count times 4 plus 16 bytes.
+						IntPtr block = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), new IntPtr((int)(*__pexit_list_size * 4 + 16)));
 						end = (delegate*<void>*)((byte*)block.ToPointer() + usedBytes);
 						begin = (delegate*<void>*)block.ToPointer();
 						*__pexit_list_size = *__pexit_list_size + 4;

@@ -14,12 +14,21 @@ public unsafe class AttachedModulesTests
 	[Fact]
 	public void AwgGroupReportsTheThreeAwgModulesOfTheShippedSettings()
 	{
-		using (AWG_Group_API g = new AWG_Group_API())
+		AWG_Group_API g;
+		using (g = new AWG_Group_API())
 		{
 			Assert.Equal(3, g.number);
 			Assert.Equal(new ushort[] { 1001, 1002, 1003 }, new[] { g.get_sn(0), g.get_sn(1), g.get_sn(2) });
 			Assert.Equal(new ushort[] { 24, 0, 3 }, new[] { g.get_cat(1), g.get_cat_sub(1), g.get_aux(1) });
 			Assert.Equal("Arbitrary waveform generator, dual-channel DDS board", g.get_module_name(0));
+		}
+		// A second Dispose frees nothing again, so two later groups each keep their own list.
+		g.Dispose();
+		using (AWG_Group_API a = new AWG_Group_API())
+		using (AWG_Group_API b = new AWG_Group_API())
+		{
+			a.Dispose();
+			Assert.Equal(1001, b.get_sn(0));
 		}
 	}
 

@@ -32,9 +32,9 @@ public partial class DSM_Group_API : System.IDisposable
 		Dispose(false);
 	}
 	private unsafe void ReleaseUnmanaged()
-	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); }	}
+	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }	}
 	private unsafe void ReleaseResources()
-	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); }	}
+	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }	}
 	public unsafe ushort number
 	{
 		get

@@ -31,8 +31,8 @@ public partial class DSM_Group_API : System.IDisposable
 				}
 	public unsafe ushort get_sn(ushort i){return (ushort)ug->dsm_sn[i];}
 	~DSM_Group_API(){Dispose(false);}
-	private unsafe void ReleaseUnmanaged(){		Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); }			}
-	private unsafe void ReleaseResources(){		Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); }			}
+	private unsafe void ReleaseUnmanaged(){		Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }			}
+	private unsafe void ReleaseResources(){		Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }			}
 	protected virtual void Dispose(bool a)
 	{
 		if (a)
