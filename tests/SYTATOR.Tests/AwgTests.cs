@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using SYTATOR.AWG;
 using Xunit;
@@ -197,6 +198,7 @@ public unsafe class AwgTests
 	{
 		string folder = TempFolder();
 		File.WriteAllText(Path.Combine(folder, "a.wfa"), "name=A\r\ncode=0\r\ndata_length=40\r\ngrid=1 3\r\n2 0.5 90\r\n");
+		File.WriteAllText(Path.Combine(folder, "b.wfa"), "name=B\r\ncode=0\r\nmarker4=30 8 1 0\r\n");
 		using (SYTATOR.Main_Window w = Window(folder))
 		{
 			Assert.Equal(new[] { 2, 0.5, 90 }, Shown(w));
@@ -206,6 +208,21 @@ public unsafe class AwgTests
 				double x = 0.5 * Math.Sin(2 * 3.1415926 * (i * 2.0 / 0x40 + 0.25));
 				Assert.Equal((uint)Math.Floor((x + 1) * 2047 + 0.5), Word(0x200000 / 2 * w.awg.channel_select + i) & 0xFFF);
 			}
+			Assert.Equal("Waveform download sucessfully", w._StatusLabel.Text);
+
+			// The other file's marker 4 shows in its boxes.
+			((ComboBox)w.waveform_awg.Controls.Find("cmb_Waveform", true)[0]).SelectedIndex = 1;
+			Assert.Equal("30", w.waveform_awg.Controls.Find("_Marker4_Start", true)[0].Text);
+			Assert.False(((CheckBox)w.waveform_awg.Controls.Find("_Marker4_Polarity", true)[0]).Checked);
+
+			// A download whose command fails ends, and says so; the thread stands for progress
+			// that never comes.
+			w.waveform_awg.Command = delegate { throw new IOException("refused"); };
+			ManualResetEvent done = new ManualResetEvent(false);
+			new Thread(() => { if (!done.WaitOne(3000)) w.awg.progress = 100; }).Start();
+			w.waveform_awg.DownLoadWaveform(null, EventArgs.Empty);
+			done.Set();
+			Assert.Equal("Waveform download failed", w._StatusLabel.Text);
 		}
 	}
 

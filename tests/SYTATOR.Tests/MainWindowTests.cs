@@ -53,24 +53,7 @@ public unsafe class MainWindowTests : WindowTest
 	// Clicks a menu item and closes the modal dialog it opens; gives the dialog's type name.
 	static string DialogOf(ToolStripMenuItem item)
 	{
-		string shown = null;
-		Timer t = new Timer();
-		t.Interval = 100;
-		t.Tick += delegate
-		{
-			foreach (Form f in Application.OpenForms)
-				if (f.Modal)
-				{
-					shown = f.GetType().Name;
-					f.DialogResult = DialogResult.Cancel;
-					t.Stop();
-					return;
-				}
-		};
-		t.Start();
-		item.PerformClick();
-		t.Stop();
-		return shown;
+		return Modal(item.PerformClick);
 	}
 
 	[Fact]
@@ -89,6 +72,25 @@ public unsafe class MainWindowTests : WindowTest
 		ReachesModule(1001, () => w.programmable_profile._Loop_Count_Profile_Enable.Checked = true);
 		ReachesModule(1001, () => Find<CheckBox>(w.marker_filter, "_Marker_Filter_Enable").Checked = false);
 		ReachesModule(1001, () => Find<CheckBox>(w.tab_debug, "_ASIC_Reset").Checked = true);
+	}
+
+	[Fact]
+	public void AnAvcValueOffTheSliderOrNotANumberLeavesTheAvcControlsWorking()
+	{
+		Main_Window w = Open(1001);
+		TextBox avc = Find<TextBox>(w.waveform_awg, "_AVC_A");
+		TrackBar coarse = Find<TrackBar>(w.waveform_awg, "_AVC_Coarse_A");
+		avc.Text = "100";
+		w.waveform_awg.AVC_A_Changed(null, EventArgs.Empty);
+		Assert.Equal(100u, w.awg.avc_a);
+		Assert.Equal(0, coarse.Value);
+		avc.Text = "65535";
+		w.waveform_awg.AVC_A_Changed(null, EventArgs.Empty);
+		Assert.Equal(16, coarse.Value);
+		avc.Text = "x";
+		Assert.Equal("MessageBoxForm", Modal(() => w.waveform_awg.AVC_A_Changed(null, EventArgs.Empty)));
+		coarse.Value = 8;
+		Assert.Equal(0x7530u, w.awg.avc_a);
 	}
 
 	[Fact]

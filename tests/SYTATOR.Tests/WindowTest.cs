@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using SYTATOR;
 
 // Opens the main window on the stand-in's modules as Main does, after writing the settings file
@@ -21,6 +22,29 @@ public abstract class WindowTest : IDisposable
 	{
 		if (window != null)
 			window.Dispose();
+	}
+
+	// Runs act and closes the modal form it opens (a dialog or a message box); gives its type name.
+	protected static string Modal(Action act)
+	{
+		string shown = null;
+		Timer t = new Timer();
+		t.Interval = 100;
+		t.Tick += delegate
+		{
+			foreach (Form f in Application.OpenForms)
+				if (f.Modal)
+				{
+					shown = f.GetType().Name;
+					f.DialogResult = DialogResult.Cancel;
+					t.Stop();
+					return;
+				}
+		};
+		t.Start();
+		act();
+		t.Stop();
+		return shown;
 	}
 
 	protected Main_Window Open(uint sn)

@@ -889,6 +889,10 @@ namespace AWG_WIN
             _Marker3_Width.Text = Marker3_Width.ToString("X");
             _Marker3_Enabled.Checked = Marker3_Enabled;
             _Marker3_Polarity.Checked = Marker3_Polarity;
+            _Marker4_Start.Text = Marker4_Start.ToString("X");
+            _Marker4_Width.Text = Marker4_Width.ToString("X");
+            _Marker4_Enabled.Checked = Marker4_Enabled;
+            _Marker4_Polarity.Checked = Marker4_Polarity;
         }
         
         private void Marker_Start_Changed(object sender, EventArgs e)
@@ -1037,17 +1041,18 @@ namespace AWG_WIN
             _StatusProgress.Value = 0;
 
             int progress = 0;
-            // This polls awg.progress every 250 ms on the UI thread until it reaches 99. The bar
-            // is set directly because the worker reports no progress itself. The loop exits only
-            // once the device side reports progress.
-            while (progress < 99)
+            // This polls awg.progress every 250 ms on the UI thread until it reaches 99, or until
+            // the worker has ended short of it, as a failed download does. The bar is set directly
+            // because the worker reports no progress itself; DoEvents lets the worker's end come in.
+            while (progress < 99 && backgroundWorker1.IsBusy)
             {
                 System.Threading.Thread.Sleep(250);
+                Application.DoEvents();
                 progress = awg.progress;
                 _StatusProgress.Value = progress;
             }
             _StatusProgress.Value = 0;
-            _StatusLabel.Text = "Waveform download sucessfully";
+            _StatusLabel.Text = awg.progress < 99 ? "Waveform download failed" : "Waveform download sucessfully";
             // The panel is disabled while DoEvents pumps messages, so clicks on it are ignored
             // until the worker finishes.
             this.Enabled = false;
@@ -1154,10 +1159,11 @@ namespace AWG_WIN
                     value = 0xffff ;
                 awg.avc_a = value;
                 // The coarse slider shows bits 9 and up of the value above AVC_Offset. For
-                // example, 0x7530 minus 0x6530 is 0x1000, and 0x1000 >> 9 gives 8. Setting the
+                // example, 0x7530 minus 0x6530 is 0x1000, and 0x1000 >> 9 gives 8; a value below
+                // the offset or beyond the slider's range puts the slider at that end. Setting the
                 // slider raises its ValueChanged event, so callers hold Freeze to stop that
                 // handler writing back.
-                _AVC_Coarse_A.Value = (int)((value - AVC_Offset) >> 9);
+                _AVC_Coarse_A.Value = value < AVC_Offset ? _AVC_Coarse_A.Minimum : (int)Math.Min((value - AVC_Offset) >> 9, (uint)_AVC_Coarse_A.Maximum);
                 _AVC_A.Text = value.ToString();                
             }
         }
@@ -1169,7 +1175,7 @@ namespace AWG_WIN
                 if (value >= 0x10000)
                     value = 0xffff;
                 awg.avc_b = value;
-                _AVC_Coarse_B.Value = (int)((value - AVC_Offset) >> 9);
+                _AVC_Coarse_B.Value = value < AVC_Offset ? _AVC_Coarse_B.Minimum : (int)Math.Min((value - AVC_Offset) >> 9, (uint)_AVC_Coarse_B.Maximum);
                 _AVC_B.Text = value.ToString();
             }
         }
@@ -1180,9 +1186,17 @@ namespace AWG_WIN
                 return;
             // Freeze stays set while the AVC_A setter moves the slider, so
             // AVC_Coarse_A_ValueChanged returns at once and does not overwrite the typed value
-            // with its coarse version. A non-numeric entry throws out of this handler.
+            // with its coarse version. A non-numeric entry shows a message and changes nothing.
             Freeze = true;
-            AVC_A = Convert.ToUInt32(_AVC_A.Text);
+            try
+            {
+                AVC_A = Convert.ToUInt32(_AVC_A.Text);
+            }
+            catch (Exception)
+            {
+                if (_AVC_A.Text.Length != 0)
+                    MessageBox.Show("Invalid Number " + _AVC_A.Text);
+            }
             Freeze = false;
         }
 
@@ -1201,7 +1215,15 @@ namespace AWG_WIN
             // Same guard as channel A: it keeps the slider handler from re-entering while the
             // setter updates it.
             Freeze = true;
-            AVC_B = Convert.ToUInt32(_AVC_B.Text);
+            try
+            {
+                AVC_B = Convert.ToUInt32(_AVC_B.Text);
+            }
+            catch (Exception)
+            {
+                if (_AVC_B.Text.Length != 0)
+                    MessageBox.Show("Invalid Number " + _AVC_B.Text);
+            }
             Freeze = false;
         }
 

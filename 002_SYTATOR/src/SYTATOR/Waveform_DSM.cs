@@ -130,7 +130,7 @@ namespace SYTATOR
         /// <summary>
         /// Download sequence: stop the memory, snapshot the parameters for tracking, start
         /// device.download on the worker, then poll the device's progress on the UI thread until it
-        /// reaches 99. The UI stays blocked while polling.
+        /// reaches 99 or the worker ends. The panels stay disabled while polling.
         /// </summary>
         public void DownLoadWaveform(object sender, EventArgs e)
         {
@@ -162,17 +162,19 @@ namespace SYTATOR
 
             _StatusProgress.Value = 0;
             int p = 0;
-            // The loop ends only on the progress the device reports. If the device never reaches
-            // 99, this loop does not return.
-            while (p < 99)
+            // The loop ends on the progress the device reports, or when the worker has ended short
+            // of 99, as a failed download does; DoEvents lets the worker's end come in.
+            while (p < 99 && backgroundWorker1.IsBusy)
             {
                 System.Threading.Thread.Sleep(250);
+                Application.DoEvents();
                 device.update();
                 p = device.progress;
                 _StatusProgress.Value = p;
             }
             _StatusProgress.Value = 0;
-            Talk("Download done");
+            device.update();
+            Talk(device.progress < 99 ? "Download failed" : "Download done");
             while (backgroundWorker1.IsBusy) Application.DoEvents();
             
             // Single-page codes skip this. For the others, reassigning UserPage to itself
