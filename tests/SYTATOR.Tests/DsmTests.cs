@@ -49,7 +49,7 @@ public unsafe class DsmTests : IDisposable
 		return typeof(Waveform_DSM).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
 	}
 
-	// What leaving a frequency box does: the panel's Leave handler.
+	// Text typed into a box, then one of the panel's handlers for it (its Leave or DoubleClick).
 	static void Leave(Waveform_DSM panel, string box, string handler, string text)
 	{
 		((TextBox)Field(panel, box)).Text = text;
@@ -75,6 +75,29 @@ public unsafe class DsmTests : IDisposable
 			Assert.Equal(4294ul, dsm.chirp3);
 			Assert.Equal("40000000", ((TextBox)Field(panel, "tb_ChirpStartCode")).Text);
 			Assert.Equal("10C6", ((TextBox)Field(panel, "tb_ChirpStepCode")).Text);
+		}
+	}
+
+	[Fact]
+	public void AutomaticLengthFollowsAFallingChirpsAutomaticStepAndAZeroStepKeepsTheLength()
+	{
+		using (Waveform_DSM panel = new Waveform_DSM())
+		{
+			panel.device = dsm;
+			panel.get_clock_frequency = () => 1e9;
+			panel.get_full_frequency_word = () => 0x100000000ul;
+			panel.Chirp1 = 0x2000;
+			panel.Chirp2 = 0x1000;
+			panel.DataLength = 0x101;
+			((TextBox)Field(panel, "_Reset_T2")).Text = ((TextBox)Field(panel, "_Reset_T3")).Text = "0";
+			Leave(panel, "tb_ChirpStepCode", "StepFreqCodeAuto", "");
+			Assert.Equal(~0x10u, Register(Module1.DSM_CHIRP3));
+			Leave(panel, "tb_DataLength", "DataLengthAuto", "101");
+			Assert.Equal(0x100ul, panel.DataLength);
+			panel.Chirp2 = 0x3000;
+			panel.Chirp3 = 0;
+			Assert.Equal("MessageBoxForm", WindowTest.Modal(() => Leave(panel, "tb_DataLength", "DataLengthAuto", "100")));
+			Assert.Equal(0x100u, Register(Module1.DSM_DATALENGTH));
 		}
 	}
 

@@ -39,10 +39,16 @@ public unsafe class MainWindowTests : WindowTest
 		return (T)panel.Controls.Find(name, true)[0];
 	}
 
-	// A click on a check box: it turns over, then its Click handlers run.
-	static void Click(CheckBox box)
+	// A click on a control (a check box turns over), then its Click handlers run.
+	static void Click(Control box)
 	{
 		typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+	}
+
+	// The focus leaves a box: its Leave handlers run.
+	static void Leave(Control box)
+	{
+		typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
 	}
 
 	static string[] Tabs(Main_Window w)
@@ -91,6 +97,59 @@ public unsafe class MainWindowTests : WindowTest
 		Assert.Equal("MessageBoxForm", Modal(() => w.waveform_awg.AVC_A_Changed(null, EventArgs.Empty)));
 		coarse.Value = 8;
 		Assert.Equal(0x7530u, w.awg.avc_a);
+	}
+
+	[Fact]
+	public void ValuesTypedIntoTheSignatureBoxesAreApplied()
+	{
+		Main_Window w = Open(1001);
+		TextBox vref = Find<TextBox>(w.signature, "_VREF");
+		vref.Text = "500";
+		Leave(vref);
+		Assert.Equal(491, w.signature.VREF);
+		TextBox clock = Find<TextBox>(w.signature, "_Clock");
+		clock.Text = "3000";
+		Leave(clock);
+		Assert.Equal(3e9, w.common.ClockFrequency);
+	}
+
+	[Fact]
+	public void TextThatIsNoNumberInAPanelsBoxShowsAMessageAndTheProgramGoesOn()
+	{
+		Main_Window w = Open(1001);
+		TextBox ladcc = Find<TextBox>(w.tab_debug1, "_LADCC");
+		ladcc.Text = "zz";
+		Assert.Equal("MessageBoxForm", Modal(() => Leave(ladcc)));
+		Find<TextBox>(w.signature, "_DAC_RESET_TV").Text = "abc";
+		Assert.Equal("MessageBoxForm", Modal(() => Click(Find<Button>(w.signature, "_DAC_RESET_TC_P"))));
+		// Leaving the endless loop sends the loop count box's number.
+		Find<TextBox>(w.status_configuration_fpga, "_LoopCount").Text = "zz";
+		Assert.Equal("MessageBoxForm", Modal(() => Find<CheckBox>(w.status_configuration_fpga, "_LoopInfinite").Checked = false));
+	}
+
+	[Fact]
+	public void ClickingIntoTheAutoTriggerPeriodLeavesTheEndlessLoop()
+	{
+		Main_Window w = Open(1001);
+		Assert.Equal(0x40u, w.device.status & 0x40);
+		Click(Find<TextBox>(w.status_configuration_fpga, "_AutoTrigPeriod"));
+		Assert.Equal(0x40u, w.device.status & 0x40);
+	}
+
+	[Fact]
+	public void AProfileTheModuleRefusedIsSentOnceTheModuleIsBack()
+	{
+		Main_Window w = Open(1001);
+		RALSANIX_USB.Attached.Load("none.txt");
+		foreach (string exec in new[] { "_bt_User_Page_Profile_Exec", "_bt_Loop_Count_Profile_Exec", "_bt_Auto_Trig_Profile_Exec" })
+			Assert.Equal("MessageBoxForm", Modal(() => Click(Find<Button>(w.programmable_profile, exec))));
+		RALSANIX_USB.Attached.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "modules.txt"));
+		w.programmable_profile.User_Page_Profile = "1";
+		w.programmable_profile.Loop_Count_Profile = "2";
+		w.programmable_profile.Auto_Trig_Period_Profile = "3";
+		Assert.Equal(new byte[] { 1, 0, 0, 0, 1 }, Bytes(1001, Module1.PROFILE_USER_PAGE, 5));
+		Assert.Equal(new byte[] { 1, 0, 0, 0, 2 }, Bytes(1001, Module1.PROFILE_LOOP_COUNT, 5));
+		Assert.Equal(new byte[] { 1, 0, 0, 0, 0xB8, 0x0B }, Bytes(1001, Module1.PROFILE_AUTO_TRIGGER, 6));
 	}
 
 	[Fact]

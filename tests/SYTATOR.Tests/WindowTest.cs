@@ -25,7 +25,7 @@ public abstract class WindowTest : IDisposable
 	}
 
 	// Runs act and closes the modal form it opens (a dialog or a message box); gives its type name.
-	protected static string Modal(Action act)
+	public static string Modal(Action act)
 	{
 		string shown = null;
 		Timer t = new Timer();

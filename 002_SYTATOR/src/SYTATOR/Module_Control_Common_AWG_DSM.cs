@@ -84,7 +84,7 @@ namespace SYTATOR
         /// </summary>
         public void save_setup( object sender, System.EventArgs e)
         {
-            StreamWriter sr;
+            StreamWriter sr = null;
 
             if (Freeze == true) return;
 
@@ -94,7 +94,7 @@ namespace SYTATOR
             {
 
                 // If opening fails nothing is written and the outer catch shows an error; on a
-                // later exception sr is not closed.
+                // later exception the outer catch closes sr.
                 sr = new StreamWriter(new FileStream(IniFile, FileMode.Create, FileAccess.Write));
 
                 /* Clock Frequency */
@@ -164,7 +164,8 @@ namespace SYTATOR
             {
                 ex = ex1;
                 MessageBox.Show("File Opening Error: Cannot Save INI File");
-
+                if (sr != null)
+                    sr.Close();
             }
 
 
@@ -179,7 +180,7 @@ namespace SYTATOR
         {
             string str = "";
             Boolean temp;
-            StreamReader sr;
+            StreamReader sr = null;
             String input;
             string inp;
             int position;
@@ -422,8 +423,7 @@ namespace SYTATOR
                 if (Debug == true)
                     MessageBox.Show("module_common.ini_setup - 6");
                 sr.Close();
-                // A failure before this line leaves sr open; the catch restores Freeze but does
-                // not close the reader.
+                // A failure before this line is closed by the catch, which also restores Freeze.
                 Freeze = temp;
 
 
@@ -433,6 +433,8 @@ namespace SYTATOR
             {
                 ex = ex1;
                 Freeze = temp;
+                if (sr != null)
+                    sr.Close();
 
                 // Any failure after partial parsing leaves the settings applied so far in place.
                 MessageBox.Show("File Opening Error " + ini_file);

@@ -350,9 +350,15 @@ namespace SYTATOR
                 // property cannot be set from inside another's update.
                 if (Freeze) return;
                 Freeze = true;
-                ((Common_API)device).user_page_profile_burst_wise = __user_page_profile_burst_wise = value;
-                _burst_wise.Checked = value;
-                Freeze = false;
+                try
+                {
+                    ((Common_API)device).user_page_profile_burst_wise = __user_page_profile_burst_wise = value;
+                    _burst_wise.Checked = value;
+                }
+                finally
+                {
+                    Freeze = false;
+                }
             }
         }
         public bool User_Page_Profile_Enabled
@@ -362,9 +368,15 @@ namespace SYTATOR
             {
                 if (Freeze) return;
                 Freeze = true;
-                device.user_page_profile_enabled = __user_page_profile_enabled = value;
-                _User_Page_Profile_Enable.Checked = value;
-                Freeze = false;
+                try
+                {
+                    device.user_page_profile_enabled = __user_page_profile_enabled = value;
+                    _User_Page_Profile_Enable.Checked = value;
+                }
+                finally
+                {
+                    Freeze = false;
+                }
             }
         }
         public bool Loop_Count_Profile_Enabled
@@ -374,9 +386,15 @@ namespace SYTATOR
             {
                 if (Freeze) return;
                 Freeze = true;
-                device.loop_count_profile_enabled = __loop_count_profile_enabled = value;
-                _Loop_Count_Profile_Enable.Checked = value;
-                Freeze = false;
+                try
+                {
+                    device.loop_count_profile_enabled = __loop_count_profile_enabled = value;
+                    _Loop_Count_Profile_Enable.Checked = value;
+                }
+                finally
+                {
+                    Freeze = false;
+                }
             }
         }
         public bool Auto_Trig_Period_Profile_Enabled
@@ -386,9 +404,15 @@ namespace SYTATOR
             {
                 if (Freeze) return;
                 Freeze = true;
-                device.auto_trigger_period_profile_enabled = __auto_trigger_period_profile_enabled = value;
-                _Auto_Trigger_Period_Profile_Enable.Checked = value;
-                Freeze = false;
+                try
+                {
+                    device.auto_trigger_period_profile_enabled = __auto_trigger_period_profile_enabled = value;
+                    _Auto_Trigger_Period_Profile_Enable.Checked = value;
+                }
+                finally
+                {
+                    Freeze = false;
+                }
             }
         }
         public string User_Page_Profile
@@ -398,9 +422,15 @@ namespace SYTATOR
             {
                 if (Freeze) return;
                 Freeze = true;
-                device.user_page_profile = __user_page_profile = value;
-                _tb_User_Page_Profile.Text = value;
-                Freeze = false;
+                try
+                {
+                    device.user_page_profile = __user_page_profile = value;
+                    _tb_User_Page_Profile.Text = value;
+                }
+                finally
+                {
+                    Freeze = false;
+                }
             }
         }
         public string Loop_Count_Profile
@@ -410,9 +440,15 @@ namespace SYTATOR
             {
                 if (Freeze) return;
                 Freeze = true;
-                device.loop_count_profile = __Loop_Count_Profile = value;
-                _tb_Loop_Count_Profile.Text = value;
-                Freeze = false;
+                try
+                {
+                    device.loop_count_profile = __Loop_Count_Profile = value;
+                    _tb_Loop_Count_Profile.Text = value;
+                }
+                finally
+                {
+                    Freeze = false;
+                }
             }
         }
         /// <summary>
@@ -426,14 +462,26 @@ namespace SYTATOR
             {
                 if (Freeze) return;
                 Freeze = true;                
-                 // Auto trigger is switched off while the new period sequence is sent, then
-                 // returned to its earlier state whatever it was.
-                 Boolean auto_trig_state = device.auto_trig_enable;
-                 device.auto_trig_enable = false;
-                device.auto_trigger_period_profile = __Auto_Trig_Period_Profile = value;                
-                _tb_Auto_Trigger_Profile.Text = value;
-                 device.auto_trig_enable = auto_trig_state;
-                Freeze = false;
+                try
+                {
+                    // Auto trigger is switched off while the new period sequence is sent, then
+                    // returned to its earlier state whatever it was, also when sending fails.
+                    Boolean auto_trig_state = device.auto_trig_enable;
+                    device.auto_trig_enable = false;
+                    try
+                    {
+                        device.auto_trigger_period_profile = __Auto_Trig_Period_Profile = value;
+                        _tb_Auto_Trigger_Profile.Text = value;
+                    }
+                    finally
+                    {
+                        device.auto_trig_enable = auto_trig_state;
+                    }
+                }
+                finally
+                {
+                    Freeze = false;
+                }
             } 
         }
     }

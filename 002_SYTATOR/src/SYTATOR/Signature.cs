@@ -1299,10 +1299,11 @@ namespace SYTATOR
 			System.Windows.Forms.TextBox s = (System.Windows.Forms.TextBox) sender;
 			try
 			{
+				// The typed value is applied; the clock box is in MHz.
 				if(s.Equals(_INTNP_Delay)) INTNP_Delay_Changed(sender,e);
-				else if(s.Equals(_VREF)) VREF_Changed(sender,e);
-				else if(s.Equals(_DATAN)) DATAN_Changed(sender,e);
-				else if(s.Equals(_Clock)) Clock_Changed(sender,e);
+				else if(s.Equals(_VREF)) VREF=Convert.ToInt16(_VREF.Text);
+				else if(s.Equals(_DATAN)) DATAN=Convert.ToInt16(_DATAN.Text);
+				else if(s.Equals(_Clock)) ClockSet(Convert.ToDouble(_Clock.Text)*1e6);
 				
 			}
 			catch(Exception )
@@ -1707,24 +1708,28 @@ namespace SYTATOR
 		}
 		private void _DAC_RESET_TC_P_Click(object sender, System.EventArgs e)
 		{
-			// Reads the text through Convert.ToSByte, which throws if the text is not a valid
-			// sbyte; past 127 the value wraps.
-			DAC_RESET_TV+=1;
+			// Reads the text through Convert.ToSByte; text that is not a valid sbyte shows a
+			// message and changes nothing. Past 127 the value wraps.
+			try{ DAC_RESET_TV+=1; }
+			catch(Exception ){ MessageBox.Show("Invalid "+_DAC_RESET_TV.Name+" value: "+_DAC_RESET_TV.Text); }
 		}
 
 		private void _DAC_RESET_TC_N_Click(object sender, System.EventArgs e)
 		{
-			DAC_RESET_TV-=1;
+			try{ DAC_RESET_TV-=1; }
+			catch(Exception ){ MessageBox.Show("Invalid "+_DAC_RESET_TV.Name+" value: "+_DAC_RESET_TV.Text); }
 		}
 
 		private void _MUX_RESET_TC_P_Click(object sender, System.EventArgs e)
 		{
-			MUX_RESET_TV+=1;
+			try{ MUX_RESET_TV+=1; }
+			catch(Exception ){ MessageBox.Show("Invalid "+_MUX_RESET_TV.Name+" value: "+_MUX_RESET_TV.Text); }
 		}
 
 		private void _MUX_RESET_TC_N_Click(object sender, System.EventArgs e)
 		{
-			MUX_RESET_TV-=1;
+			try{ MUX_RESET_TV-=1; }
+			catch(Exception ){ MessageBox.Show("Invalid "+_MUX_RESET_TV.Name+" value: "+_MUX_RESET_TV.Text); }
 		}
 
 		private sbyte DAC_B_RESET_TV
@@ -1783,22 +1788,26 @@ namespace SYTATOR
 		}
 		private void _DAC_B_RESET_TC_P_Click(object sender, System.EventArgs e)
 		{
-			DAC_B_RESET_TV+=1;
+			try{ DAC_B_RESET_TV+=1; }
+			catch(Exception ){ MessageBox.Show("Invalid "+_DAC_B_RESET_TV.Name+" value: "+_DAC_B_RESET_TV.Text); }
 		}
 
 		private void _DAC_B_RESET_TC_N_Click(object sender, System.EventArgs e)
 		{
-			DAC_B_RESET_TV-=1;
+			try{ DAC_B_RESET_TV-=1; }
+			catch(Exception ){ MessageBox.Show("Invalid "+_DAC_B_RESET_TV.Name+" value: "+_DAC_B_RESET_TV.Text); }
 		}
 
 		private void _MUX_B_RESET_TC_P_Click(object sender, System.EventArgs e)
 		{
-			MUX_B_RESET_TV+=1;
+			try{ MUX_B_RESET_TV+=1; }
+			catch(Exception ){ MessageBox.Show("Invalid "+_MUX_B_RESET_TV.Name+" value: "+_MUX_B_RESET_TV.Text); }
 		}
 
 		private void _MUX_B_RESET_TC_N_Click(object sender, System.EventArgs e)
 		{
-			MUX_B_RESET_TV-=1;
+			try{ MUX_B_RESET_TV-=1; }
+			catch(Exception ){ MessageBox.Show("Invalid "+_MUX_B_RESET_TV.Name+" value: "+_MUX_B_RESET_TV.Text); }
 		}
 	}
 }

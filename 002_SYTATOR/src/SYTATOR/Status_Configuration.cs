@@ -302,8 +302,8 @@ namespace SYTATOR
                 if (!Device_Exist) return;
                 // 0 in loop_count is how endless looping reaches the device. Otherwise the box
                 // text is re-parsed and clamped so the stored count is sent again. Malformed text
-                // throws here.
-                if (value) device.loop_count = 0; else LoopCount = LoopCount;
+                // shows LoopCount_Changed's message instead.
+                if (value) device.loop_count = 0; else LoopCount_Changed(null, null);
             }
         }
         private void InfiniteLoop_Changed(Object sender, EventArgs e) {

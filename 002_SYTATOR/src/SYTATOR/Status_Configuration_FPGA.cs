@@ -381,7 +381,7 @@ public class Status_Configuration_FPGA : System.Windows.Forms.UserControl
 		this._AutoTrigPeriod.TabIndex = 1;
 		this._AutoTrigPeriod.Text = "10";
 		this._AutoTrigPeriod.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-		this._AutoTrigPeriod.Click += new System.EventHandler(this.LoopCount_Changed);
+		this._AutoTrigPeriod.Click += new System.EventHandler(this.AutoTrigPeriod_Changed);
 		this._AutoTrigPeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Generic_KeyDown);
 		this._AutoTrigPeriod.Leave += new System.EventHandler(this.AutoTrigPeriod_Changed);
 		// 
@@ -712,9 +712,9 @@ public class Status_Configuration_FPGA : System.Windows.Forms.UserControl
 			Freeze = false;
 			if(!Device_Exist) return;
 			// Endless looping is sent as a loop count of 0; leaving it re-sends the hex count from
-			// the text box.
+			// the text box, or shows LoopCount_Changed's message when the box holds no hex number.
 			if(value) device.loop_count = 0;
-			else LoopCount = LoopCount;
+			else LoopCount_Changed(null, null);
 		}
 	}
 

@@ -175,10 +175,13 @@ namespace SYTATOR {
             // handlers. NO_EXEC makes those handlers skip the device write, so a readback is not
             // echoed to the chip as a write.
             NO_EXEC = true;
-            Update_Reg0();
-            Update_Reg1();
-            Update_Reg2();
-            NO_EXEC = false;
+            try {
+                Update_Reg0();
+                Update_Reg1();
+                Update_Reg2();
+            } finally {
+                NO_EXEC = false;
+            }
         }
 
         private void Update_Reg0() {
@@ -419,7 +422,7 @@ namespace SYTATOR {
         }
 
         // Clean up any resources being used.
-        protected void Dispose(bool disposing) {
+        protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
             }

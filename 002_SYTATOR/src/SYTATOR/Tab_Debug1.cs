@@ -221,14 +221,16 @@ namespace SYTATOR
 
         private void _LADCC_Leave(object sender, EventArgs e)
         {
-            // The text is parsed as base-16, so "1F" gives 31. Text that is not hex throws here,
-            // and this handler does not catch it.
-            awg.awg801_ladcc = Convert.ToUInt32( _LADCC.Text, 16);
+            // The text is parsed as base-16, so "1F" gives 31. Text that is not hex shows a
+            // message (an empty box none) and sets nothing.
+            try { awg.awg801_ladcc = Convert.ToUInt32( _LADCC.Text, 16); }
+            catch (Exception) { if (_LADCC.Text.Length != 0) MessageBox.Show("Invalid " + _LADCC.Name + " value: " + _LADCC.Text); }
         }
 
         private void _LADLY_Leave(object sender, EventArgs e)
         {
-            awg.awg801_ladly = Convert.ToUInt32(_LADLY.Text, 16);
+            try { awg.awg801_ladly = Convert.ToUInt32(_LADLY.Text, 16); }
+            catch (Exception) { if (_LADLY.Text.Length != 0) MessageBox.Show("Invalid " + _LADLY.Name + " value: " + _LADLY.Text); }
         }
 
         private void _LADCC_KeyDown(object sender, KeyEventArgs e)

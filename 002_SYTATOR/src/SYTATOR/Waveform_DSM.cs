@@ -72,6 +72,10 @@ namespace SYTATOR
 
 
 
+            // The default data-length limit is the page size times the number of available pages,
+            // and replaces the 0x70000 initial value before the first waveform's code takes it.
+            DATA_LENGTH_MAX_DEFAULT = device.upage_size * (ulong)device.upage_available;
+
             // This fills the combo box. Selecting index 0 fires SelectChirpingWaveform, which
             // loads the first waveform into the fields, so device and delegates must be set before
             // ini is called.
@@ -102,11 +106,6 @@ namespace SYTATOR
 
             this.user_page_control.Location = new System.Drawing.Point(this._gb_PhaseReset.Location.X + this._gb_PhaseReset.Size.Width + 5, this._gb_PhaseReset.Location.Y);
             this.user_page_control.TabIndex = this._gb_LinearChirp.TabIndex;
-            
-            // The default data-length limit is the page size times the number of available pages,
-            // and replaces the 0x70000 initial value. The current DATA_LENGTH_MAX only takes it on
-            // the next WaveformCode assignment.
-            DATA_LENGTH_MAX_DEFAULT = device.upage_size * (ulong)device.upage_available;
         }
 
         public void FreezeIO(bool x)
@@ -456,7 +455,7 @@ namespace SYTATOR
         public void save_chaeck_code_extra()
         {
             int x = 0;
-            switch (WaveformCode)
+            switch (device.code)
             {
                 
                 case 253:
@@ -945,15 +944,20 @@ namespace SYTATOR
             UInt64 step = 0;
             UInt64 length = DataLength - 1;
             // The number of chirp steps needed to go from start to stop at the current step word
-            // becomes the new data length. A zero Chirp3 throws here when the start and stop words
-            // differ.
-            if (Chirp2 > Chirp1)
-                step = (Chirp2 - Chirp1) / (Chirp3);
-            else if (Chirp2 < Chirp1)
+            // becomes the new data length. A falling chirp's step word is the complement of its
+            // 32-bit magnitude, as StepFreqCodeAuto writes it. A step of zero between different
+            // start and stop words gives no length: a message, and the length stays.
+            try
             {
-                step = ((Chirp1 - Chirp2) / (Chirp3));
+                if (Chirp2 > Chirp1)
+                    step = (Chirp2 - Chirp1) / (Chirp3);
+                else if (Chirp2 < Chirp1)
+                {
+                    step = ((Chirp1 - Chirp2) / ((UInt32)~Chirp3));
+                }
+                else step = 0x1000; // 4096
             }
-            else step = 0x1000; // 4096
+            catch (DivideByZeroException) { MessageBox.Show("Invalid Step Code " + Chirp3.ToString("X")); return; }
             // The length is rounded up to a multiple of 4. Example: 4093 becomes 4096.
             while (step % 4 != 0) { step++; }
 
@@ -962,7 +966,7 @@ namespace SYTATOR
 
         private void DataLengthChanged(object sender, EventArgs e)
         {
-            try { DataLength = DataLength; }
+            try { DataLength = Convert.ToUInt64(tb_DataLength.Text, 16); }
             catch (Exception ex) { if (tb_DataLength.Text.Length != 0) MessageBox.Show("DataLength Invalid Number " + tb_DataLength.Text); }
         }
 
@@ -1026,7 +1030,7 @@ namespace SYTATOR
 
         private void DelayChanged(object sender, EventArgs e)
         {
-            try { Delay = Delay; }
+            try { Delay = Convert.ToUInt64(tb_Delay.Text, 16); }
             catch (Exception ex) { if (tb_Delay.Text.Length != 0) MessageBox.Show("Invalid Number " + tb_Delay.Text); }
         }
 
