@@ -122,6 +122,7 @@ public unsafe class MainWindowTests : WindowTest
 		Assert.Equal("MessageBoxForm", Modal(() => Leave(ladcc)));
 		Find<TextBox>(w.signature, "_DAC_RESET_TV").Text = "abc";
 		Assert.Equal("MessageBoxForm", Modal(() => Click(Find<Button>(w.signature, "_DAC_RESET_TC_P"))));
+		Assert.Equal("MessageBoxForm", Modal(() => Click(Find<Button>(w.signature, "btn_Record"))));
 		// Leaving the endless loop sends the loop count box's number.
 		Find<TextBox>(w.status_configuration_fpga, "_LoopCount").Text = "zz";
 		Assert.Equal("MessageBoxForm", Modal(() => Find<CheckBox>(w.status_configuration_fpga, "_LoopInfinite").Checked = false));

@@ -1362,13 +1362,16 @@ namespace SYTATOR
 			{
 				return;
 			}
-			SaveSignature(temp);
+			try{ SaveSignature(temp); }
+			catch(Exception ex){ MessageBox.Show("Signature not saved: "+ex.Message); }
 		}
 
 		private void ReportSignature(object sender, System.EventArgs e)
 		{
-			// Records under the current clock frequency, truncated to whole MHz.
-			SaveSignature((ushort)(ClockFrequency/1E6));
+			// Records under the current clock frequency, truncated to whole MHz. A TV box that
+			// holds no sbyte shows a message and records nothing.
+			try{ SaveSignature((ushort)(ClockFrequency/1E6)); }
+			catch(Exception ex){ MessageBox.Show("Signature not saved: "+ex.Message); }
 		}
 
 		private void SaveSignature(ushort freq)
