@@ -49,6 +49,16 @@ public unsafe class DsmTests : IDisposable
 		return typeof(Waveform_DSM).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
 	}
 
+	// The waveform panel on the module, at a 1 GHz clock with the full frequency word 2^32.
+	Waveform_DSM Panel()
+	{
+		Waveform_DSM panel = new Waveform_DSM();
+		panel.device = dsm;
+		panel.get_clock_frequency = () => 1e9;
+		panel.get_full_frequency_word = () => 0x100000000ul;
+		return panel;
+	}
+
 	// Text typed into a box, then one of the panel's handlers for it (its Leave or DoubleClick).
 	static void Leave(Waveform_DSM panel, string box, string handler, string text)
 	{
@@ -59,11 +69,8 @@ public unsafe class DsmTests : IDisposable
 	[Fact]
 	public void ChirpSetByFrequenciesReachesTheModuleAsCodesAndReadsBack()
 	{
-		using (Waveform_DSM panel = new Waveform_DSM())
+		using (Waveform_DSM panel = Panel())
 		{
-			panel.device = dsm;
-			panel.get_clock_frequency = () => 1e9;
-			panel.get_full_frequency_word = () => 0x100000000ul;
 			Leave(panel, "tb_ChirpStartFreq", "StartFreqChanged", "250000000");
 			Leave(panel, "tb_ChirpStopFreq", "StopFreqChanged", "500000000");
 			Leave(panel, "tb_ChirpStepFreq", "StepFreqChanged", "1000");
@@ -81,11 +88,8 @@ public unsafe class DsmTests : IDisposable
 	[Fact]
 	public void AutomaticLengthFollowsAFallingChirpsAutomaticStepAndAZeroStepKeepsTheLength()
 	{
-		using (Waveform_DSM panel = new Waveform_DSM())
+		using (Waveform_DSM panel = Panel())
 		{
-			panel.device = dsm;
-			panel.get_clock_frequency = () => 1e9;
-			panel.get_full_frequency_word = () => 0x100000000ul;
 			panel.Chirp1 = 0x2000;
 			panel.Chirp2 = 0x1000;
 			panel.DataLength = 0x101;
@@ -197,11 +201,8 @@ public unsafe class DsmTests : IDisposable
 		dsm.WF_name = "Chirp B";
 		dsm.save_WF();
 		dsm.manager_refresh();
-		using (Waveform_DSM panel = new Waveform_DSM())
+		using (Waveform_DSM panel = Panel())
 		{
-			panel.device = dsm;
-			panel.get_clock_frequency = () => 1e9;
-			panel.get_full_frequency_word = () => 0x100000000ul;
 			((CheckBox)Field(panel, "_Marker2_Enabled")).Checked = true;
 			((CheckBox)Field(panel, "_Marker2_Polarity")).Checked = true;
 			panel.update_WF(0);
