@@ -102,6 +102,9 @@ public unsafe class DsmTests : IDisposable
 			panel.Chirp3 = 0;
 			Assert.Equal("MessageBoxForm", WindowTest.Modal(() => Leave(panel, "tb_DataLength", "DataLengthAuto", "100")));
 			Assert.Equal(0x100u, Register(Module1.DSM_DATALENGTH));
+			// A length of one leaves no step for an automatic step word.
+			panel.DataLength = 1;
+			Assert.Equal("MessageBoxForm", WindowTest.Modal(() => Leave(panel, "tb_ChirpStepCode", "StepFreqCodeAuto", "")));
 		}
 	}
 

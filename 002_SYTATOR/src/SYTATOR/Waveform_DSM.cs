@@ -789,19 +789,23 @@ namespace SYTATOR
             UInt64 step = 0;
             // Usable steps for an automatic step word: the data length minus one, less the samples
             // held by RESET_T2 and RESET_T3. Example: DataLength 0x1000, T2 = 0x10, T3 = 0x10
-            // gives 4095 - 32 = 4063. If T2 + T3 reaches DataLength - 1 the unsigned subtraction
-            // wraps, and a result of zero makes the division below throw.
+            // gives 4095 - 32 = 4063. If T2 + T3 passes DataLength - 1 the unsigned subtraction
+            // wraps; if it equals it, no steps are left: a message, and the step stays.
             UInt64 length = DataLength - 1 - (Reset_T2 + Reset_T3);
-            if (Chirp2 > Chirp1)
-                step = (Chirp2 - Chirp1) / (length);
-            else if (Chirp2 < Chirp1)
+            try
             {
-                // A falling chirp is stored as the bitwise complement of the step magnitude, so
-                // the device sees a decreasing word. Example: magnitude 0x10 is written as
-                // 0xFFFFFFFFFFFFFFEF.
-                step = ~((Chirp1 - Chirp2) / (length));
+                if (Chirp2 > Chirp1)
+                    step = (Chirp2 - Chirp1) / (length);
+                else if (Chirp2 < Chirp1)
+                {
+                    // A falling chirp is stored as the bitwise complement of the step magnitude, so
+                    // the device sees a decreasing word. Example: magnitude 0x10 is written as
+                    // 0xFFFFFFFFFFFFFFEF.
+                    step = ~((Chirp1 - Chirp2) / (length));
+                }
+                else step = 0;
             }
-            else step = 0;
+            catch (DivideByZeroException) { MessageBox.Show("Invalid Data Length " + DataLength.ToString("X")); return; }
             // Writing the text and then calling StepFreqCodeChanged sends the step through the
             // same parse path as a typed value, so Chirp3 and the frequency box are updated
             // together.
