@@ -1709,30 +1709,33 @@ namespace SYTATOR
 		{
 			if(e.KeyCode==Keys.Enter) update_mux_reset_tv();
 		}
+		// Steps a TV value through its property, which reads the box with Convert.ToSByte; text
+		// that is not a valid sbyte shows a message and changes nothing.
+		private void Step_TV(TextBox box, Action step)
+		{
+			try{ step(); }
+			catch(Exception ){ MessageBox.Show("Invalid "+box.Name+" value: "+box.Text); }
+		}
+
 		private void _DAC_RESET_TC_P_Click(object sender, System.EventArgs e)
 		{
-			// Reads the text through Convert.ToSByte; text that is not a valid sbyte shows a
-			// message and changes nothing. Past 127 the value wraps.
-			try{ DAC_RESET_TV+=1; }
-			catch(Exception ){ MessageBox.Show("Invalid "+_DAC_RESET_TV.Name+" value: "+_DAC_RESET_TV.Text); }
+			// Past 127 the value wraps.
+			Step_TV(_DAC_RESET_TV, () => DAC_RESET_TV+=1);
 		}
 
 		private void _DAC_RESET_TC_N_Click(object sender, System.EventArgs e)
 		{
-			try{ DAC_RESET_TV-=1; }
-			catch(Exception ){ MessageBox.Show("Invalid "+_DAC_RESET_TV.Name+" value: "+_DAC_RESET_TV.Text); }
+			Step_TV(_DAC_RESET_TV, () => DAC_RESET_TV-=1);
 		}
 
 		private void _MUX_RESET_TC_P_Click(object sender, System.EventArgs e)
 		{
-			try{ MUX_RESET_TV+=1; }
-			catch(Exception ){ MessageBox.Show("Invalid "+_MUX_RESET_TV.Name+" value: "+_MUX_RESET_TV.Text); }
+			Step_TV(_MUX_RESET_TV, () => MUX_RESET_TV+=1);
 		}
 
 		private void _MUX_RESET_TC_N_Click(object sender, System.EventArgs e)
 		{
-			try{ MUX_RESET_TV-=1; }
-			catch(Exception ){ MessageBox.Show("Invalid "+_MUX_RESET_TV.Name+" value: "+_MUX_RESET_TV.Text); }
+			Step_TV(_MUX_RESET_TV, () => MUX_RESET_TV-=1);
 		}
 
 		private sbyte DAC_B_RESET_TV
@@ -1791,26 +1794,22 @@ namespace SYTATOR
 		}
 		private void _DAC_B_RESET_TC_P_Click(object sender, System.EventArgs e)
 		{
-			try{ DAC_B_RESET_TV+=1; }
-			catch(Exception ){ MessageBox.Show("Invalid "+_DAC_B_RESET_TV.Name+" value: "+_DAC_B_RESET_TV.Text); }
+			Step_TV(_DAC_B_RESET_TV, () => DAC_B_RESET_TV+=1);
 		}
 
 		private void _DAC_B_RESET_TC_N_Click(object sender, System.EventArgs e)
 		{
-			try{ DAC_B_RESET_TV-=1; }
-			catch(Exception ){ MessageBox.Show("Invalid "+_DAC_B_RESET_TV.Name+" value: "+_DAC_B_RESET_TV.Text); }
+			Step_TV(_DAC_B_RESET_TV, () => DAC_B_RESET_TV-=1);
 		}
 
 		private void _MUX_B_RESET_TC_P_Click(object sender, System.EventArgs e)
 		{
-			try{ MUX_B_RESET_TV+=1; }
-			catch(Exception ){ MessageBox.Show("Invalid "+_MUX_B_RESET_TV.Name+" value: "+_MUX_B_RESET_TV.Text); }
+			Step_TV(_MUX_B_RESET_TV, () => MUX_B_RESET_TV+=1);
 		}
 
 		private void _MUX_B_RESET_TC_N_Click(object sender, System.EventArgs e)
 		{
-			try{ MUX_B_RESET_TV-=1; }
-			catch(Exception ){ MessageBox.Show("Invalid "+_MUX_B_RESET_TV.Name+" value: "+_MUX_B_RESET_TV.Text); }
+			Step_TV(_MUX_B_RESET_TV, () => MUX_B_RESET_TV-=1);
 		}
 	}
 }
