@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1 {
     /// <summary>
-    /// True when bit 2 (mask 4) of the fbi result is set.
+    /// True when bit 2 (mask 4) of the ReadModuleFlags result is set.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HasFlag4(TALRELIO.Module* module)
@@ -11,7 +11,7 @@ internal partial class Module1 {
         bool result;
         
         uint n;
-        n = fbi(module);
+        n = ReadModuleFlags(module);
         if ((n & 4u) != 0)
         {
             result = true;
@@ -342,7 +342,7 @@ internal partial class Module1 {
     }
     internal static unsafe void ClearRegister64(TALRELIO.Module_FPGA* fpga)
     {
-        ffr(fpga, 64, (byte)(0));
+        WriteFpgaRegister(fpga, 64, (byte)(0));
     }
     /// <summary>
     /// Flips one bit by read-modify-write and keeps the other bits as read. Nothing happens while
@@ -358,9 +358,9 @@ internal partial class Module1 {
         
         byte v;
         byte nv = (byte)(0x1 << bit);
-        v = ((byte)(ffn(fpga, register)));
+        v = ((byte)(ReadFpgaRegister(fpga, register)));
         v = (byte)((uint)v ^ (uint)nv);
-        ffr(fpga, register, v);
+        WriteFpgaRegister(fpga, register, v);
     }
     /// <summary>
     /// Each pass flips the bit once. An even count leaves it where it started, an odd count inverts
@@ -390,9 +390,9 @@ internal partial class Module1 {
         
         byte v;
         byte nv = (byte)(0x1 << bit);
-        v = ((byte)(fgf(fpga, bank, register)));
+        v = ((byte)(ReadBankedRegister(fpga, bank, register)));
         v = (byte)((uint)v ^ (uint)nv);
-        fgb(fpga, bank, register, v);
+        WriteBankedRegister(fpga, bank, register, v);
     }
     internal static unsafe void ToggleBitInBankRepeated(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte bit, uint count)
     {
@@ -414,9 +414,9 @@ internal partial class Module1 {
         
         byte v;
         byte nv = (byte)(0x1 << bit);
-        v = ((byte)(fgr(fpga, bank, register)));
+        v = ((byte)(ReadIndirectRegister(fpga, bank, register)));
         v = (byte)((uint)v ^ (uint)nv);
-        fgq(fpga, bank, register, v);
+        WriteIndirectRegister(fpga, bank, register, v);
     }
     internal static unsafe void ToggleBitInRegisterPairRepeated(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte bit, uint count)
     {
@@ -436,7 +436,7 @@ internal partial class Module1 {
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
         byte n;
-        n = ((byte)(ffn(fpga, 17)));
+        n = ((byte)(ReadFpgaRegister(fpga, 17)));
         if (state)
         {
             n = (byte)(n | 0x2);
@@ -446,7 +446,7 @@ internal partial class Module1 {
             n = (byte)(n & 253);
         }
         
-        ffr(fpga, 17, n);
+        WriteFpgaRegister(fpga, 17, n);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister17Bit1(TALRELIO.Module_FPGA* fpga)
@@ -454,7 +454,7 @@ internal partial class Module1 {
         bool result;
         
         byte n;
-        n = ((byte)(ffn(fpga, 17)));
+        n = ((byte)(ReadFpgaRegister(fpga, 17)));
         if ((n & 0x2) != 0)
         {
             result = true;
@@ -475,13 +475,13 @@ internal partial class Module1 {
         value = value * *(double*)((nint)(fpga)+8);
         {
             uint i = (uint)value;
-            ffr(fpga, 39, (byte)(i & 255));
+            WriteFpgaRegister(fpga, 39, (byte)(i & 255));
             i = i >> 8;
-            ffr(fpga, 40, (byte)(i & 255));
+            WriteFpgaRegister(fpga, 40, (byte)(i & 255));
             i = i >> 8;
-            ffr(fpga, 41, (byte)(i & 255));
+            WriteFpgaRegister(fpga, 41, (byte)(i & 255));
             i = i >> 8;
-            ffr(fpga, 42, (byte)(i & 255));
+            WriteFpgaRegister(fpga, 42, (byte)(i & 255));
         }
     }
     /// <summary>
@@ -495,10 +495,10 @@ internal partial class Module1 {
         
         {
             uint i;
-            i = ffn(fpga, 39) & 255u;
-            i = i | ((ffn(fpga, 40) & 255u) << 8);
-            i = i | ((ffn(fpga, 41) & 255u) << 16);
-            i = i | ((ffn(fpga, 42) & 255u) << 24);
+            i = ReadFpgaRegister(fpga, 39) & 255u;
+            i = i | ((ReadFpgaRegister(fpga, 40) & 255u) << 8);
+            i = i | ((ReadFpgaRegister(fpga, 41) & 255u) << 16);
+            i = i | ((ReadFpgaRegister(fpga, 42) & 255u) << 24);
             result = i/ *(double*)((nint)(fpga)+8);
             return result;
         }
@@ -510,7 +510,7 @@ internal partial class Module1 {
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
         byte n;
-        n = ((byte)(ffn(fpga, 17)));
+        n = ((byte)(ReadFpgaRegister(fpga, 17)));
         if (state)
         {
             n = (byte)(n | 0x4);
@@ -520,7 +520,7 @@ internal partial class Module1 {
             n = (byte)(n & 251);
         }
         
-        ffr(fpga, 17, n);
+        WriteFpgaRegister(fpga, 17, n);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister17Bit2(TALRELIO.Module_FPGA* fpga)
@@ -528,7 +528,7 @@ internal partial class Module1 {
         bool result;
         
         byte n;
-        n = ((byte)(ffn(fpga, 17)));
+        n = ((byte)(ReadFpgaRegister(fpga, 17)));
         if ((n & 0x4) != 0)
         {
             result = true;
@@ -547,10 +547,10 @@ internal partial class Module1 {
     short bit, [MarshalAs(UnmanagedType.U1)] bool state)
     {
         byte n;
-        n = ((byte)(ffn(fpga, 34)));
+        n = ((byte)(ReadFpgaRegister(fpga, 34)));
         n = (byte)(n & ~(0x1 << bit));
         n = (byte)(n | (((state ? 1 : 0)) << bit));
-        ffr(fpga, 34, n);
+        WriteFpgaRegister(fpga, 34, n);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister34Bit(TALRELIO.Module_FPGA* fpga, short bit)
@@ -558,7 +558,7 @@ internal partial class Module1 {
         bool result;
         
         byte n;
-        n = ((byte)(ffn(fpga, 34)));
+        n = ((byte)(ReadFpgaRegister(fpga, 34)));
         if ((n & (0x1 << bit)) != 0)
         {
             result = true;
@@ -577,21 +577,21 @@ internal partial class Module1 {
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
         byte n;
-        n = ((byte)(ffn(fpga, 10)));
+        n = ((byte)(ReadFpgaRegister(fpga, 10)));
         n = (byte)(n & 251);
         if (state)
         {
             n = (byte)(n | 0x4);
         }
         
-        ffr(fpga, 10, n);
+        WriteFpgaRegister(fpga, 10, n);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister10Bit2(TALRELIO.Module_FPGA* fpga)
     {
         bool result;
         
-        if ((ffn(fpga, 10) & 0x4) != 0)
+        if ((ReadFpgaRegister(fpga, 10) & 0x4) != 0)
         {
             result = true;
         }
@@ -605,14 +605,14 @@ internal partial class Module1 {
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
         byte n;
-        n = ((byte)(ffn(fpga, 10)));
+        n = ((byte)(ReadFpgaRegister(fpga, 10)));
         if (state)
         {
-            ffr(fpga, 10, (byte)(n | 0x80));
+            WriteFpgaRegister(fpga, 10, (byte)(n | 0x80));
         }
         else
         {
-            ffr(fpga, 10, (byte)(n & 127));
+            WriteFpgaRegister(fpga, 10, (byte)(n & 127));
         }
     }
     /// <summary>
@@ -627,13 +627,13 @@ internal partial class Module1 {
     internal static unsafe void PulseRegister1Bit2(TALRELIO.Module_FPGA* fpga)
     {
         byte n;
-        n = ((byte)(ffn(fpga, 1)));
+        n = ((byte)(ReadFpgaRegister(fpga, 1)));
         n = (byte)(n | 0x4);
-        ffr(fpga, 1, n);
+        WriteFpgaRegister(fpga, 1, n);
         // 4294967291 is 0xFFFFFFFB, which clears bit 2. This write reuses the value read at the
         // start, so register 1 ends as it was but with bit 2 low.
         n = (byte)(n & 4294967291);
-        ffr(fpga, 1, n);
+        WriteFpgaRegister(fpga, 1, n);
     }
     /// <summary>
     /// Replaces bits 4..5 of register 1 with the low two bits of x and keeps the rest; 4294967247
@@ -642,10 +642,10 @@ internal partial class Module1 {
     internal static unsafe void SetRegister1Field(TALRELIO.Module_FPGA* fpga, byte x)
     {
         byte n;
-        n = ((byte)(ffn(fpga, 1)));
+        n = ((byte)(ReadFpgaRegister(fpga, 1)));
         n = (byte)(n & 4294967247);
         n = (byte)(n | ((x & 3) << 4));
-        ffr(fpga, 1, n);
+        WriteFpgaRegister(fpga, 1, n);
     }
     /// <summary>
     /// Replaces bits 0..2 of register 2 with x &amp; 7 (mask 0xFFFFFFF8). For example, x = 9 writes
@@ -654,17 +654,17 @@ internal partial class Module1 {
     internal static unsafe void SetRegister2Field(TALRELIO.Module_FPGA* fpga, byte x)
     {
         byte n;
-        n = ((byte)(ffn(fpga, 2)));
+        n = ((byte)(ReadFpgaRegister(fpga, 2)));
         n = (byte)(n & 4294967288);
         n = (byte)(n | (x & 7));
-        ffr(fpga, 2, n);
+        WriteFpgaRegister(fpga, 2, n);
     }
     internal static unsafe uint GetRegister6Value(TALRELIO.Module_FPGA* fpga)
     {
         uint result;
         
         uint n;
-        n = ffo(fpga, 6);
+        n = ReadBackRegister(fpga, 6);
         result = n;
         return result;
     }
@@ -676,38 +676,38 @@ internal partial class Module1 {
     internal static unsafe void ReadRegister59Block(TALRELIO.Module_FPGA* fpga, byte* buffer)
     {
         byte n;
-        n = ((byte)(ffn(fpga, 1)));
+        n = ((byte)(ReadFpgaRegister(fpga, 1)));
         n = (byte)(n & 248);
         int i;
         for (i = 0;(i < 8);i = i+1)
         {
-            ffr(fpga, 1, n);
-            *(byte*)((nint)(buffer)+i) = ((byte)(ffo(fpga, 59)));
+            WriteFpgaRegister(fpga, 1, n);
+            *(byte*)((nint)(buffer)+i) = ((byte)(ReadBackRegister(fpga, 59)));
             n = (byte)(n + 1);
         }
     }
     /// <summary>
-    /// Stores data + 1 after ffs(31, 1, 0). ReadValueMinusOne uses the same 0 and subtracts one, so
+    /// Stores data + 1 after SetFpgaRegisterBit(31, 1, 0). ReadValueMinusOne uses the same 0 and subtracts one, so
     /// the byte reads back unchanged. For example, 255 is stored as 0 and reads back as 255.
     /// </summary>
     internal static unsafe void WriteAddressAndStrobe(TALRELIO.Module_FPGA* fpga, byte address, byte data)
     {
-        ffr(fpga, 49, address);
-        ffr(fpga, 50, (byte)(data + 1));
-        ffs(fpga, 31, 1, 0);
-        // ffs is then called with 2 and the values 0, 1, 0, so that input ends at 0.
-        ffs(fpga, 31, 2, 0);
-        ffs(fpga, 31, 2, 1);
-        ffs(fpga, 31, 2, 0);
+        WriteFpgaRegister(fpga, 49, address);
+        WriteFpgaRegister(fpga, 50, (byte)(data + 1));
+        SetFpgaRegisterBit(fpga, 31, 1, 0);
+        // SetFpgaRegisterBit is then called with 2 and the values 0, 1, 0, so that input ends at 0.
+        SetFpgaRegisterBit(fpga, 31, 2, 0);
+        SetFpgaRegisterBit(fpga, 31, 2, 1);
+        SetFpgaRegisterBit(fpga, 31, 2, 0);
     }
     internal static unsafe byte ReadValueMinusOne(TALRELIO.Module_FPGA* fpga, byte address)
     {
         byte result;
         
         byte v;
-        ffr(fpga, 49, address);
-        ffs(fpga, 31, 1, 0);
-        v = ((byte)((ffo(fpga, 58) - 1)));
+        WriteFpgaRegister(fpga, 49, address);
+        SetFpgaRegisterBit(fpga, 31, 1, 0);
+        v = ((byte)((ReadBackRegister(fpga, 58) - 1)));
         result = v;
         return result;
     }
@@ -716,24 +716,24 @@ internal partial class Module1 {
         byte result;
         
         byte v;
-        ffr(fpga, 49, address);
-        ffs(fpga, 31, 1, 1);
-        v = ((byte)((ffo(fpga, 58) + 1)));
+        WriteFpgaRegister(fpga, 49, address);
+        SetFpgaRegisterBit(fpga, 31, 1, 1);
+        v = ((byte)((ReadBackRegister(fpga, 58) + 1)));
         result = v;
         return result;
     }
     /// <summary>
-    /// Mirror of WriteAddressAndStrobe. It stores data - 1 after ffs(31, 1, 1), which
+    /// Mirror of WriteAddressAndStrobe. It stores data - 1 after SetFpgaRegisterBit(31, 1, 1), which
     /// ReadValuePlusOne undoes; 0 is stored as 255 and reads back as 0.
     /// </summary>
     internal static unsafe void WriteAddressDecrement(TALRELIO.Module_FPGA* fpga, byte address, byte data)
     {
-        ffr(fpga, 49, address);
-        ffr(fpga, 50, (byte)(data - 1));
-        ffs(fpga, 31, 1, 1);
-        ffs(fpga, 31, 2, 0);
-        ffs(fpga, 31, 2, 1);
-        ffs(fpga, 31, 2, 0);
+        WriteFpgaRegister(fpga, 49, address);
+        WriteFpgaRegister(fpga, 50, (byte)(data - 1));
+        SetFpgaRegisterBit(fpga, 31, 1, 1);
+        SetFpgaRegisterBit(fpga, 31, 2, 0);
+        SetFpgaRegisterBit(fpga, 31, 2, 1);
+        SetFpgaRegisterBit(fpga, 31, 2, 0);
     }
     internal static unsafe void SetReadyFlag(TALRELIO.Module_FPGA* fpga,
     [MarshalAs(UnmanagedType.U1)] bool state)
@@ -746,13 +746,13 @@ internal partial class Module1 {
         {
             int v;
             v = (state) ? (1) : (0);
-            fgc(fpga, 2, 16, 6, (byte)(v));
+            SetBankedRegisterBit(fpga, 2, 16, 6, (byte)(v));
         }
     }
     internal static unsafe void WriteTwoBytes(TALRELIO.Module_FPGA* fpga, uint target, uint first, uint second)
     {
-        fiy(fpga, 0, target, (byte)(first));
-        fiy(fpga, 1, target, (byte)(second));
+        WriteParameterByte(fpga, 0, target, (byte)(first));
+        WriteParameterByte(fpga, 1, target, (byte)(second));
     }
     /// <summary>
     /// Two toggles give a pulse on bit 1 of register 32 that ends at its starting level. Nothing
@@ -773,7 +773,7 @@ internal partial class Module1 {
         return result;
     }
     /// <summary>
-    /// The flag is kept in the byte at offset 421 and also passed to ffs for register 32.
+    /// The flag is kept in the byte at offset 421 and also passed to SetFpgaRegisterBit for register 32.
     /// GetStoredFlag421 reads only the stored byte, so the two agree only while every change goes
     /// through this setter.
     /// </summary>
@@ -782,8 +782,8 @@ internal partial class Module1 {
     {
         *(byte*)((nint)(fpga)+421) = ((byte)(((state) ? (1) : (0))));
         byte v2;
-        v2 = ((byte)(ffn(fpga, 32)));
-        ffs(fpga, 32, 0, (byte)(((state) ? (1) : (0))));
+        v2 = ((byte)(ReadFpgaRegister(fpga, 32)));
+        SetFpgaRegisterBit(fpga, 32, 0, (byte)(((state) ? (1) : (0))));
     }
     /// <summary>
     /// Stores count - 1 in 16 bits, with the low byte at index 4 and the high byte at index 5.
@@ -802,8 +802,8 @@ internal partial class Module1 {
             count = count - 1;
         }
         
-        fiy(fpga, 4, target, (byte)(count & 255));
-        fiy(fpga, 5, target, (byte)(count >> 8 & 255));
+        WriteParameterByte(fpga, 4, target, (byte)(count & 255));
+        WriteParameterByte(fpga, 5, target, (byte)(count >> 8 & 255));
     }
     internal static unsafe void PulseControlBit5(TALRELIO.Module_FPGA* fpga)
     {
@@ -820,7 +820,7 @@ internal partial class Module1 {
         return result;
     }
     /// <summary>
-    /// Same pattern as SetStoredFlag421, using the byte at offset 422 and ffs input 4 of register
+    /// Same pattern as SetStoredFlag421, using the byte at offset 422 and SetFpgaRegisterBit input 4 of register
     /// 32.
     /// </summary>
     internal static unsafe void SetStoredFlag422(TALRELIO.Module_FPGA* fpga,
@@ -828,12 +828,12 @@ internal partial class Module1 {
     {
         *(byte*)((nint)(fpga)+422) = ((byte)(((state) ? (1) : (0))));
         byte v2;
-        v2 = ((byte)(ffn(fpga, 32)));
-        ffs(fpga, 32, 4, (byte)(((state) ? (1) : (0))));
+        v2 = ((byte)(ReadFpgaRegister(fpga, 32)));
+        SetFpgaRegisterBit(fpga, 32, 4, (byte)(((state) ? (1) : (0))));
     }
     internal static unsafe void WriteByteAt3(TALRELIO.Module_FPGA* fpga, uint target, uint value)
     {
-        fiy(fpga, 3, target, (byte)(value));
+        WriteParameterByte(fpga, 3, target, (byte)(value));
     }
     internal static unsafe void PulseControlBit3(TALRELIO.Module_FPGA* fpga)
     {
@@ -850,13 +850,13 @@ internal partial class Module1 {
         return result;
     }
     /// <summary>
-    /// Same pattern, using the byte at offset 423 and ffs input 2 of register 32.
+    /// Same pattern, using the byte at offset 423 and SetFpgaRegisterBit input 2 of register 32.
     /// </summary>
     internal static unsafe void SetStoredFlag423(TALRELIO.Module_FPGA* fpga,
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
         *(byte*)((nint)(fpga)+423) = ((byte)(((state) ? (1) : (0))));
-        ffs(fpga, 32, 2, (byte)(((state) ? (1) : (0))));
+        SetFpgaRegisterBit(fpga, 32, 2, (byte)(((state) ? (1) : (0))));
     }
     /// <summary>
     /// Requests a 1023-byte buffer for offset 16 and points offset 12 three bytes into it, leaving

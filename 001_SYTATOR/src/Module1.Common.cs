@@ -175,14 +175,14 @@ internal unsafe partial class Module1
 	/// The generic USB device test of the firmware installer: the installer keeps the module's
 	/// EPROM part in its slot at 4, and a module whose EPROM holds no identity is generic.
 	/// </summary>
-	internal static bool gaq(FW_Installer* installer)
+	internal static bool IsGenericUsbDevice(FW_Installer* installer)
 	{
 		return *((byte*)ReadSlot((byte*)installer + 4) + 68) == 0;
 	}
 	#endregion
 
 	#region SIGNATURE_MANAGER
-	// The manager: +0 slot the EPROM part; +28 loaded flag; +32 the record fkn gives for a
+	// The manager: +0 slot the EPROM part; +28 loaded flag; +32 the record FindSignature gives for a
 	// frequency with no record; +240 the record array (SIGNATURE_CAPACITY records); +404 count;
 	// +414 whether the signature file exists.
 
@@ -197,7 +197,7 @@ internal unsafe partial class Module1
 	/// The record whose 13-bit key at 14 is freq. With none, the record at 32 of the manager is
 	/// reset to the defaults under that key, so the result is never null.
 	/// </summary>
-	internal static TALRELIO.SIGNATURE* fkn(TALRELIO.SIGNATURE_MANAGER* manager, ushort freq)
+	internal static TALRELIO.SIGNATURE* FindSignature(TALRELIO.SIGNATURE_MANAGER* manager, ushort freq)
 	{
 		TALRELIO.SIGNATURE* records = (TALRELIO.SIGNATURE*)(*(int*)((byte*)manager + 240));
 		for (int i = 0; i < *(int*)((byte*)manager + 404); i++)
@@ -215,7 +215,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static TALRELIO.SIGNATURE* AddSignature(TALRELIO.SIGNATURE_MANAGER* manager, ushort freq)
 	{
-		TALRELIO.SIGNATURE* signature = fkn(manager, freq);
+		TALRELIO.SIGNATURE* signature = FindSignature(manager, freq);
 		int* count = (int*)((byte*)manager + 404);
 		if (signature != (TALRELIO.SIGNATURE*)((byte*)manager + 32) || *count >= SIGNATURE_CAPACITY)
 			return signature;
@@ -225,7 +225,7 @@ internal unsafe partial class Module1
 		return record;
 	}
 
-	internal static void fjp(TALRELIO.SIGNATURE* signature)
+	internal static void ResetSignatureRecord(TALRELIO.SIGNATURE* signature)
 	{
 		ResetSignature(signature);
 	}
@@ -304,7 +304,7 @@ internal unsafe partial class Module1
 	#endregion
 
 	#region USER PAGES
-	internal static void fjj(TALRELIO.SRAM_PORT* port, uint ramNumber)
+	internal static void SetRamNumber(TALRELIO.SRAM_PORT* port, uint ramNumber)
 	{
 		SetSramSize(port, ramNumber);
 	}
@@ -321,7 +321,7 @@ internal unsafe partial class Module1
 	}
 
 	// A transfer block: +0 slot its bytes (1024), +4 int count, +8 int the page address it goes to.
-	internal static void fzi(TransferBlock* block, sbyte value)
+	internal static void AppendTransferByte(TransferBlock* block, sbyte value)
 	{
 		byte* data = (byte*)ReadSlot(block);
 		if (data == null)
@@ -339,7 +339,7 @@ internal unsafe partial class Module1
 	/// module memory of the page (page number at 184, 0xFFF0 bytes a page, at 180) through the
 	/// page's own link at 192, and the page is ready (state 3).
 	/// </summary>
-	internal static void fnz(TALRELIO.User_Page* page)
+	internal static void FlushUserPage(TALRELIO.User_Page* page)
 	{
 		byte* data = (byte*)(*(int*)((byte*)page + 176));
 		uint count = *(uint*)((byte*)page + 160);
@@ -354,7 +354,7 @@ internal unsafe partial class Module1
 	/// Fills a transfer block with count bytes of the page's module memory from start; out gets
 	/// the number of bytes placed.
 	/// </summary>
-	internal static void foe(TALRELIO.User_Page* page, TransferBlock* block, uint start, uint* placed, uint count)
+	internal static void ReadUserPageBlock(TALRELIO.User_Page* page, TransferBlock* block, uint start, uint* placed, uint count)
 	{
 		byte* data = stackalloc byte[1024];
 		count = Math.Min(count, 1024u);
@@ -362,7 +362,7 @@ internal unsafe partial class Module1
 			(uint)*(short*)((byte*)page + 184) * *(uint*)((byte*)page + 180) + start, data, count);
 		*(int*)((byte*)block + 8) = (int)start;
 		for (uint i = 0; i < count; i++)
-			fzi(block, (sbyte)data[i]);
+			AppendTransferByte(block, (sbyte)data[i]);
 		*placed = count;
 	}
 

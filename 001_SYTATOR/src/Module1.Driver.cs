@@ -12,7 +12,7 @@ internal unsafe partial class Module1
 {
 	#region REGISTER MAP
 	// FPGA registers of bank 0 (besides those Module1.2.cs and Module1.Common.cs name):
-	internal const byte REG_MODULE_FLAGS = 7;		// what fbi returns; bit 2 is the one HasFlag4 tests
+	internal const byte REG_MODULE_FLAGS = 7;		// what ReadModuleFlags returns; bit 2 is the one HasFlag4 tests
 	internal const byte REG_FLASH = 9;				// 0x01 pip (the flash handshake line), 0x02 pip needed
 	internal const byte REG_COMMON_CONTROL = 11;	// 0x01 clear record index, 0x02 clear old firmware
 	internal const byte REG_UD_CODE = 12;			// the user-defined code that selects a value
@@ -26,7 +26,7 @@ internal unsafe partial class Module1
 	// Banks of the link that hold what the FPGA keeps behind its ports.
 	internal const int BANK_INDIRECT = 0x100;		// + the bank bit of register 31: the indirect port's registers
 	internal const int BANK_READBACK_BLOCK = 0x180;	// the eight bytes register 59 reads from
-	internal const int BANK_PARAMETER = 0x200;		// + target: the six-byte parameter blocks fiy writes
+	internal const int BANK_PARAMETER = 0x200;		// + target: the six-byte parameter blocks WriteParameterByte writes
 	internal const int BANK_USER_DEFINED = 0x300;	// + group: the grouped user-defined code and value
 	internal const int BANK_FW_ASIC = 0x400;		// ASIC register n at 4n..4n+3, low byte first
 	#endregion
@@ -37,12 +37,12 @@ internal unsafe partial class Module1
 	}
 
 	#region FPGA REGISTERS
-	internal static void ffr(TALRELIO.Module_FPGA* fpga, byte register, byte value)
+	internal static void WriteFpgaRegister(TALRELIO.Module_FPGA* fpga, byte register, byte value)
 	{
 		UsbControlBlock.WriteRegister(LinkOf(fpga), 0, register, value);
 	}
 
-	internal static uint ffn(TALRELIO.Module_FPGA* fpga, byte register)
+	internal static uint ReadFpgaRegister(TALRELIO.Module_FPGA* fpga, byte register)
 	{
 		return UsbControlBlock.ReadRegister(LinkOf(fpga), 0, register);
 	}
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
 	/// bank that bit 1 of register 31 picks; 59 gives the byte of the eight-byte block that bits 0..2 of
 	/// register 1 pick; the others (6) read as they are.
 	/// </summary>
-	internal static uint ffo(TALRELIO.Module_FPGA* fpga, byte register)
+	internal static uint ReadBackRegister(TALRELIO.Module_FPGA* fpga, byte register)
 	{
 		UsbControlBlock* u = LinkOf(fpga);
 		if (register == REG_INDIRECT_READ)
@@ -76,7 +76,7 @@ internal unsafe partial class Module1
 	/// bit 2 is the strobe of the indirect port: the byte in register 50 goes to the indirect register
 	/// that register 49 addresses, in the bank that bit 1 picks.
 	/// </summary>
-	internal static void ffs(TALRELIO.Module_FPGA* fpga, byte register, byte bit, byte value)
+	internal static void SetFpgaRegisterBit(TALRELIO.Module_FPGA* fpga, byte register, byte bit, byte value)
 	{
 		UsbControlBlock* u = LinkOf(fpga);
 		byte old = UsbControlBlock.ReadRegister(u, 0, register);
@@ -90,12 +90,12 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void fgb(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte value)
+	internal static void WriteBankedRegister(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte value)
 	{
 		UsbControlBlock.WriteRegister(LinkOf(fpga), bank, register, value);
 	}
 
-	internal static uint fgf(TALRELIO.Module_FPGA* fpga, byte bank, byte register)
+	internal static uint ReadBankedRegister(TALRELIO.Module_FPGA* fpga, byte bank, byte register)
 	{
 		return UsbControlBlock.ReadRegister(LinkOf(fpga), bank, register);
 	}
@@ -103,40 +103,40 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Writes an indirect register: address, data, bank bit, then the strobe 0, 1, 0 on register 31.
 	/// </summary>
-	internal static void fgq(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte value)
+	internal static void WriteIndirectRegister(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte value)
 	{
-		ffr(fpga, REG_INDIRECT_ADDRESS, register);
-		ffr(fpga, REG_INDIRECT_WRITE, value);
-		ffs(fpga, REG_INDIRECT_CONTROL, 1, (byte)(bank & 1));
-		ffs(fpga, REG_INDIRECT_CONTROL, 2, 0);
-		ffs(fpga, REG_INDIRECT_CONTROL, 2, 1);
-		ffs(fpga, REG_INDIRECT_CONTROL, 2, 0);
+		WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, register);
+		WriteFpgaRegister(fpga, REG_INDIRECT_WRITE, value);
+		SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, (byte)(bank & 1));
+		SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 2, 0);
+		SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 2, 1);
+		SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 2, 0);
 	}
 
-	internal static uint fgr(TALRELIO.Module_FPGA* fpga, byte bank, byte register)
+	internal static uint ReadIndirectRegister(TALRELIO.Module_FPGA* fpga, byte bank, byte register)
 	{
-		ffr(fpga, REG_INDIRECT_ADDRESS, register);
-		ffs(fpga, REG_INDIRECT_CONTROL, 1, (byte)(bank & 1));
-		return ffo(fpga, REG_INDIRECT_READ);
+		WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, register);
+		SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, (byte)(bank & 1));
+		return ReadBackRegister(fpga, REG_INDIRECT_READ);
 	}
 
 	/// <summary>Sets (1) or clears (0) one bit of a banked register and keeps the others.</summary>
-	internal static void fgc(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte bit, byte value)
+	internal static void SetBankedRegisterBit(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte bit, byte value)
 	{
-		byte old = (byte)fgf(fpga, bank, register);
+		byte old = (byte)ReadBankedRegister(fpga, bank, register);
 		byte mask = (byte)(1 << bit);
-		fgb(fpga, bank, register, value != 0 ? (byte)(old | mask) : (byte)(old & ~mask));
+		WriteBankedRegister(fpga, bank, register, value != 0 ? (byte)(old | mask) : (byte)(old & ~mask));
 	}
 
 	/// <summary>
 	/// Writes byte 0..5 of a target's parameter block (bytes 4 and 5 hold count - 1, low byte first).
 	/// </summary>
-	internal static void fiy(TALRELIO.Module_FPGA* fpga, byte index, uint target, byte value)
+	internal static void WriteParameterByte(TALRELIO.Module_FPGA* fpga, byte index, uint target, byte value)
 	{
 		UsbControlBlock.WriteRegister(LinkOf(fpga), BANK_PARAMETER + (int)target, index, value);
 	}
 
-	internal static uint fbi(TALRELIO.Module* module)
+	internal static uint ReadModuleFlags(TALRELIO.Module* module)
 	{
 		return UsbControlBlock.ReadRegister(LinkOf(module), 0, REG_MODULE_FLAGS);
 	}
@@ -146,14 +146,14 @@ internal unsafe partial class Module1
 	{
 		uint value = 0;
 		for (int i = bytes - 1; i >= 0; i--)
-			value = (value << 8) | (byte)fgf(fpga, bank, (byte)(register + i));
+			value = (value << 8) | (byte)ReadBankedRegister(fpga, bank, (byte)(register + i));
 		return value;
 	}
 
 	internal static void WriteBankedValue(TALRELIO.Module_FPGA* fpga, byte bank, byte register, int bytes, uint value)
 	{
 		for (int i = 0; i < bytes; i++)
-			fgb(fpga, bank, (byte)(register + i), (byte)(value >> (8 * i)));
+			WriteBankedRegister(fpga, bank, (byte)(register + i), (byte)(value >> (8 * i)));
 	}
 	#endregion
 
@@ -370,7 +370,7 @@ internal unsafe partial class Module1
 		byte* record = (byte*)ReadSlot((byte*)waveform + 252);
 		if (record != null)
 		{
-			fof((int)record);
+			DestroyWaveformRecord((int)record);
 			@delete(record);
 			WriteSlot((byte*)waveform + 252, null);
 		}

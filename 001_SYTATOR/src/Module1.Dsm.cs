@@ -89,7 +89,7 @@ internal unsafe partial class Module1
 	#endregion
 
 	#region DSM WAVEFORM FILES
-	// A DSM waveform file has the "key=value" lines of the waveform files fpc reads (name, code,
+	// A DSM waveform file has the "key=value" lines of the waveform files LoadWaveformFile reads (name, code,
 	// data_length, delay, marker2 as "start width enabled polarity", user_file) and the DSM's own:
 	// chirp1..chirp3, reset_t1..reset_t3 and memory_depth, in hex.
 	static readonly byte[] dsmFileRegisters = { DSM_CHIRP1, DSM_CHIRP2, DSM_CHIRP3, DSM_RESET_TIME1, DSM_RESET_TIME2, DSM_RESET_TIME3, DSM_DATALENGTH, DSM_DELAY };

@@ -33,12 +33,12 @@ internal unsafe partial class Module1
 
 	internal static void DsmBit(void* dsm, byte register, byte bit, bool state)
 	{
-		fgc(DsmFpga(dsm), BANK_DSM, register, bit, (byte)(state ? 1 : 0));
+		SetBankedRegisterBit(DsmFpga(dsm), BANK_DSM, register, bit, (byte)(state ? 1 : 0));
 	}
 
 	internal static bool DsmBit(void* dsm, byte register, byte bit)
 	{
-		return (fgf(DsmFpga(dsm), BANK_DSM, register) & (1u << bit)) != 0;
+		return (ReadBankedRegister(DsmFpga(dsm), BANK_DSM, register) & (1u << bit)) != 0;
 	}
 
 	/// <summary>A 32-bit value in four registers of bank 1, low byte first.</summary>
@@ -89,7 +89,7 @@ internal unsafe partial class Module1
 	/// <summary>The option bits the module reports (DSM_OPTIONS).</summary>
 	internal static uint dsm2_read_options(TALRELIO.DSM2.DSM200* dsm)
 	{
-		return fgf(DsmFpga(dsm), BANK_DSM, DSM_OPTIONS);
+		return ReadBankedRegister(DsmFpga(dsm), BANK_DSM, DSM_OPTIONS);
 	}
 	#endregion
 

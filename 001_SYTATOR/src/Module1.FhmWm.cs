@@ -54,15 +54,15 @@ internal unsafe partial class Module1
 	internal const byte WM_TSEL2_PHASE = 26;
 	internal const byte WM_PLL = 27;			// bit 0 PLL return-to-zero, bit 1 PLL reset, bit 2 front PLL reset, bit 3 DDR reset
 	internal const byte WM_OUTPUT = 28;			// bit 0 DAC reset, bit 1 index reset, bit 2 return-to-zero
-	internal const byte WM_LOAD = 29;			// bit 0 the load line that fun raises and lowers
+	internal const byte WM_LOAD = 29;			// bit 0 the load line that SetWmLoad raises and lowers
 	internal const byte WM_FREQ_A = 32;			// 32 bits, low byte first
 	internal const byte WM_FREQ_B = 36;			// 32 bits
 	internal const byte WM_DEPTH = 40;			// 32 bits
 	internal const byte WM_ENABLE = 44;
 	internal const int BANK_WM_TC = 1;			// register x: tc x (0 or 1)
 
-	/// <summary>The chirp of colour mode 4: start (egp) and end (egq) frequency, and the slope between.</summary>
-	internal static double ego, egp, egq;
+	/// <summary>The chirp of colour mode 4: start (ChirpStart) and end (ChirpEnd) frequency, and the slope between.</summary>
+	internal static double ChirpSlope, ChirpStart, ChirpEnd;
 
 	internal static void fp_wm_sel(ColorDisplay* wm, byte x)
 	{
@@ -172,13 +172,13 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>Raises (true) or lowers (false) the load line.</summary>
-	internal static void fun(ColorDisplay* display, bool x)
+	internal static void SetWmLoad(ColorDisplay* display, bool raised)
 	{
-		SetLinkBit(LinkOf(display), 0, WM_LOAD, 1, x);
+		SetLinkBit(LinkOf(display), 0, WM_LOAD, 1, raised);
 	}
 
 	/// <summary>Sends the display's settings: the two frequencies, the depth (+0x420) and enable (+0x424).</summary>
-	internal static void fup(ColorDisplay* display)
+	internal static void SendWmSettings(ColorDisplay* display)
 	{
 		UsbControlBlock* u = LinkOf(display);
 		WriteLinkValue(u, 0, WM_FREQ_A, display->freq_A);

@@ -42,9 +42,9 @@ internal partial class Module1
 
     private const int UnknownCommand = 1, BadArgument = 2, NotReached = 3;
 
-    internal static unsafe void fzl(TALRELIO.SYTATOR_Common_Parser* parser, sbyte* x)
+    internal static unsafe void InterpretCommand(TALRELIO.SYTATOR_Common_Parser* parser, sbyte* command)
     {
-        string line = Text(x).Trim();
+        string line = Text(command).Trim();
         string[] w = line.Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
         string answer = "";
         int code;
@@ -149,7 +149,7 @@ internal partial class Module1
             case "$blackbox_run":
             case "$auto_trig_manager_run":
                 if (!Flag(w, out a)) return Bad(word, ref answer);
-                ffs(fpga, 33, (byte)(word == "$blackbox_run" ? 0 : 1), (byte)a);
+                SetFpgaRegisterBit(fpga, 33, (byte)(word == "$blackbox_run" ? 0 : 1), (byte)a);
                 break;
             case "!iqsela":
             case "!iqselb":
@@ -198,23 +198,23 @@ internal partial class Module1
                 if (w.Length != 3 || !Decimal(w[1], out s) || s < 0 || s > 3) return Bad(word, ref answer);
                 int lane = s;
                 if (!Decimal(w[2], out s) || s < 0 || s > 3) return Bad(word, ref answer);
-                a = ffn(fpga, 35) & 255u;
+                a = ReadFpgaRegister(fpga, 35) & 255u;
                 a = a & ~(3u << (2 * lane)) | (uint)s << (2 * lane);
-                ffr(fpga, 35, (byte)a);
+                WriteFpgaRegister(fpga, 35, (byte)a);
                 break;
             case "#tv":
                 if (w.Length != 3 || !Decimal(w[1], out s) || s < 0 || s > 3) return Bad(word, ref answer);
                 int tv = s;
                 if (!Decimal(w[2], out s) || s < sbyte.MinValue || s > sbyte.MaxValue) return Bad(word, ref answer);
-                ffr(fpga, (byte)(44 + tv), (byte)(sbyte)s);
+                WriteFpgaRegister(fpga, (byte)(44 + tv), (byte)(sbyte)s);
                 break;
             case "!synci_delay":
                 if (w.Length != 2 || !Decimal(w[1], out s) || s < 0 || s > 255) return Bad(word, ref answer);
-                ffr(fpga, 43, (byte)s);
+                WriteFpgaRegister(fpga, 43, (byte)s);
                 break;
             case "s":
                 if (w.Length != 3 || !Hex(w[1], out a) || a > 255 || !Hex(w[2], out b) || b > 255) return Bad(word, ref answer);
-                ffr(fpga, (byte)a, (byte)b);
+                WriteFpgaRegister(fpga, (byte)a, (byte)b);
                 break;
             case "!mask":
                 if (w.Length != 2 || !Hex(w[1], out a) || a > 0xFFFFFF) return Bad(word, ref answer);
@@ -286,11 +286,11 @@ internal partial class Module1
                 break;
             case "$blackbox_log":
                 if (w.Length != 1) return Bad(word, ref answer);
-                answer = "blackbox: run=" + (ffn(fpga, 33) & 1u) + RegisterLines(fpga, " lines", 32, 4);
+                answer = "blackbox: run=" + (ReadFpgaRegister(fpga, 33) & 1u) + RegisterLines(fpga, " lines", 32, 4);
                 break;
             case "$atmlog":
                 if (w.Length != 1) return Bad(word, ref answer);
-                answer = "auto trigger manager: run=" + (ffn(fpga, 33) >> 1 & 1u) + RegisterLines(fpga, " status", REG_STATUS, 1);
+                answer = "auto trigger manager: run=" + (ReadFpgaRegister(fpga, 33) >> 1 & 1u) + RegisterLines(fpga, " status", REG_STATUS, 1);
                 break;
             case "$evmlog":
                 if (w.Length != 1) return Bad(word, ref answer);
@@ -347,7 +347,7 @@ internal partial class Module1
             {
                 text.Append(i == 0 ? title : "\n" + title).AppendFormat(CultureInfo.InvariantCulture, " {0:X2}:", first + i);
             }
-            text.AppendFormat(CultureInfo.InvariantCulture, " {0:X2}", ffn(fpga, (byte)(first + i)) & 255u);
+            text.AppendFormat(CultureInfo.InvariantCulture, " {0:X2}", ReadFpgaRegister(fpga, (byte)(first + i)) & 255u);
         }
         return text.ToString();
     }

@@ -258,12 +258,12 @@ internal unsafe partial class Module1
 			Interlocked.Increment(ref *(int*)((nint)facet + 4));
 	}
 
-	internal static void elb(std.SizedBuffer* target, std.SizedBuffer* source)
+	internal static void AssignString(std.SizedBuffer* target, std.SizedBuffer* source)
 	{
 		AssignSubstring(target, source, 0u, Npos);
 	}
 
-	internal static void elc(std.SizedBuffer* target)
+	internal static void ClearString(std.SizedBuffer* target)
 	{
 		ResizeBuffer(target, true, 0u);
 	}

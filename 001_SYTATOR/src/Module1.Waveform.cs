@@ -10,7 +10,7 @@ using System.Text;
 //
 // WFU (156 bytes): +4 code (the mode), +8 name, +12 file name, +16 folder (string slots, as in
 // module1.4.cs); +20 user-defined file name (string slot); +24 data length; +28 delay; +32 1 once the
-// record was read from its file (fpc); +40 four WFU_Marker of 12 bytes (+0 start, +4 width, +8 enabled,
+// record was read from its file (LoadWaveformFile); +40 four WFU_Marker of 12 bytes (+0 start, +4 width, +8 enabled,
 // +9 polarity); +116/+120 parameter grid nx, ny; +124 slot: the grid, nx*ny doubles, row after row.
 //
 // WF_Manager: +0xA0 directory (string slot); +0xA4 file extension (string slot); +0xA8 record count;
@@ -141,7 +141,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys one 156-byte record: its grid and user file name, then what ClearWaveformUnit clears.
     /// </summary>
-    internal static void fof(int address)
+    internal static void DestroyWaveformRecord(int address)
     {
         TALRELIO.WFU* record = (TALRELIO.WFU*)address;
         if (ReadSlot((byte*)record + 124) != null)
@@ -156,7 +156,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Gives the record a zeroed grid of nx by ny cells.
     /// </summary>
-    internal static void fpo(TALRELIO.WFU* record, uint nx, uint ny)
+    internal static void InitGrid(TALRELIO.WFU* record, uint nx, uint ny)
     {
         if (ReadSlot((byte*)record + 124) != null)
             @delete(ReadSlot((byte*)record + 124));
@@ -165,7 +165,7 @@ internal unsafe partial class Module1
         *(int*)((byte*)record + 120) = (int)ny;
     }
 
-    internal static void fpm(TALRELIO.WFU* record, uint i, uint j, double value)
+    internal static void SetGridValue(TALRELIO.WFU* record, uint i, uint j, double value)
     {
         ((double*)ReadSlot((byte*)record + 124))[i * (uint)*(int*)((byte*)record + 120) + j] = value;
     }
@@ -184,7 +184,7 @@ internal unsafe partial class Module1
     {
         if (from == to)
             return;
-        fof((int)to);
+        DestroyWaveformRecord((int)to);
         *(int*)((byte*)to + 4) = *(int*)((byte*)from + 4);
         for (int slot = 8; slot <= 20; slot += 4)
         {
@@ -192,7 +192,7 @@ internal unsafe partial class Module1
                 strasgn((sbyte**)((byte*)to + slot), (sbyte*)ReadSlot((byte*)from + slot));
         }
         memcpy((byte*)to + 24, (byte*)from + 24, 116 - 24);
-        fpo(to, (uint)*(int*)((byte*)from + 116), (uint)*(int*)((byte*)from + 120));
+        InitGrid(to, (uint)*(int*)((byte*)from + 116), (uint)*(int*)((byte*)from + 120));
         if (ReadSlot((byte*)to + 124) != null)
             memcpy(ReadSlot((byte*)to + 124), ReadSlot((byte*)from + 124), (uint)(*(int*)((byte*)from + 116) * *(int*)((byte*)from + 120) * 8));
     }
@@ -243,7 +243,7 @@ internal unsafe partial class Module1
     /// Analyses the waveform file the record names and fills the record from it. A file that cannot
     /// be read leaves the record as it was, with offset 32 at 0.
     /// </summary>
-    internal static void fpc(TALRELIO.WFU* record)
+    internal static void LoadWaveformFile(TALRELIO.WFU* record)
     {
         sbyte* path = WaveformFilePath(record);
         string file = Text(path);
@@ -310,13 +310,13 @@ internal unsafe partial class Module1
                     {
                         uint nx = uint.Parse(w[0], CultureInfo.InvariantCulture);
                         uint ny = uint.Parse(w[1], CultureInfo.InvariantCulture);
-                        fpo(record, nx, ny);
+                        InitGrid(record, nx, ny);
                         for (uint i = 0; i < nx && k + 1 < lines.Length; i++)
                         {
                             k++;
                             string[] cells = lines[k].Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                             for (uint j = 0; j < ny && j < cells.Length; j++)
-                                fpm(record, i, j, double.Parse(cells[j], CultureInfo.InvariantCulture));
+                                SetGridValue(record, i, j, double.Parse(cells[j], CultureInfo.InvariantCulture));
                         }
                     }
                     break;
@@ -382,7 +382,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Drops the records and makes one for each waveform file of the directory, sorted by file
-    /// name, each analysed by fpc.
+    /// name, each analysed by LoadWaveformFile.
     /// </summary>
     internal static void RefreshWfManager(TALRELIO.WF_Manager* manager)
     {
@@ -408,7 +408,7 @@ internal unsafe partial class Module1
             sbyte* path = NewString(directory + "\\" + Path.GetFileName(files[i]));
             SetWaveformPath(record, path);
             @delete(path);
-            fpc(record);
+            LoadWaveformFile(record);
             if (ReadSlot((byte*)record + 8) == null)
                 strasgn((sbyte**)((byte*)record + 8), (sbyte*)ReadSlot((byte*)record + 12));
         }
@@ -460,12 +460,12 @@ internal unsafe partial class Module1
     #endregion
 
     #region Samples
-    internal static bool fpz(double x)
+    internal static bool IsNotANumber(double value)
     {
-        return double.IsNaN(x);
+        return double.IsNaN(value);
     }
 
-    internal static double fqa(double x)
+    internal static double NotANumber(double value)
     {
         return double.NaN;
     }
@@ -475,7 +475,7 @@ internal unsafe partial class Module1
         return value >> (int)n & 1;
     }
 
-    internal static void fqq(TALRELIO.DSP_Filter* filter, int order)
+    internal static void AllocateFilter(TALRELIO.DSP_Filter* filter, int order)
     {
         *(int*)filter = order;
         WriteSlot((byte*)filter + 4, @new((uint)order * 8));
@@ -489,7 +489,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Sample i of n of the current waveform, from -1 to 1 at amplitude 1.
     /// </summary>
-    internal static double fsh(TALRELIO.WAVEFORM* wave, uint i, uint n)
+    internal static double WaveformSample(TALRELIO.WAVEFORM* wave, uint i, uint n)
     {
         TALRELIO.WFU* record = CurrentRecord(wave);
         int code = GetWaveformMode(record);
@@ -530,7 +530,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Sample i of n as a DAC code: windowed, scaled by the gain and full scale, rounded.
     /// </summary>
-    internal static uint fsj(TALRELIO.WAVEFORM* wave, uint i, uint n)
+    internal static uint DacCode(TALRELIO.WAVEFORM* wave, uint i, uint n)
     {
         return RoundToUint(wave, ApplyGainOffset(wave, WindowedSample(wave, i, n)));
     }
@@ -540,7 +540,7 @@ internal unsafe partial class Module1
     /// neighbouring codes (the waveform repeats, so the ends wrap), times the ISINC gain and frequency
     /// factor.
     /// </summary>
-    internal static double frp(TALRELIO.WAVEFORM* wave, uint i)
+    internal static double IsincCorrection(TALRELIO.WAVEFORM* wave, uint i)
     {
         uint n = (uint)*(int*)((byte*)wave + 84);
         double before = ApplyGainOffset(wave, WindowedSample(wave, (i + n - 1) % n, n));
@@ -553,7 +553,7 @@ internal unsafe partial class Module1
     /// The code of sample i for the waveform's mode: a stream takes its codes as the file gave them,
     /// every other mode computes them.
     /// </summary>
-    internal static uint fsp(TALRELIO.WAVEFORM* wave, uint i, uint mode)
+    internal static uint SampleCodeForMode(TALRELIO.WAVEFORM* wave, uint i, uint mode)
     {
         if (mode == 0x101)
         {
@@ -565,7 +565,7 @@ internal unsafe partial class Module1
         return ComputeSampleIndex(wave, i, (uint)*(int*)((byte*)wave + 84));
     }
 
-    internal static uint fsr(TALRELIO.WAVEFORM* wave, uint value, uint shift, uint mode)
+    internal static uint PlaceSampleBits(TALRELIO.WAVEFORM* wave, uint value, uint shift, uint mode)
     {
         return (value & 0xFFF) << (int)shift;
     }
@@ -686,7 +686,7 @@ internal unsafe partial class Module1
         byte* block = (byte*)ReadSlot((byte*)port + 12);
         for (uint i = 0; i < n; i++)
         {
-            uint word = fsp(wave, i, mode) & 0xFFF | MarkerBits(record, i) << 12;
+            uint word = SampleCodeForMode(wave, i, mode) & 0xFFF | MarkerBits(record, i) << 12;
             block[(*(int*)((byte*)port + 20))++] = (byte)(word & 0xFF);
             block[(*(int*)((byte*)port + 20))++] = (byte)(word >> 8);
             if (*(int*)((byte*)port + 20) == 1020 || i + 1 == n)

@@ -46,8 +46,8 @@ internal unsafe partial class Module1
     internal static void LoadUserPage(TALRELIO.uPage_Manager* manager, TransferBlock* block, uint start, uint count)
     {
         // The page is embedded at offset 16 of the manager, and the word array at offset 600 is
-        // passed through to foe.
-        foe((TALRELIO.User_Page*)((Byte*)manager + 16), block, start, (uint*)((Byte*)manager + 600), count);
+        // passed through to ReadUserPageBlock.
+        ReadUserPageBlock((TALRELIO.User_Page*)((Byte*)manager + 16), block, start, (uint*)((Byte*)manager + 600), count);
     }
 
     internal static void SetUserPageCode(TALRELIO.uPage_Manager* manager, uint code)
@@ -100,11 +100,11 @@ internal unsafe partial class Module1
 
     internal static void DisposeUserPage(TALRELIO.User_Page* page)
     {
-        // State 2 must be passed through fnz before the buffer at offset 176 is freed and every
+        // State 2 must be passed through FlushUserPage before the buffer at offset 176 is freed and every
         // field is reset.
         if (*(Int16*)((Byte*)page + 144) == 2)
         {
-            fnz(page);
+            FlushUserPage(page);
         }
         if (*(Int32*)((Byte*)page + 176) != 0)
         {
@@ -143,7 +143,7 @@ internal unsafe partial class Module1
     internal static void SetUserPageValue(TALRELIO.User_Page* page, short value)
     {
         *(Int16*)((Byte*)page + 184) = value;
-        fjj((TALRELIO.SRAM_PORT*)page, (uint)(*(Int16*)((Byte*)page + 184)));
+        SetRamNumber((TALRELIO.SRAM_PORT*)page, (uint)(*(Int16*)((Byte*)page + 184)));
     }
 
     internal static void SetUserPageStateReady(TALRELIO.User_Page* page)
@@ -155,14 +155,14 @@ internal unsafe partial class Module1
 
     internal static void ResetUserPageState(TALRELIO.User_Page* page)
     {
-        // A page in state 0 is left untouched. Any other state is passed through fnz, three
+        // A page in state 0 is left untouched. Any other state is passed through FlushUserPage, three
         // counters are cleared and the state drops to 1.
         if (*(Int16*)((Byte*)page + 144) == 0) 
         {
             return;
         }
 
-        fnz(page);
+        FlushUserPage(page);
         *(Int32*)((Byte*)page + 160) = 0;
         *(Int32*)((Byte*)page + 164) = 0;
         *(Int32*)((Byte*)page + 168) = 0;
@@ -193,12 +193,12 @@ internal unsafe partial class Module1
         high = (byte)(value & 0xFF);
 
         // The leading 0xFF marks the start of a header.
-        fzi(block, -1);
-        fzi(block, (SByte)first);
-        fzi(block, (SByte)second);
-        fzi(block, (SByte)high);
-        fzi(block, (SByte)middle);
-        fzi(block, (SByte)low);
+        AppendTransferByte(block, -1);
+        AppendTransferByte(block, (SByte)first);
+        AppendTransferByte(block, (SByte)second);
+        AppendTransferByte(block, (SByte)high);
+        AppendTransferByte(block, (SByte)middle);
+        AppendTransferByte(block, (SByte)low);
     }
     #endregion
 
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
         {
             // Records are 156 bytes apart in the array at offset 0xAC, and the count is read at
             // offset 0xA8.
-            fof(*(int*)((byte*)manager + 0xAC) + i * 156);
+            DestroyWaveformRecord(*(int*)((byte*)manager + 0xAC) + i * 156);
             i += 1;
         }
     }
@@ -277,12 +277,12 @@ internal unsafe partial class Module1
             return;
         if ((*(Int32*)((Byte*)record + 116)) == 8 && (*(Int32*)((Byte*)record + 120)) == 3)
             return;
-        fpo(record, 8, 3);
+        InitGrid(record, 8, 3);
         for (var i = 0; i < (*(Int32*)((Byte*)record + 116)); i += 1)
         {
             for (var j = 0; j < (*(Int32*)((Byte*)record + 120)); j += 1)
             {
-                fpm(record, (uint)i, (uint)j, 0.0);
+                SetGridValue(record, (uint)i, (uint)j, 0.0);
             }
         }
     }
@@ -502,7 +502,7 @@ internal unsafe partial class Module1
     {
         *(Int32*)((Byte*)filter) = 0;
         *(Int32*)((Byte*)filter + 4) = 0;
-        fqq(filter, order);
+        AllocateFilter(filter, order);
         return filter;
     }
 
@@ -691,7 +691,7 @@ internal unsafe partial class Module1
 
     internal static double WindowedSample(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 count)
     {
-        double result = WindowFunction(wave, index) * fsh(wave, index, count);
+        double result = WindowFunction(wave, index) * WaveformSample(wave, index, count);
         return result;
     }
 
@@ -725,14 +725,14 @@ internal unsafe partial class Module1
             UInt32 sample;
             if (((*(Int32*)((Byte*)wave + 76)) & 0x20000000) != 0)
             {
-                // When bit 0x20000000 of the field at offset 76 is set, frp(index)*16 is added to
-                // the fsj sample before the mask. The result is cut to 12 bits and then ANDed with
+                // When bit 0x20000000 of the field at offset 76 is set, IsincCorrection(index)*16 is added to
+                // the DacCode sample before the mask. The result is cut to 12 bits and then ANDed with
                 // the mask at offset 584.
-                sample = (uint)(frp(wave, index) * 16.0) + fsj(wave, index, count) & 0xFFF & (uint)(*(Int32*)((Byte*)wave + 584));
+                sample = (uint)(IsincCorrection(wave, index) * 16.0) + DacCode(wave, index, count) & 0xFFF & (uint)(*(Int32*)((Byte*)wave + 584));
             }
             else
             {
-                sample = fsj(wave, index, count) & 0xFFF & (uint)(*(Int32*)((Byte*)wave + 584));
+                sample = DacCode(wave, index, count) & 0xFFF & (uint)(*(Int32*)((Byte*)wave + 584));
             }
             sq = sample;
         }
@@ -742,7 +742,7 @@ internal unsafe partial class Module1
     internal static UInt32 GetSampleWithMode(TALRELIO.WAVEFORM* wave, UInt32 index)
     {
         UInt32 sample;
-        UInt32 result = fsp(wave, index, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
+        UInt32 result = SampleCodeForMode(wave, index, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
         sample = result;
         return sample;
     }
@@ -767,7 +767,7 @@ internal unsafe partial class Module1
 
     internal static UInt32 GetSampleBits(TALRELIO.WAVEFORM* wave, UInt32 value, UInt32 shift)
     {
-        UInt32 result = fsr(wave, value, shift, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
+        UInt32 result = PlaceSampleBits(wave, value, shift, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
         return result;
     }
 
@@ -859,11 +859,11 @@ internal unsafe partial class Module1
         double rightReal = GetReal((std.db*)_Right);
         double rightImag = GetImaginary((std.db*)_Right);
 
-        // If either part of the divisor passes fpz, both parts of the result are set to
-        // fqa(rightReal) and the ordinary division is skipped.
-        if (fpz(rightReal) || fpz(rightImag)) 
+        // If either part of the divisor passes IsNotANumber, both parts of the result are set to
+        // NotANumber(rightReal) and the ordinary division is skipped.
+        if (IsNotANumber(rightReal) || IsNotANumber(rightImag)) 
         {
-            *(double*)value = fqa(rightReal);
+            *(double*)value = NotANumber(rightReal);
             *(double*)((Byte*)value + 8) = *(double*)value;
         }
         else
@@ -892,9 +892,9 @@ internal unsafe partial class Module1
             {
                 ratioImagByReal = rightImag / rightReal;
                 denominator = (rightReal + ratioImagByReal * rightImag);
-                // A zero or fpz denominator gives the same fqa fill as a zero divisor instead of
+                // A zero or not-a-number denominator gives the same NotANumber fill as a zero divisor instead of
                 // dividing.
-                if (!((fpz(denominator))) && denominator != 0.0)
+                if (!((IsNotANumber(denominator))) && denominator != 0.0)
                 {
                     res = (*(double*)value + *(double*)((byte*)value + 8) * ratioImagByReal) / denominator;
                     *(double*)((Byte*)value + 8) = (*(double*)((Byte*)value + 8) - *(double*)value * ratioImagByReal) / denominator;
@@ -902,13 +902,13 @@ internal unsafe partial class Module1
                 }
                 else
                 {
-                    *(double*)value = fqa(rightReal);
+                    *(double*)value = NotANumber(rightReal);
                     *(double*)((Byte*)value + 8) = *(double*)value;
                 }
             }
             else if (rightImag == 0.0)
             {
-                *(double*)value = fqa(rightReal);
+                *(double*)value = NotANumber(rightReal);
                 *(double*)((Byte*)value + 8) = *(double*)value;
             }
             else
@@ -917,7 +917,7 @@ internal unsafe partial class Module1
                 // the larger one.
                 ratioRealByImag = rightReal / rightImag;
                 denominator = (rightImag + ratioRealByImag * rightReal);
-                if ((!((fpz(denominator))) && denominator != 0.0))
+                if ((!((IsNotANumber(denominator))) && denominator != 0.0))
                 {
                     res = (*(double*)value * ratioRealByImag + *(double*)((Byte*)value + 8)) / denominator;
                     *(double*)((Byte*)value + 8) = (*(double*)((Byte*)value + 8) * ratioRealByImag - *(double*)value) / denominator;
@@ -925,7 +925,7 @@ internal unsafe partial class Module1
                 }
                 else
                 {
-                    *(double*)value = fqa(rightReal);
+                    *(double*)value = NotANumber(rightReal);
                     *(double*)((Byte*)value + 8) = *(double*)value;
                 }
             }
@@ -991,8 +991,8 @@ internal unsafe partial class Module1
 
     internal static void ComputeColorSlope()
     {
-        // Spreads the rise from egp to egq over 131072 steps.
-        ego = (egq - egp) / 131072.0;
+        // Spreads the rise from ChirpStart to ChirpEnd over 131072 steps.
+        ChirpSlope = (ChirpEnd - ChirpStart) / 131072.0;
     }
 
     internal static void SetColorDepth(ColorDisplay* display, uint depth)
@@ -1066,10 +1066,10 @@ internal unsafe partial class Module1
                 break;
             case 4:
                 uint level;
-                // Chirp phase: the instantaneous frequency egp+value*ego is averaged with egp and
+                // Chirp phase: the instantaneous frequency ChirpStart+value*ChirpSlope is averaged with ChirpStart and
                 // multiplied by value. The level 2022.4*(1+sin) stays within 0 to 4044.8.
-                phase = egp + value * ego;
-                phase = (phase + egp) * value / 2;
+                phase = ChirpStart + value * ChirpSlope;
+                phase = (phase + ChirpStart) * value / 2;
                 level = (uint)(2022.4 * (1 + sin(phase * 2 * 3.1415926)));
                 result = level;
                 break;
@@ -1140,9 +1140,9 @@ internal unsafe partial class Module1
 
     internal static void ApplyColorSettings(ColorDisplay* display)
     {
-        fun(display, true);
-        fun(display, false);
-        fup(display);
+        SetWmLoad(display, true);
+        SetWmLoad(display, false);
+        SendWmSettings(display);
         return;
     }
 

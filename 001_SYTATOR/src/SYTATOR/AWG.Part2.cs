@@ -125,8 +125,8 @@ public partial class AWG_API
 	internal string style() { return Module1.WaveformStyleName(code); }
 	internal string style(int c) { return Module1.WaveformStyleName(c); }
 	internal int waveform_specific_parameter_n(int c) { return (int)Module1.WaveformGridRows(c) * 3; }
-	internal unsafe void para_grid_ini(ushort nx, ushort ny) { Module1.fpo(Record, nx, ny); }
-	internal unsafe void para_grid_assign(ushort x, ushort y, double value) { Module1.fpm(Record, x, y, value); }
+	internal unsafe void para_grid_ini(ushort nx, ushort ny) { Module1.InitGrid(Record, nx, ny); }
+	internal unsafe void para_grid_assign(ushort x, ushort y, double value) { Module1.SetGridValue(Record, x, y, value); }
 	/// <summary>
 	/// Value x, y of the current waveform's grid, as its file gave it; 0 outside the grid.
 	/// </summary>

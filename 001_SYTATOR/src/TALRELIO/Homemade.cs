@@ -24,7 +24,7 @@ namespace TALRELIO
 		[SpecialName]
 		public unsafe static void Reset(SIGNATURE* signature)
 		{
-			Module1.fjp(signature);
+			Module1.ResetSignatureRecord(signature);
 		}
 	}
 	#endregion
@@ -242,7 +242,7 @@ namespace SYTATOR
 
 		internal unsafe void My_Intepreter(sbyte* x)
 		{
-			Module1.fzl(device, x);
+			Module1.InterpretCommand(device, x);
 		}
 
 		internal unsafe void My_Intepreter(string command)
@@ -260,7 +260,7 @@ namespace SYTATOR
 			}
 		}
 
-		internal unsafe bool generic_usb_device { [return: MarshalAs(UnmanagedType.U1)] get { bool value = Module1.gaq(fwi); return value; } }
+		internal unsafe bool generic_usb_device { [return: MarshalAs(UnmanagedType.U1)] get { bool value = Module1.IsGenericUsbDevice(fwi); return value; } }
 		public bool auto_armed { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _auto_armed; return value; } }
 		public bool synci_enable { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _synci_enable; return value; } }
 		public bool synco_enable { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _synco_enable; return value; } }
@@ -297,7 +297,7 @@ namespace SYTATOR
 				return;
 			// Entries in the manager's array are 156 bytes apart, so index 2 starts 312 bytes in.
 			// i is not range-checked against the count at offset 168.
-			Module1.fpc((TALRELIO.WFU*)((byte*)Module1.ReadSlot((byte*)manager + 172) + i * 156));
+			Module1.LoadWaveformFile((TALRELIO.WFU*)((byte*)Module1.ReadSlot((byte*)manager + 172) + i * 156));
 		}
 
 		internal unsafe void delete_WF(int i)
@@ -400,34 +400,34 @@ namespace SYTATOR
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_ate(ushort freq)
 		{
-			// Every signature_* accessor looks up the record for freq through fkn and reads one
+			// Every signature_* accessor looks up the record for freq through FindSignature and reads one
 			// byte at a fixed offset. The offsets run from 0 to 32.
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 18) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 18) != 0;
 			return value;
 		}
 		internal unsafe byte signature_vref(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 16);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 16);
 			return value;
 		}
 		internal unsafe byte signature_datan(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 17);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 17);
 			return value;
 		}
 		internal unsafe byte signature_sel(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 19);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 19);
 			return value;
 		}
 		internal unsafe byte signature_sel_offset(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 28);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 28);
 			return value;
 		}
 		internal unsafe byte signature_muxsel(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 23);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 23);
 			return value;
 		}
 		/// <summary>
@@ -435,136 +435,136 @@ namespace SYTATOR
 		/// </summary>
 		internal unsafe sbyte signature_tv0(ushort freq)
 		{
-			sbyte value = *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 29);
+			sbyte value = *(sbyte*)((byte*)Module1.FindSignature(sgn_manager, freq) + 29);
 			return value;
 		}
 		internal unsafe sbyte signature_tv1(ushort freq)
 		{
-			sbyte value = *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 30);
+			sbyte value = *(sbyte*)((byte*)Module1.FindSignature(sgn_manager, freq) + 30);
 			return value;
 		}
 		internal unsafe sbyte signature_tv2(ushort freq)
 		{
-			sbyte value = *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 31);
+			sbyte value = *(sbyte*)((byte*)Module1.FindSignature(sgn_manager, freq) + 31);
 			return value;
 		}
 		internal unsafe sbyte signature_tv3(ushort freq)
 		{
-			sbyte value = *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 32);
+			sbyte value = *(sbyte*)((byte*)Module1.FindSignature(sgn_manager, freq) + 32);
 			return value;
 		}
 		internal unsafe byte signature_la_dcc(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 24);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 24);
 			return value;
 		}
 		internal unsafe byte signature_la_dly(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 25);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 25);
 			return value;
 		}
 		internal unsafe byte signature_ldd_duty(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 26);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 26);
 			return value;
 		}
 		internal unsafe byte signature_ldd_oc(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 27);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 27);
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc0(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 5) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 5) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc1(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 6) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 6) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc2(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 7) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 7) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc3(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 8) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 8) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc4(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 9) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 9) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc5(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 10) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 10) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc6(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 11) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 11) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc7(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 12) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 12) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_rsel(ushort freq)
 		{
-			bool value = *(byte*)Module1.fkn(sgn_manager, freq) != 0;
+			bool value = *(byte*)Module1.FindSignature(sgn_manager, freq) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_resel(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 1) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 1) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_sesel(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 2) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 2) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_dll(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 3) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 3) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_ck2s(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 4) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 4) != 0;
 			return value;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_la_pol(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 22) != 0;
+			bool value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 22) != 0;
 			return value;
 		}
 		internal unsafe byte signature_intnp_delay(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 20);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 20);
 			return value;
 		}
 		internal unsafe byte signature_dds_synci_delay(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 21);
+			byte value = *((byte*)Module1.FindSignature(sgn_manager, freq) + 21);
 			return value;
 		}
 

@@ -20,14 +20,14 @@ namespace std
 		[SpecialName]
 		public unsafe static void CopyFrom(SizedBuffer* target, SizedBuffer* source)
 		{
-			Module1.elb(target, source);
+			Module1.AssignString(target, source);
 		}
 
 		[SpecialName]
 		public unsafe static void Destruct(SizedBuffer* target)
 		{
 			// This runs the native destructor; it does not free the struct's own 28 bytes.
-			Module1.elc(target);
+			Module1.ClearString(target);
 		}
 	}
 	#endregion
