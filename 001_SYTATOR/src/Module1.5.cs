@@ -26,10 +26,10 @@ internal partial class Module1
 		{
 			// The counter is decremented before exit callbacks run, and global teardown happens
 			// only when this was the last reference.
-			bool lastReference = Interlocked.Decrement(ref eie) == 0;
+			bool lastReference = Interlocked.Decrement(ref ModuleLoadCount) == 0;
 			RunAppExitCallback();
 			if (lastReference)
-				fxd();
+				TearDownModule();
 		}
 		catch (Exception nested)
 		{
@@ -76,10 +76,10 @@ internal partial class Module1
 			{
 				// The increment sits in a finally block, so it is not interrupted; counted records
 				// whether a failure must undo it.
-				Interlocked.Increment(ref eie);
+				Interlocked.Increment(ref ModuleLoadCount);
 				counted = true;
 			}
-			fxa(support);
+			InitializeModule(support);
 		}
 		catch (Exception ex)
 		{
@@ -151,7 +151,7 @@ internal partial class Module1
 	internal unsafe static void SetThreadValue(object value)
 	{
 		ThreadValueHandle = null;
-		fxq(value);
+		SetStateObject(value);
 	}
 
 	[SecuritySafeCritical]
@@ -160,7 +160,7 @@ internal partial class Module1
 	internal static bool HasStateObject()
 	{
 		int result;
-		if (fxr() == null)
+		if (GetStateObject() == null)
 		{
 			result = 0;
 		}
@@ -178,7 +178,7 @@ internal partial class Module1
 		if (!HasStateObject())
 		{
 			ThreadValueHandle = null;
-			fxq(new object());
+			SetStateObject(new object());
 			InitDepth = 0;
 		}
 		// Init calls can nest; the state is released only when the outermost EndInit or ExitInit
@@ -193,7 +193,7 @@ internal partial class Module1
 		InitDepth = InitDepth - 1;
 		if (InitDepth == 0)
 		{
-			fxs();
+			ClearStateObject();
 		}
 	}
 
@@ -201,14 +201,14 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void LockState()
 	{
-		Monitor.Enter(fxr());
+		Monitor.Enter(GetStateObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void UnlockState()
 	{
-		Monitor.Exit(fxr());
+		Monitor.Exit(GetStateObject());
 	}
 
 	[DebuggerStepThrough]
@@ -219,7 +219,7 @@ internal partial class Module1
 		bool locked = false;
 		if (HasStateObject())
 		{
-			Monitor.Enter(fxr());
+			Monitor.Enter(GetStateObject());
 			locked = true;
 		}
 		return locked;
@@ -233,7 +233,7 @@ internal partial class Module1
 		bool unlocked = false;
 		if (HasStateObject())
 		{
-			Monitor.Exit(fxr());
+			Monitor.Exit(GetStateObject());
 			unlocked = true;
 		}
 		return unlocked;
@@ -255,7 +255,7 @@ internal partial class Module1
 		InitDepth = InitDepth - 1;
 		if (InitDepth == 0)
 		{
-			fxs();
+			ClearStateObject();
 		}
 	}
 
@@ -343,11 +343,11 @@ internal partial class Module1
 		int result = 0;
 		if (BeginInit())
 		{
-			// This allocates 128 bytes, which is room for 32 four-byte entries, matching eiq.
+			// This allocates 128 bytes, which is room for 32 four-byte entries, matching __exit_list_size_m.
 			IntPtr block = Marshal.AllocHGlobal(128);
-			eir = (delegate*<void>*)EncodePointer(block.ToPointer());
-			eis = eir;
-			eiq = 32u;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(block.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32u;
 			result = 1;
 		}
 		return result;

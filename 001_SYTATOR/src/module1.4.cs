@@ -1337,9 +1337,10 @@ internal unsafe partial class Module1
     internal static Boolean IsStartupPending()
     {
         Int32 result;
-        // Startup counts as pending in two cases: fwh holds and eib is still false, or fwj holds,
-        // eid is false and the native startup state is still its default value.
-        if ((fwh() && !eib) || (fwj() && !eid && __native_startup_state == default(__enative_startup_state)))
+        // Startup counts as pending in two cases: HasManagedStartup holds and ManagedStartupDone is
+        // still false, or HasNativeStartup holds, NativeStartupDone is false and the native startup
+        // state is still its default value.
+        if ((HasManagedStartup() && !ManagedStartupDone) || (HasNativeStartup() && !NativeStartupDone && __native_startup_state == default(__enative_startup_state)))
         {
             result = 1;
         }
@@ -1352,19 +1353,19 @@ internal unsafe partial class Module1
 
     internal static Boolean GetInitFlag()
     {
-        return eic;
+        return InitFlag;
     }
     #endregion
 
     #region Progress
     internal static void ResetExitCounter()
     {
-        eht = 0;
+        ExitCounter = 0;
     }
 
-    internal static void ResetEhjFlag()
+    internal static void ResetExitStarted()
     {
-        ehj = 0;
+        ExitStarted = 0;
     }
 
     internal static void ClearEhoFlag()
@@ -1395,9 +1396,9 @@ internal unsafe partial class Module1
     [System.Security.SecurityCritical]
     internal static void OnDefaultAppDomainFailure(e.LanguageSupport* langSupport)
     {
-        // The handle is given its failure message before fwm runs.
+        // The handle is given its failure message before NotifyLoadFailure runs.
         SetHandleTarget((HandleSlot*)langSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        fwm();
+        NotifyLoadFailure();
     }
 
     [System.Security.SecurityCritical]
@@ -1421,17 +1422,17 @@ internal unsafe partial class Module1
     internal static int RunExitCallbacks(void* cookie)
     {
         // The exit callback runs before the flags are cleared. _cexit and the reset of the startup
-        // state happen only when eim is set, and eim is cleared afterwards so this part runs once.
+        // state happen only when NativeExitPending is set, and NativeExitPending is cleared afterwards so this part runs once.
         _exit_callback();
-        eib = false;
+        ManagedStartupDone = false;
         
-        if (eim)
+        if (NativeExitPending)
         {
             _cexit();
             __native_startup_state = default(__enative_startup_state);
-            eim = false;
+            NativeExitPending = false;
         }
-        eid = false;
+        NativeStartupDone = false;
         return 0;
     }
 
@@ -1440,25 +1441,25 @@ internal unsafe partial class Module1
     [System.Security.SecurityCritical]
     internal static void OnUninitializeEvent(Object source, EventArgs arguments)
     {
-        // Nothing is done unless eht is nonzero, so after ResetExitCounter this handler does
+        // Nothing is done unless ExitCounter is nonzero, so after ResetExitCounter this handler does
         // nothing.
-        if (eht != 0)
+        if (ExitCounter != 0)
         {
             Boolean flag;
-            // Only the first caller to swap ehj from 0 to 1 runs the exit work; later or
+            // Only the first caller to swap ExitStarted from 0 to 1 runs the exit work; later or
             // concurrent uninitialize events see 1 and do nothing, so the callback never runs
             // twice.
-            if (Interlocked.Exchange(ref ehj, 1) == 0)
+            if (Interlocked.Exchange(ref ExitStarted, 1) == 0)
             {
                 // The decrement happens before the app exit callback so the count is settled
-                // first; fxd runs only for the caller that brought eie down to zero.
-                flag = Interlocked.Decrement(ref eie) == 0;
+                // first; TearDownModule runs only for the caller that brought ModuleLoadCount down to zero.
+                flag = Interlocked.Decrement(ref ModuleLoadCount) == 0;
 
                 _app_exit_callback();
 
                 if (flag)
                 {
-                    fxd();
+                    TearDownModule();
                 }
             }
         }
