@@ -11,7 +11,7 @@ using RALSANIX_USB;
 internal unsafe partial class Module1
 {
 	#region REGISTER MAP
-	// FPGA registers of bank 0 (besides those Module1.2.cs and Module1.Common.cs name):
+	// FPGA registers of bank 0 (besides those Module1.EpromFpga.cs and Module1.Common.cs name):
 	internal const byte REG_MODULE_FLAGS = 7;		// what ReadModuleFlags returns; bit 2 is the one HasFlag4 tests
 	internal const byte REG_FLASH = 9;				// 0x01 pip (the flash handshake line), 0x02 pip needed
 	internal const byte REG_COMMON_CONTROL = 11;	// 0x01 clear record index, 0x02 clear old firmware

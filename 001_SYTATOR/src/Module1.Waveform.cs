@@ -5,18 +5,18 @@ using System.IO;
 using System.Text;
 
 // The waveform side of the former native layer: the waveform records (WFU) and their manager, the
-// waveform files (.wfa), the sample natives that module1.4.cs calls, the user-defined data files and
+// waveform files (.wfa), the sample natives that Module1.PageWaveform.cs calls, the user-defined data files and
 // the download of the current waveform into the AWG module's memory.
 //
 // WFU (156 bytes): +4 code (the mode), +8 name, +12 file name, +16 folder (string slots, as in
-// module1.4.cs); +20 user-defined file name (string slot); +24 data length; +28 delay; +32 1 once the
+// Module1.PageWaveform.cs); +20 user-defined file name (string slot); +24 data length; +28 delay; +32 1 once the
 // record was read from its file (LoadWaveformFile); +40 four WFU_Marker of 12 bytes (+0 start, +4 width, +8 enabled,
 // +9 polarity); +116/+120 parameter grid nx, ny; +124 slot: the grid, nx*ny doubles, row after row.
 //
 // WF_Manager: +0xA0 directory (string slot); +0xA4 file extension (string slot); +0xA8 record count;
 // +0xAC slot: the record array, 156 bytes apart.
 //
-// WAVEFORM (the parts this file adds to those module1.4.cs reads): +96 USER_DATA (+0 slot: doubles,
+// WAVEFORM (the parts this file adds to those Module1.PageWaveform.cs reads): +96 USER_DATA (+0 slot: doubles,
 // +4 count, +8 flags: bit 0 set by InitUserData, bit 1 stream of codes); +1152 double ISINC gain;
 // +1160 double ISINC frequency factor; +1192 TDT width; +1200 download progress (0..100).
 internal unsafe partial class Module1
