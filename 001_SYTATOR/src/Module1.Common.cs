@@ -5,8 +5,7 @@ using RALSANIX_USB;
 
 /// <summary>
 /// What Common_API keeps on the module: the identity block and the signature table in the EPROM,
-/// the common status and configuration registers, and the user-page and signature natives the
-/// written code calls.
+/// the common status and configuration registers, and the user-page and signature functions.
 /// </summary>
 internal unsafe partial class Module1
 {

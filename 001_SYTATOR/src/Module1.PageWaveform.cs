@@ -1422,7 +1422,8 @@ internal unsafe partial class Module1
     internal static int RunExitCallbacks(void* cookie)
     {
         // The exit callback runs before the flags are cleared. _cexit and the reset of the startup
-        // state happen only when NativeExitPending is set, and NativeExitPending is cleared afterwards so this part runs once.
+        // state happen only when NativeExitPending is set, and NativeExitPending is cleared afterwards
+        // so this part runs once.
         _exit_callback();
         ManagedStartupDone = false;
         

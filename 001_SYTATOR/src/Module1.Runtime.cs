@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 
 /// <summary>
-/// The C runtime underneath the former native layer: new and delete over one region reserved
+/// The C runtime under Module1: new and delete over one region reserved
 /// below 2 GB (the layouts keep native addresses in 4-byte slots), the string and memory helpers
 /// the Module1 functions call, and the parts of a module object.
 /// </summary>

@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// The start-up and exit bookkeeping of the former C++/CLI module (Module1.ModuleLoad.cs and the tail of
-/// Module1.PageWaveform.cs). Nothing calls that code; these are the plainest definitions that match its use.
+/// The start-up and exit bookkeeping of the C++/CLI module code (Module1.ModuleLoad.cs and the tail
+/// of Module1.PageWaveform.cs). Nothing calls that code.
 /// </summary>
 internal unsafe partial class Module1
 {

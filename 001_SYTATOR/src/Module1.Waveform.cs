@@ -4,9 +4,9 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 
-// The waveform side of the former native layer: the waveform records (WFU) and their manager, the
-// waveform files (.wfa), the sample natives that Module1.PageWaveform.cs calls, the user-defined data files and
-// the download of the current waveform into the AWG module's memory.
+// The waveform side of Module1: the waveform records (WFU) and their manager, the
+// waveform files (.wfa), the sample functions that Module1.PageWaveform.cs calls, the user-defined
+// data files and the download of the current waveform into the AWG module's memory.
 //
 // WFU (156 bytes): +4 code (the mode), +8 name, +12 file name, +16 folder (string slots, as in
 // Module1.PageWaveform.cs); +20 user-defined file name (string slot); +24 data length; +28 delay; +32 1 once the
