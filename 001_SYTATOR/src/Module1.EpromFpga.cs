@@ -199,129 +199,59 @@ internal partial class Module1 {
     }
     internal static unsafe sbyte* GetPrimaryText(TALRELIO.Module_EPROM* eprom)
     {
-        sbyte* result;
-        
-        sbyte* value;
-        value = (sbyte*)ReadSlot((void*)((nint)(eprom)+8));
-        result = value;
-        return result;
+        return (sbyte*)ReadSlot((void*)((nint)(eprom)+8));
     }
     internal static unsafe sbyte* GetSecondaryText(TALRELIO.Module_EPROM* eprom)
     {
-        sbyte* result;
-        
-        sbyte* value;
-        value = (sbyte*)ReadSlot((void*)((nint)(eprom)+12));
-        result = value;
-        return result;
+        return (sbyte*)ReadSlot((void*)((nint)(eprom)+12));
     }
     internal static unsafe sbyte* GetTertiaryText(TALRELIO.Module_EPROM* eprom)
     {
-        sbyte* result;
-        
-        sbyte* value;
-        value = (sbyte*)ReadSlot((void*)((nint)(eprom)+16));
-        result = value;
-        return result;
+        return (sbyte*)ReadSlot((void*)((nint)(eprom)+16));
     }
     internal static unsafe uint GetCountValue(TALRELIO.Module_EPROM* eprom)
     {
-        uint result;
-        
-        uint value;
-        value = (uint)(*(uint*)((nint)(eprom)+24));
-        result = value;
-        return result;
+        return *(uint*)((nint)(eprom)+24);
     }
     internal static unsafe short GetShort28(TALRELIO.Module_EPROM* eprom)
     {
-        short result;
-        
-        short value;
-        value = (short)(*(short*)((nint)(eprom)+28));
-        result = value;
-        return result;
+        return *(short*)((nint)(eprom)+28);
     }
     internal static unsafe short GetShort30(TALRELIO.Module_EPROM* eprom)
     {
-        short result;
-        
-        short value;
-        value = (short)(*(short*)((nint)(eprom)+30));
-        result = value;
-        return result;
+        return *(short*)((nint)(eprom)+30);
     }
     internal static unsafe short GetShort32(TALRELIO.Module_EPROM* eprom)
     {
-        short result;
-        
-        short value;
-        value = (short)(*(short*)((nint)(eprom)+32));
-        result = value;
-        return result;
+        return *(short*)((nint)(eprom)+32);
     }
     internal static unsafe short GetShort34(TALRELIO.Module_EPROM* eprom)
     {
-        short result;
-        
-        short value;
-        value = (short)(*(short*)((nint)(eprom)+34));
-        result = value;
-        return result;
+        return *(short*)((nint)(eprom)+34);
     }
     internal static unsafe short GetShort36(TALRELIO.Module_EPROM* eprom)
     {
-        short result;
-        
-        short value;
-        value = (short)(*(short*)((nint)(eprom)+36));
-        result = value;
-        return result;
+        return *(short*)((nint)(eprom)+36);
     }
     internal static unsafe short GetShort38(TALRELIO.Module_EPROM* eprom)
     {
-        short result;
-        
-        short value;
-        value = (short)(*(short*)((nint)(eprom)+38));
-        result = value;
-        return result;
+        return *(short*)((nint)(eprom)+38);
     }
     internal static unsafe short GetShort40(TALRELIO.Module_EPROM* eprom)
     {
-        short result;
-        
-        short value;
-        value = (short)(*(short*)((nint)(eprom)+40));
-        result = value;
-        return result;
+        return *(short*)((nint)(eprom)+40);
     }
     internal static unsafe short GetShort42(TALRELIO.Module_EPROM* eprom)
     {
-        short result;
-        
-        short value;
-        value = (short)(*(short*)((nint)(eprom)+42));
-        result = value;
-        return result;
+        return *(short*)((nint)(eprom)+42);
     }
     internal static unsafe uint GetWordFromBytes(TALRELIO.Module_EPROM* eprom)
     {
-        uint result;
-        
-        uint value;
-        value = (uint)(*(uint*)((nint)(eprom)+48));
-        result = value;
-        return result;
+        return *(uint*)((nint)(eprom)+48);
     }
     internal static unsafe uint GetAddressValue(TALRELIO.Module_EPROM* eprom)
     {
-        uint result;
-        
-        uint value;
-        value = (uint)(*(uint*)((nint)(eprom)+44));
-        result = value;
-        return result;
+        return *(uint*)((nint)(eprom)+44);
     }
     internal static unsafe void ClearStatusCode(TALRELIO.Module_EPROM* eprom)
     {
@@ -342,7 +272,7 @@ internal partial class Module1 {
     }
     internal static unsafe void ClearRegister64(TALRELIO.Module_FPGA* fpga)
     {
-        WriteFpgaRegister(fpga, 64, (byte)(0));
+        WriteFpgaRegister(fpga, 64, 0);
     }
     /// <summary>
     /// Flips one bit by read-modify-write and keeps the other bits as read. Nothing happens while
@@ -661,12 +591,7 @@ internal partial class Module1 {
     }
     internal static unsafe uint GetRegister6Value(TALRELIO.Module_FPGA* fpga)
     {
-        uint result;
-        
-        uint n;
-        n = ReadBackRegister(fpga, 6);
-        result = n;
-        return result;
+        return ReadBackRegister(fpga, 6);
     }
     /// <summary>
     /// Fills eight bytes, so buffer must hold at least eight. Before each read of register 59, the
@@ -676,13 +601,13 @@ internal partial class Module1 {
     internal static unsafe void ReadRegister59Block(TALRELIO.Module_FPGA* fpga, byte* buffer)
     {
         byte n;
-        n = ((byte)(ReadFpgaRegister(fpga, 1)));
+        n = ((byte)(ReadFpgaRegister(fpga, REG_READBACK_INDEX)));
         n = (byte)(n & 248);
         int i;
         for (i = 0;(i < 8);i = i+1)
         {
-            WriteFpgaRegister(fpga, 1, n);
-            *(byte*)((nint)(buffer)+i) = ((byte)(ReadBackRegister(fpga, 59)));
+            WriteFpgaRegister(fpga, REG_READBACK_INDEX, n);
+            *(byte*)((nint)(buffer)+i) = ((byte)(ReadBackRegister(fpga, REG_READBACK_BLOCK)));
             n = (byte)(n + 1);
         }
     }
@@ -692,35 +617,29 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void WriteAddressAndStrobe(TALRELIO.Module_FPGA* fpga, byte address, byte data)
     {
-        WriteFpgaRegister(fpga, 49, address);
-        WriteFpgaRegister(fpga, 50, (byte)(data + 1));
-        SetFpgaRegisterBit(fpga, 31, 1, 0);
+        WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, address);
+        WriteFpgaRegister(fpga, REG_INDIRECT_WRITE, (byte)(data + 1));
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, 0);
         // SetFpgaRegisterBit is then called with 2 and the values 0, 1, 0, so that input ends at 0.
-        SetFpgaRegisterBit(fpga, 31, 2, 0);
-        SetFpgaRegisterBit(fpga, 31, 2, 1);
-        SetFpgaRegisterBit(fpga, 31, 2, 0);
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 2, 0);
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 2, 1);
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 2, 0);
     }
     internal static unsafe byte ReadValueMinusOne(TALRELIO.Module_FPGA* fpga, byte address)
     {
-        byte result;
-        
         byte v;
-        WriteFpgaRegister(fpga, 49, address);
-        SetFpgaRegisterBit(fpga, 31, 1, 0);
-        v = ((byte)((ReadBackRegister(fpga, 58) - 1)));
-        result = v;
-        return result;
+        WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, address);
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, 0);
+        v = ((byte)((ReadBackRegister(fpga, REG_INDIRECT_READ) - 1)));
+        return v;
     }
     internal static unsafe byte ReadValuePlusOne(TALRELIO.Module_FPGA* fpga, byte address)
     {
-        byte result;
-        
         byte v;
-        WriteFpgaRegister(fpga, 49, address);
-        SetFpgaRegisterBit(fpga, 31, 1, 1);
-        v = ((byte)((ReadBackRegister(fpga, 58) + 1)));
-        result = v;
-        return result;
+        WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, address);
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, 1);
+        v = ((byte)((ReadBackRegister(fpga, REG_INDIRECT_READ) + 1)));
+        return v;
     }
     /// <summary>
     /// Mirror of WriteAddressAndStrobe. It stores data - 1 after SetFpgaRegisterBit(31, 1, 1), which
@@ -728,12 +647,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void WriteAddressDecrement(TALRELIO.Module_FPGA* fpga, byte address, byte data)
     {
-        WriteFpgaRegister(fpga, 49, address);
-        WriteFpgaRegister(fpga, 50, (byte)(data - 1));
-        SetFpgaRegisterBit(fpga, 31, 1, 1);
-        SetFpgaRegisterBit(fpga, 31, 2, 0);
-        SetFpgaRegisterBit(fpga, 31, 2, 1);
-        SetFpgaRegisterBit(fpga, 31, 2, 0);
+        WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, address);
+        WriteFpgaRegister(fpga, REG_INDIRECT_WRITE, (byte)(data - 1));
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, 1);
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 2, 0);
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 2, 1);
+        SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 2, 0);
     }
     internal static unsafe void SetReadyFlag(TALRELIO.Module_FPGA* fpga,
     [MarshalAs(UnmanagedType.U1)] bool state)
@@ -765,12 +684,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetStoredFlag421(TALRELIO.Module_FPGA* fpga)
     {
-        bool result;
-        
-        bool value;
-        value = ((bool)(*(byte*)((nint)(fpga)+421) != 0));
-        result = value;
-        return result;
+        return *(byte*)((nint)(fpga)+421) != 0;
     }
     /// <summary>
     /// The flag is kept in the byte at offset 421 and also passed to SetFpgaRegisterBit for register 32.
@@ -812,12 +726,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetStoredFlag422(TALRELIO.Module_FPGA* fpga)
     {
-        bool result;
-        
-        bool value;
-        value = ((bool)(*(byte*)((nint)(fpga)+422) != 0));
-        result = value;
-        return result;
+        return *(byte*)((nint)(fpga)+422) != 0;
     }
     /// <summary>
     /// Same pattern as SetStoredFlag421, using the byte at offset 422 and SetFpgaRegisterBit input 4 of register
@@ -842,12 +751,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetStoredFlag423(TALRELIO.Module_FPGA* fpga)
     {
-        bool result;
-        
-        bool value;
-        value = ((bool)(*(byte*)((nint)(fpga)+423) != 0));
-        result = value;
-        return result;
+        return *(byte*)((nint)(fpga)+423) != 0;
     }
     /// <summary>
     /// Same pattern, using the byte at offset 423 and SetFpgaRegisterBit input 2 of register 32.
