@@ -58,55 +58,55 @@ internal partial class Module1
         string_delete((sbyte**)((nint)log + 0));
     }
 
-    internal static unsafe void WriteLog(MY_LOG* log, int x, sbyte* y)
+    internal static unsafe void WriteLog(MY_LOG* log, int value, sbyte* note)
     {
-        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+        AppendLog(log, value.ToString(CultureInfo.InvariantCulture), note);
     }
 
-    internal static unsafe void WriteLog(MY_LOG* log, ulong x, sbyte* y)
+    internal static unsafe void WriteLog(MY_LOG* log, ulong value, sbyte* note)
     {
-        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+        AppendLog(log, value.ToString(CultureInfo.InvariantCulture), note);
     }
 
-    internal static unsafe void WriteLog(MY_LOG* log, uint x, sbyte* y)
+    internal static unsafe void WriteLog(MY_LOG* log, uint value, sbyte* note)
     {
-        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+        AppendLog(log, value.ToString(CultureInfo.InvariantCulture), note);
     }
 
-    internal static unsafe void WriteLog(MY_LOG* log, byte x, sbyte* y)
+    internal static unsafe void WriteLog(MY_LOG* log, byte value, sbyte* note)
     {
-        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+        AppendLog(log, value.ToString(CultureInfo.InvariantCulture), note);
     }
 
-    internal static unsafe void WriteLog(MY_LOG* log, bool x, sbyte* y)
+    internal static unsafe void WriteLog(MY_LOG* log, bool value, sbyte* note)
     {
-        AppendLog(log, x ? "true" : "false", y);
+        AppendLog(log, value ? "true" : "false", note);
     }
 
-    internal static unsafe void WriteLog(MY_LOG* log, double x, sbyte* y)
+    internal static unsafe void WriteLog(MY_LOG* log, double value, sbyte* note)
     {
-        AppendLog(log, x.ToString(CultureInfo.InvariantCulture), y);
+        AppendLog(log, value.ToString(CultureInfo.InvariantCulture), note);
     }
 
-    internal static unsafe void WriteLog(MY_LOG* log, sbyte* x, sbyte* y)
+    internal static unsafe void WriteLog(MY_LOG* log, sbyte* value, sbyte* note)
     {
-        AppendLog(log, Text(x), y);
+        AppendLog(log, Text(value), note);
     }
 
-    internal static unsafe void WriteLog(MY_LOG* log, sbyte* x)
+    internal static unsafe void WriteLog(MY_LOG* log, sbyte* value)
     {
-        AppendLog(log, Text(x), null);
+        AppendLog(log, Text(value), null);
     }
 
     // One line: the value, then the text that goes with it.
-    private static unsafe void AppendLog(MY_LOG* log, string x, sbyte* y)
+    private static unsafe void AppendLog(MY_LOG* log, string value, sbyte* note)
     {
         if (*(byte*)((nint)log + 4) != 0)
         {
             return;
         }
-        string text = Text(y);
-        File.AppendAllText(LogFile(log), (text.Length == 0 ? x : x + " " + text) + Environment.NewLine);
+        string text = Text(note);
+        File.AppendAllText(LogFile(log), (text.Length == 0 ? value : value + " " + text) + Environment.NewLine);
     }
 
     // The path of the log's file in the log folder.

@@ -414,29 +414,29 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe void LogMessage(MY_LOG* log, int x, sbyte* y)
+    internal static unsafe void LogMessage(MY_LOG* log, int value, sbyte* note)
     {
-        WriteLog(log, x, y);
+        WriteLog(log, value, note);
     }
 
-    internal static unsafe void LogMessage(MY_LOG* log, ulong x, sbyte* y)
+    internal static unsafe void LogMessage(MY_LOG* log, ulong value, sbyte* note)
     {
-        WriteLog(log, x, y);
+        WriteLog(log, value, note);
     }
 
-    internal static unsafe void LogMessage(MY_LOG* log, uint x, sbyte* y)
+    internal static unsafe void LogMessage(MY_LOG* log, uint value, sbyte* note)
     {
-        WriteLog(log, x, y);
+        WriteLog(log, value, note);
     }
 
-    internal static unsafe void LogMessage(MY_LOG* log, sbyte* x, sbyte* y)
+    internal static unsafe void LogMessage(MY_LOG* log, sbyte* value, sbyte* note)
     {
-        WriteLog(log, x, y);
+        WriteLog(log, value, note);
     }
 
-    internal static unsafe void LogMessage(MY_LOG* log, sbyte* x)
+    internal static unsafe void LogMessage(MY_LOG* log, sbyte* value)
     {
-        WriteLog(log, x);
+        WriteLog(log, value);
     }
 
     internal static unsafe void ResetModuleOption(TALRELIO.Module_Option* option)
@@ -466,9 +466,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void LogMessage(MY_LOG* log, byte x, sbyte* y)
+    internal static unsafe void LogMessage(MY_LOG* log, byte value, sbyte* note)
     {
-        WriteLog(log, x, y);
+        WriteLog(log, value, note);
     }
 
     internal static unsafe void ResetFlashModule(TALRELIO.Module_Flash* flash)
@@ -595,9 +595,9 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void LogMessage(MY_LOG* log, bool x, sbyte* y)
+    internal static unsafe void LogMessage(MY_LOG* log, bool value, sbyte* note)
     {
-        WriteLog(log, x, y);
+        WriteLog(log, value, note);
     }
 
     internal static unsafe void ResetUsbCpuParser(TALRELIO.Parser_USB_CPU* parser)
@@ -734,9 +734,9 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void LogMessage(MY_LOG* log, double x, sbyte* y)
+    internal static unsafe void LogMessage(MY_LOG* log, double value, sbyte* note)
     {
-        WriteLog(log, x, y);
+        WriteLog(log, value, note);
     }
 
     internal static unsafe void* DestroySignatureManager(TALRELIO.SIGNATURE_MANAGER* manager, uint flags)
