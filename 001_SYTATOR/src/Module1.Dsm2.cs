@@ -53,38 +53,38 @@ internal unsafe partial class Module1
 	}
 
 	#region DSM2
-	internal static void dsm2_free_run(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 0, x); }
-	internal static void dsm2_arm(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 1, x); }
-	internal static void dsm2_abort(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 2, x); }
-	internal static void dsm2_triangle(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 3, x); }
-	internal static void dsm2_ddsrst(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_DDS, 0, x); }
-	internal static void dsm2_burst_mode(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_CONTROL, 4, x); }
-	internal static void dsm2_level_control_chirp(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_LEVEL_CONTROL, 0, x); }
-	internal static void dsm2_level_control_upward_marker(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_LEVEL_CONTROL, 1, x); }
-	internal static void dsm2_level_control_downward_marker(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_LEVEL_CONTROL, 2, x); }
+	internal static void dsm2_free_run(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_CONTROL, 0, value); }
+	internal static void dsm2_arm(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_CONTROL, 1, value); }
+	internal static void dsm2_abort(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_CONTROL, 2, value); }
+	internal static void dsm2_triangle(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_CONTROL, 3, value); }
+	internal static void dsm2_ddsrst(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_DDS, 0, value); }
+	internal static void dsm2_burst_mode(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_CONTROL, 4, value); }
+	internal static void dsm2_level_control_chirp(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_LEVEL_CONTROL, 0, value); }
+	internal static void dsm2_level_control_upward_marker(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_LEVEL_CONTROL, 1, value); }
+	internal static void dsm2_level_control_downward_marker(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_LEVEL_CONTROL, 2, value); }
 
 	internal static uint dsm2_read_chirp1(TALRELIO.DSM2.DSM200* dsm) { return DsmValue(dsm, DSM_CHIRP1); }
 	internal static uint dsm2_read_chirp2(TALRELIO.DSM2.DSM200* dsm) { return DsmValue(dsm, DSM_CHIRP2); }
 	internal static uint dsm2_read_chirp3(TALRELIO.DSM2.DSM200* dsm) { return DsmValue(dsm, DSM_CHIRP3); }
-	internal static void dsm2_write_chirp1(TALRELIO.DSM2.DSM200* dsm, uint x) { DsmValue(dsm, DSM_CHIRP1, x); }
-	internal static void dsm2_write_chirp2(TALRELIO.DSM2.DSM200* dsm, uint x) { DsmValue(dsm, DSM_CHIRP2, x); }
-	internal static void dsm2_write_chirp3(TALRELIO.DSM2.DSM200* dsm, uint x) { DsmValue(dsm, DSM_CHIRP3, x); }
+	internal static void dsm2_write_chirp1(TALRELIO.DSM2.DSM200* dsm, uint value) { DsmValue(dsm, DSM_CHIRP1, value); }
+	internal static void dsm2_write_chirp2(TALRELIO.DSM2.DSM200* dsm, uint value) { DsmValue(dsm, DSM_CHIRP2, value); }
+	internal static void dsm2_write_chirp3(TALRELIO.DSM2.DSM200* dsm, uint value) { DsmValue(dsm, DSM_CHIRP3, value); }
 	internal static uint dsm2_read_reset_time1(TALRELIO.DSM2.DSM200* dsm) { return DsmValue(dsm, DSM_RESET_TIME1); }
 	internal static uint dsm2_read_reset_time2(TALRELIO.DSM2.DSM200* dsm) { return DsmValue(dsm, DSM_RESET_TIME2); }
 	internal static uint dsm2_read_reset_time3(TALRELIO.DSM2.DSM200* dsm) { return DsmValue(dsm, DSM_RESET_TIME3); }
-	internal static void dsm2_write_reset_time1(TALRELIO.DSM2.DSM200* dsm, uint x) { DsmValue(dsm, DSM_RESET_TIME1, x); }
-	internal static void dsm2_write_reset_time2(TALRELIO.DSM2.DSM200* dsm, uint x) { DsmValue(dsm, DSM_RESET_TIME2, x); }
-	internal static void dsm2_write_reset_time3(TALRELIO.DSM2.DSM200* dsm, uint x) { DsmValue(dsm, DSM_RESET_TIME3, x); }
+	internal static void dsm2_write_reset_time1(TALRELIO.DSM2.DSM200* dsm, uint value) { DsmValue(dsm, DSM_RESET_TIME1, value); }
+	internal static void dsm2_write_reset_time2(TALRELIO.DSM2.DSM200* dsm, uint value) { DsmValue(dsm, DSM_RESET_TIME2, value); }
+	internal static void dsm2_write_reset_time3(TALRELIO.DSM2.DSM200* dsm, uint value) { DsmValue(dsm, DSM_RESET_TIME3, value); }
 	internal static bool dsm2_read_marker_enable(TALRELIO.DSM2.DSM200* dsm) { return DsmBit(dsm, DSM_MARKER, 0); }
 	internal static bool dsm2_read_marker_pol(TALRELIO.DSM2.DSM200* dsm) { return DsmBit(dsm, DSM_MARKER, 1); }
-	internal static void dsm2_write_marker_enable(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_MARKER, 0, x); }
-	internal static void dsm2_write_marker_pol(TALRELIO.DSM2.DSM200* dsm, bool x) { DsmBit(dsm, DSM_MARKER, 1, x); }
+	internal static void dsm2_write_marker_enable(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_MARKER, 0, value); }
+	internal static void dsm2_write_marker_pol(TALRELIO.DSM2.DSM200* dsm, bool value) { DsmBit(dsm, DSM_MARKER, 1, value); }
 	internal static uint dsm2_read_marker_start(TALRELIO.DSM2.DSM200* dsm) { return DsmValue(dsm, DSM_MARKER_START); }
 	internal static uint dsm2_read_marker_width(TALRELIO.DSM2.DSM200* dsm) { return DsmValue(dsm, DSM_MARKER_WIDTH); }
-	internal static void dsm2_write_marker_start(TALRELIO.DSM2.DSM200* dsm, uint x) { DsmValue(dsm, DSM_MARKER_START, x); }
-	internal static void dsm2_write_marker_width(TALRELIO.DSM2.DSM200* dsm, uint x) { DsmValue(dsm, DSM_MARKER_WIDTH, x); }
+	internal static void dsm2_write_marker_start(TALRELIO.DSM2.DSM200* dsm, uint value) { DsmValue(dsm, DSM_MARKER_START, value); }
+	internal static void dsm2_write_marker_width(TALRELIO.DSM2.DSM200* dsm, uint value) { DsmValue(dsm, DSM_MARKER_WIDTH, value); }
 	internal static uint dsm2_read_datalength(TALRELIO.DSM2.DSM200* dsm) { return DsmValue(dsm, DSM_DATALENGTH); }
-	internal static void dsm2_write_datalength(TALRELIO.DSM2.DSM200* dsm, uint x) { DsmValue(dsm, DSM_DATALENGTH, x); }
+	internal static void dsm2_write_datalength(TALRELIO.DSM2.DSM200* dsm, uint value) { DsmValue(dsm, DSM_DATALENGTH, value); }
 
 	/// <summary>The option bits the module reports (DSM_OPTIONS).</summary>
 	internal static uint dsm2_read_options(TALRELIO.DSM2.DSM200* dsm)
@@ -95,15 +95,15 @@ internal unsafe partial class Module1
 
 	#region DSM
 	/// <summary>Whether the DDS is reset from the waveform memory (1) or not (0).</summary>
-	internal static void dsm_write_dds_reset(TALRELIO.DSM.DSM301* dsm, uint x)
+	internal static void dsm_write_dds_reset(TALRELIO.DSM.DSM301* dsm, uint value)
 	{
-		DsmBit(dsm, DSM_DDS, 1, x != 0);
+		DsmBit(dsm, DSM_DDS, 1, value != 0);
 	}
 
 	/// <summary>Holds the DDS in reset (1) or lets it run (0).</summary>
-	internal static void dsm_dds_reset(TALRELIO.DDS* dds, uint x)
+	internal static void dsm_dds_reset(TALRELIO.DDS* dds, uint value)
 	{
-		DsmBit(dds, DSM_DDS, 0, x != 0);
+		DsmBit(dds, DSM_DDS, 0, value != 0);
 	}
 
 	/// <summary>Loads the DDS counter with value (0 clears it).</summary>

@@ -16,34 +16,34 @@ internal unsafe partial class Module1
 	internal const byte FHM_DDS_IQ = 23;		// one bit per channel
 	internal const byte FHM_DDS_RZ = 24;		// one bit per channel
 
-	internal static void fp_fhm_i_gain(TALRELIO.FHM.FHM_CLR* fhm, byte x)
+	internal static void fp_fhm_i_gain(TALRELIO.FHM.FHM_CLR* fhm, byte value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(fhm), 0, FHM_I_GAIN, x);
+		UsbControlBlock.WriteRegister(LinkOf(fhm), 0, FHM_I_GAIN, value);
 	}
 
-	internal static void fp_fhm_q_gain(TALRELIO.FHM.FHM_CLR* fhm, byte x)
+	internal static void fp_fhm_q_gain(TALRELIO.FHM.FHM_CLR* fhm, byte value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(fhm), 0, FHM_Q_GAIN, x);
+		UsbControlBlock.WriteRegister(LinkOf(fhm), 0, FHM_Q_GAIN, value);
 	}
 
-	internal static void frequency_hop_dds_reset(TALRELIO.FHM.FHM_CLR* fhm, bool x)
+	internal static void frequency_hop_dds_reset(TALRELIO.FHM.FHM_CLR* fhm, bool value)
 	{
-		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_CONTROL, 1, x);
+		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_CONTROL, 1, value);
 	}
 
-	internal static void frequency_hop_dds_sync(TALRELIO.FHM.FHM_CLR* fhm, bool x)
+	internal static void frequency_hop_dds_sync(TALRELIO.FHM.FHM_CLR* fhm, bool value)
 	{
-		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_CONTROL, 2, x);
+		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_CONTROL, 2, value);
 	}
 
-	internal static void frequency_hop_dds_iq(TALRELIO.FHM.FHM_CLR* fhm, byte ch, bool x)
+	internal static void frequency_hop_dds_iq(TALRELIO.FHM.FHM_CLR* fhm, byte ch, bool value)
 	{
-		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_IQ, (byte)(1 << ch), x);
+		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_IQ, (byte)(1 << ch), value);
 	}
 
-	internal static void frequency_hop_dds_rz(TALRELIO.FHM.FHM_CLR* fhm, byte ch, bool x)
+	internal static void frequency_hop_dds_rz(TALRELIO.FHM.FHM_CLR* fhm, byte ch, bool value)
 	{
-		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_RZ, (byte)(1 << ch), x);
+		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_RZ, (byte)(1 << ch), value);
 	}
 	#endregion
 
@@ -59,14 +59,14 @@ internal unsafe partial class Module1
 	internal const byte WM_FREQ_B = 36;			// 32 bits
 	internal const byte WM_DEPTH = 40;			// 32 bits
 	internal const byte WM_ENABLE = 44;
-	internal const int BANK_WM_TC = 1;			// register x: tc x (0 or 1)
+	internal const int BANK_WM_TC = 1;			// register n: tc n (0 or 1)
 
 	/// <summary>The chirp of colour mode 4: start (ChirpStart) and end (ChirpEnd) frequency, and the slope between.</summary>
 	internal static double ChirpSlope, ChirpStart, ChirpEnd;
 
-	internal static void fp_wm_sel(ColorDisplay* wm, byte x)
+	internal static void fp_wm_sel(ColorDisplay* wm, byte value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_SEL, x);
+		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_SEL, value);
 	}
 
 	internal static byte fp_wm_tsel0(ColorDisplay* wm)
@@ -74,14 +74,14 @@ internal unsafe partial class Module1
 		return UsbControlBlock.ReadRegister(LinkOf(wm), 0, WM_TSEL0);
 	}
 
-	internal static void fp_wm_tsel0(ColorDisplay* wm, byte x)
+	internal static void fp_wm_tsel0(ColorDisplay* wm, byte value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0, x);
+		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0, value);
 	}
 
-	internal static void fp_wm_tsel1(ColorDisplay* wm, byte x)
+	internal static void fp_wm_tsel1(ColorDisplay* wm, byte value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0 + 1, x);
+		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0 + 1, value);
 	}
 
 	internal static byte fp_wm_tsel2(ColorDisplay* wm)
@@ -89,14 +89,14 @@ internal unsafe partial class Module1
 		return UsbControlBlock.ReadRegister(LinkOf(wm), 0, WM_TSEL0 + 2);
 	}
 
-	internal static void fp_wm_tsel2(ColorDisplay* wm, byte x)
+	internal static void fp_wm_tsel2(ColorDisplay* wm, byte value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0 + 2, x);
+		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0 + 2, value);
 	}
 
-	internal static void fp_wm_tsel3(ColorDisplay* wm, byte x)
+	internal static void fp_wm_tsel3(ColorDisplay* wm, byte value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0 + 3, x);
+		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0 + 3, value);
 	}
 
 	internal static byte wm_read_tsel0_phase(ColorDisplay* wm)
@@ -104,9 +104,9 @@ internal unsafe partial class Module1
 		return UsbControlBlock.ReadRegister(LinkOf(wm), 0, WM_TSEL0_PHASE);
 	}
 
-	internal static void wm_write_tsel0_phase(ColorDisplay* wm, byte x)
+	internal static void wm_write_tsel0_phase(ColorDisplay* wm, byte value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0_PHASE, x);
+		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL0_PHASE, value);
 	}
 
 	internal static byte wm_read_tsel2_phase(ColorDisplay* wm)
@@ -114,9 +114,9 @@ internal unsafe partial class Module1
 		return UsbControlBlock.ReadRegister(LinkOf(wm), 0, WM_TSEL2_PHASE);
 	}
 
-	internal static void wm_write_tsel2_phase(ColorDisplay* wm, byte x)
+	internal static void wm_write_tsel2_phase(ColorDisplay* wm, byte value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL2_PHASE, x);
+		UsbControlBlock.WriteRegister(LinkOf(wm), 0, WM_TSEL2_PHASE, value);
 	}
 
 	/// <summary>A pulse on the PLL's return-to-zero bit.</summary>
@@ -151,24 +151,24 @@ internal unsafe partial class Module1
 		SetLinkBit(LinkOf(wm), 0, WM_PLL, 8, false);
 	}
 
-	internal static void wm_tc_set(ColorDisplay* wm, byte x, bool y)
+	internal static void wm_tc_set(ColorDisplay* wm, byte tc, bool value)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(wm), BANK_WM_TC, x, (byte)(y ? 1 : 0));
+		UsbControlBlock.WriteRegister(LinkOf(wm), BANK_WM_TC, tc, (byte)(value ? 1 : 0));
 	}
 
-	internal static void fp_wm_dac_reset(ColorDisplay* wm, bool x)
+	internal static void fp_wm_dac_reset(ColorDisplay* wm, bool value)
 	{
-		SetLinkBit(LinkOf(wm), 0, WM_OUTPUT, 1, x);
+		SetLinkBit(LinkOf(wm), 0, WM_OUTPUT, 1, value);
 	}
 
-	internal static void fp_wm_index_reset(ColorDisplay* wm, bool x)
+	internal static void fp_wm_index_reset(ColorDisplay* wm, bool value)
 	{
-		SetLinkBit(LinkOf(wm), 0, WM_OUTPUT, 2, x);
+		SetLinkBit(LinkOf(wm), 0, WM_OUTPUT, 2, value);
 	}
 
-	internal static void fp_wm_rz(ColorDisplay* wm, bool x)
+	internal static void fp_wm_rz(ColorDisplay* wm, bool value)
 	{
-		SetLinkBit(LinkOf(wm), 0, WM_OUTPUT, 4, x);
+		SetLinkBit(LinkOf(wm), 0, WM_OUTPUT, 4, value);
 	}
 
 	/// <summary>Raises (true) or lowers (false) the load line.</summary>
@@ -205,22 +205,22 @@ internal unsafe partial class Module1
 	internal static void LoadSynValue(SynContext* syn, uint mask) { *(uint*)((byte*)syn + 28) = mask; }
 	internal static void LoadSynOffset(SynContext* syn, uint mask) { *(uint*)((byte*)syn + 32) = mask; }
 
-	internal static void SetSynLatch(SynContext* syn, bool x)
+	internal static void SetSynLatch(SynContext* syn, bool value)
 	{
-		SendSyn(syn, 1, x);
+		SendSyn(syn, 1, value);
 	}
 
-	internal static void SetSynClock(SynContext* syn, bool x)
+	internal static void SetSynClock(SynContext* syn, bool value)
 	{
-		SendSyn(syn, 2, x);
+		SendSyn(syn, 2, value);
 	}
 
-	static void SendSyn(SynContext* syn, byte line, bool x)
+	static void SendSyn(SynContext* syn, byte line, bool value)
 	{
 		UsbControlBlock* u = LinkOf(syn);
 		for (int w = 0; w < 4; w++)
 			WriteLinkValue(u, 0, SYN_DATA + 4 * w, *(uint*)((byte*)syn + 20 + 4 * w));
-		SetLinkBit(u, 0, SYN_LINES, line, x);
+		SetLinkBit(u, 0, SYN_LINES, line, value);
 	}
 	#endregion
 }
