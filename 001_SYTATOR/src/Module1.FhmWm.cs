@@ -61,7 +61,7 @@ internal unsafe partial class Module1
 	internal const byte WM_ENABLE = 44;
 	internal const int BANK_WM_TC = 1;			// register n: tc n (0 or 1)
 
-	/// <summary>The chirp of colour mode 4: start (ChirpStart) and end (ChirpEnd) frequency, and the slope between.</summary>
+	/// <summary>The chirp of colour mode 4: its slope, start and end frequency.</summary>
 	internal static double ChirpSlope, ChirpStart, ChirpEnd;
 
 	internal static void fp_wm_sel(ColorDisplay* wm, byte value)
