@@ -55,7 +55,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.bo* AssignBo(std.bo* target, std.bo* source)
+    internal static unsafe std.EmptyObject* AssignBo(std.EmptyObject* target, std.EmptyObject* source)
     {
         return target;
     }
@@ -274,13 +274,13 @@ internal partial class Module1
         SetEndOfString(buffer, _Newsize);
     }
 
-    internal static unsafe std.dm* InitAllocator(std.dm* holder, std.TypedRef* _Al)
+    internal static unsafe std.AllocatorHolder* InitAllocator(std.AllocatorHolder* holder, std.TypedRef* _Al)
     {
         AssignAllocator((std.TypedRef*)((nint)holder + 24), _Al);
         return holder;
     }
 
-    internal static unsafe void ReleaseAllocator(std.dm* holder)
+    internal static unsafe void ReleaseAllocator(std.AllocatorHolder* holder)
     {
     }
 

@@ -397,46 +397,46 @@ internal unsafe partial class Module1
     #endregion
 
     #region STD::DP FUNCS
-    internal static std.dp* ComplexFromParts(std.dp* value, double* realPart, double* imagPart)
+    internal static std.Complex* ComplexFromParts(std.Complex* value, double* realPart, double* imagPart)
     {
-        AssignComplex((std.db*)value, realPart, imagPart);
+        AssignComplex((std.ComplexBase*)value, realPart, imagPart);
         return value;
     }
 
-    internal static std.dp* AssignReal(std.dp* value, double* _Right)
+    internal static std.Complex* AssignReal(std.Complex* value, double* _Right)
     {
         *(double*)value = *_Right;
         *(double*)((byte*)value + 8) = 0;
-        std.dp* dP = value;
+        std.Complex* dP = value;
         return dP;
     }
 
-    internal static std.dp* DivideByReal(std.dp* value, double* _Right)
+    internal static std.Complex* DivideByReal(std.Complex* value, double* _Right)
     {
         *(double*)value = *(double*)value / *_Right;
         *(double*)((byte*)value + 8) = *(double*)((byte*)value + 8) / *_Right;
-        std.dp* dP = value;
+        std.Complex* dP = value;
         return dP;
     }
 
-    internal static std.dp* AddComplexInPlace(std.dp* value, std.dp* right)
+    internal static std.Complex* AddComplexInPlace(std.Complex* value, std.Complex* right)
     {
-        AddInPlace((std.db*)value, right);
-        std.dp* dP = value;
+        AddInPlace((std.ComplexBase*)value, right);
+        std.Complex* dP = value;
         return dP;
     }
 
-    internal static std.dp* MultiplyComplexInPlace(std.dp* value, std.dp* _Right)
+    internal static std.Complex* MultiplyComplexInPlace(std.Complex* value, std.Complex* _Right)
     {
-        MultiplyInPlace((std.db*)value, _Right);
-        std.dp* res = value;
+        MultiplyInPlace((std.ComplexBase*)value, _Right);
+        std.Complex* res = value;
         return res;
     }
 
-    internal static std.dp* DivideComplexInPlace(std.dp* value, std.dp* right)
+    internal static std.Complex* DivideComplexInPlace(std.Complex* value, std.Complex* right)
     {
-        DivideInPlace((std.db*)value, right);
-        std.dp* res = value;
+        DivideInPlace((std.ComplexBase*)value, right);
+        std.Complex* res = value;
         return res;
     }
     #endregion
@@ -780,7 +780,7 @@ internal unsafe partial class Module1
     #endregion
 
     #region STD D_BASIS FUNCS
-    internal static std.db* AssignComplex(std.db* value, double* _Realval, double* _Imagval) 
+    internal static std.ComplexBase* AssignComplex(std.ComplexBase* value, double* _Realval, double* _Imagval) 
     {
         *(double*)(value) = *_Realval;
         *(double*)((Byte*)value + 8) = *_Imagval;
@@ -792,7 +792,7 @@ internal unsafe partial class Module1
     /// Implementation of _Realref for c# code
     /// </summary>
     /// <param name="_Left">DB* _Left</param>
-    internal static Double GetReal(std.db* _Left)
+    internal static Double GetReal(std.ComplexBase* _Left)
     {
         Double refPart = *(double*)_Left;
         return refPart;
@@ -803,7 +803,7 @@ internal unsafe partial class Module1
     /// Implementation of _Imagref for c# code
     /// </summary>
     /// <param name="_Left">DB* _Left</param>
-    internal static double GetImaginary(std.db* _Left)
+    internal static double GetImaginary(std.ComplexBase* _Left)
     {
         double imgBase = *(double*)((Byte*)_Left + 8);
         return imgBase;
@@ -815,10 +815,10 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="value">DB* value</param>
     /// <param name="_Right">DP* _Right</param>
-    internal static void AddInPlace(std.db* value, std.dp* _Right)
+    internal static void AddInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
-        *(double*)value = *(double*)value + GetReal((std.db*)_Right);
-        *(double*)((Byte*)value + 8) = *(double*)((Byte*)value + 8) + GetImaginary((std.db*)_Right);
+        *(double*)value = *(double*)value + GetReal((std.ComplexBase*)_Right);
+        *(double*)((Byte*)value + 8) = *(double*)((Byte*)value + 8) + GetImaginary((std.ComplexBase*)_Right);
         return;
     }
 
@@ -828,11 +828,11 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="value">DB* value</param>
     /// <param name="_Right">DP* _Right</param>
-    internal static void MultiplyInPlace(std.db* value, std.dp* _Right)
+    internal static void MultiplyInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
         double rightImag;
-        double rightReal = GetReal((std.db*)_Right);
-        rightImag = GetImaginary((std.db*)_Right);
+        double rightReal = GetReal((std.ComplexBase*)_Right);
+        rightImag = GetImaginary((std.ComplexBase*)_Right);
         // The new real part is held in a local because the imaginary line below still needs the
         // old real part. Example: (1+2i)*(3+4i) = -5+10i.
         double real = (*(double*)value * rightReal - *(double*)((byte*)value + 8) * rightImag);
@@ -847,7 +847,7 @@ internal unsafe partial class Module1
     /// </summary>
     /// <param name="value">DB* value</param>
     /// <param name="_Right">DP* _Right</param>
-    internal static void DivideInPlace(std.db* value, std.dp* _Right)
+    internal static void DivideInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
         double res;
         double denominator;
@@ -856,8 +856,8 @@ internal unsafe partial class Module1
         double absReal;
         double absImag;
 
-        double rightReal = GetReal((std.db*)_Right);
-        double rightImag = GetImaginary((std.db*)_Right);
+        double rightReal = GetReal((std.ComplexBase*)_Right);
+        double rightImag = GetImaginary((std.ComplexBase*)_Right);
 
         // If either part of the divisor passes fpz, both parts of the result are set to
         // fqa(rightReal) and the ordinary division is skipped.
@@ -934,13 +934,13 @@ internal unsafe partial class Module1
     #endregion
 
     #region STD I_BASIS
-    internal static double RealPartOf(std.dp* _Left)
+    internal static double RealPartOf(std.Complex* _Left)
     {
-        double real = GetReal((std.db*)_Left);
+        double real = GetReal((std.ComplexBase*)_Left);
         return real;
     }
 
-    internal static double SetReal(std.db* value, double* _Right)
+    internal static double SetReal(std.ComplexBase* value, double* _Right)
     {
         double* _Pright = _Right;
         *(double*)value = *_Pright;
@@ -948,7 +948,7 @@ internal unsafe partial class Module1
         return res;
     }
 
-    internal static double SetImaginary(std.db* value, double* _Right)
+    internal static double SetImaginary(std.ComplexBase* value, double* _Right)
     {
         double* _Pright = _Right;
         *(double*)((Byte*)value + 8) = *_Pright;
@@ -956,9 +956,9 @@ internal unsafe partial class Module1
         return res;
     }
 
-    internal static double ImaginaryPartOf(std.dp* _Left)
+    internal static double ImaginaryPartOf(std.Complex* _Left)
     {
-        double imaginary = GetImaginary((std.db*)_Left);
+        double imaginary = GetImaginary((std.ComplexBase*)_Left);
         return imaginary;
     }
     #endregion

@@ -94,10 +94,14 @@ namespace TALRELIO.SYN
 
 namespace std
 {
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 16)] internal struct dp { }
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 16)] internal struct db { }
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 4)] internal struct dm { }
-	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bo { }
+	/// <summary>A complex double: +0 the real part, +8 the imaginary part.</summary>
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 16)] internal struct Complex { }
+	/// <summary>The base of Complex that holds its two parts.</summary>
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ComplexBase { }
+	/// <summary>The part of a SizedBuffer that holds its allocator (a TypedRef at +24).</summary>
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 4)] internal struct AllocatorHolder { }
+	/// <summary>An empty object: its assignment copies nothing.</summary>
+	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 1)] internal struct EmptyObject { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 4)] internal struct locale { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Exception_ptr { }
 	[NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Iterator_base12 { }
