@@ -5,9 +5,9 @@ public class Common_API_AWG : Common_Module_API
 	private void ReleaseResources()
 	{
 	}
-	protected override void Dispose(bool a)
+	protected override void Dispose(bool disposing)
 	{
-		if (a)
+		if (disposing)
 		{
 			try{	ReleaseResources();	}
 			finally{base.Dispose(true);}
@@ -23,39 +23,39 @@ namespace SYTATOR.AWG
 {
 public partial class AWG_Group_API : System.IDisposable
 {
-	private unsafe RALSANIX_USB.USB_Group* ug;
+	private unsafe RALSANIX_USB.USB_Group* usb_group;
 	~AWG_Group_API()
 	{
 		Dispose(false);
 	}
 	private unsafe void ReleaseUnmanaged()
-	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }	}
+	{	Module1.destroy_USB_Group(usb_group);	if (usb_group != null) { Module1.DestroyUsbGroup(usb_group, 1u); usb_group = null; }	}
 	private unsafe void ReleaseResources()
-	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }	}
+	{	Module1.destroy_USB_Group(usb_group);	if (usb_group != null) { Module1.DestroyUsbGroup(usb_group, 1u); usb_group = null; }	}
 	public unsafe ushort number
 	{
 		get
 		{
-			return (ushort)ug->awg_number;
+			return (ushort)usb_group->awg_number;
 		}
 	}
 	/// <summary>
 	/// Each indexer reads entry i of a native array with no bounds check; keep i below number.
 	/// </summary>
-	public unsafe ushort get_cat(ushort i){	return (ushort)ug->awg_cat[i];		}
-	public unsafe ushort get_cat_sub(ushort i){	return (ushort)ug->awg_cat_sub[i];	}
-	public unsafe ushort get_aux(ushort i){	return (ushort)ug->awg_addr[i];		}
-	public unsafe ushort get_sn(ushort i){	return (ushort)ug->awg_sn[i];		}
+	public unsafe ushort get_cat(ushort i){	return (ushort)usb_group->awg_cat[i];		}
+	public unsafe ushort get_cat_sub(ushort i){	return (ushort)usb_group->awg_cat_sub[i];	}
+	public unsafe ushort get_aux(ushort i){	return (ushort)usb_group->awg_addr[i];		}
+	public unsafe ushort get_sn(ushort i){	return (ushort)usb_group->awg_sn[i];		}
 	public unsafe string get_module_name(ushort i)
 	{
 		// The name buffer length is 256, and the module is looked up by category, sub-category and
 		// address of entry i.
-		string a	=	new string(Module_Name_Server.module_name_get(256,ug->awg_cat[i],ug->awg_cat_sub[i],ug->awg_addr[i]));
-		return	a;
+		string name	=	new string(Module_Name_Server.module_name_get(256,usb_group->awg_cat[i],usb_group->awg_cat_sub[i],usb_group->awg_addr[i]));
+		return	name;
 	}
-	protected virtual void Dispose(bool a)
+	protected virtual void Dispose(bool disposing)
 	{
-		if (a)
+		if (disposing)
 		{
 			ReleaseResources();
 		}
@@ -96,9 +96,9 @@ public partial class AWG_API : Common_API_AWG
 	internal unsafe void	dump_stream()
 	{		Module1.aprintf_AWG251_param((TALRELIO.AWG.AWG251*)awg);		}
 	internal string	get_name(){		string a	= "Garbage";	return a;	}
-	protected override void Dispose(bool a)
+	protected override void Dispose(bool disposing)
 	{
-		if (a)
+		if (disposing)
 		{
 			try{	ReleaseResources();		}
 			finally{base.Dispose(true);}
@@ -120,9 +120,9 @@ public class AWG_Fake : Common_API_AWG
 	{
 		if (awg != null) { Module1.DestroyAwgClr(awg, 1u); }
 	}
-	protected override void Dispose(bool a)
+	protected override void Dispose(bool disposing)
 	{
-		if (a)
+		if (disposing)
 		{
 			try{	ReleaseResources();	}
 			finally{base.Dispose(true);}

@@ -8,9 +8,9 @@ public class Common_API_DSM : Common_Module_API
 	private void ReleaseResources()
 	{
 	}
-	protected override void Dispose(bool a)
+	protected override void Dispose(bool disposing)
 	{
-		if (a)
+		if (disposing)
 		{
 			try{	ReleaseResources();		}
 			finally{base.Dispose(true);}
@@ -26,34 +26,34 @@ namespace SYTATOR.DSM
 {
 public partial class DSM_Group_API : System.IDisposable
 {
-	private unsafe RALSANIX_USB.USB_Group* ug;
+	private unsafe RALSANIX_USB.USB_Group* usb_group;
 	~DSM_Group_API()
 	{
 		Dispose(false);
 	}
 	private unsafe void ReleaseUnmanaged()
-	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }	}
+	{	Module1.destroy_USB_Group(usb_group);	if (usb_group != null) { Module1.DestroyUsbGroup(usb_group, 1u); usb_group = null; }	}
 	private unsafe void ReleaseResources()
-	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }	}
+	{	Module1.destroy_USB_Group(usb_group);	if (usb_group != null) { Module1.DestroyUsbGroup(usb_group, 1u); usb_group = null; }	}
 	public unsafe ushort number
 	{
 		get
 		{
-			return (ushort)ug->dsm_number;
+			return (ushort)usb_group->dsm_number;
 		}
 	}
-	public unsafe ushort get_cat(ushort i){	return (ushort)ug->dsm_cat[i];		}
-	public unsafe ushort get_cat_sub(ushort i){	return (ushort)ug->dsm_cat_sub[i];	}
-	public unsafe ushort get_aux(ushort i){	return (ushort)ug->dsm_addr[i];		}
-	public unsafe ushort get_sn(ushort i){	return (ushort)ug->dsm_sn[i];		}
+	public unsafe ushort get_cat(ushort i){	return (ushort)usb_group->dsm_cat[i];		}
+	public unsafe ushort get_cat_sub(ushort i){	return (ushort)usb_group->dsm_cat_sub[i];	}
+	public unsafe ushort get_aux(ushort i){	return (ushort)usb_group->dsm_addr[i];		}
+	public unsafe ushort get_sn(ushort i){	return (ushort)usb_group->dsm_sn[i];		}
 	public unsafe string get_module_name(ushort i)
 	{
-		string a	=	new string(Module_Name_Server.module_name_get(256,ug->dsm_cat[i],ug->dsm_cat_sub[i],ug->dsm_addr[i]));
-		return	a;
+		string name	=	new string(Module_Name_Server.module_name_get(256,usb_group->dsm_cat[i],usb_group->dsm_cat_sub[i],usb_group->dsm_addr[i]));
+		return	name;
 	}
-	protected virtual void Dispose(bool a)
+	protected virtual void Dispose(bool disposing)
 	{
-		if (a)
+		if (disposing)
 		{
 			ReleaseResources();
 		}
@@ -77,9 +77,9 @@ public partial class DSMX : Common_API_DSM
 	/// dsm is cast to DSM301 for the memory reset and to DDS for the direct reset.
 	/// </summary>
 	private unsafe TALRELIO.DSM.DSM_CLR* dsm;
-	protected override void Dispose(bool a)
+	protected override void Dispose(bool disposing)
 	{
-		if (a)
+		if (disposing)
 		{
 			try{	ReleaseResources();		}
 			finally{base.Dispose(true);}

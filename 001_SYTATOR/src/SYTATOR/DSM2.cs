@@ -25,17 +25,17 @@ namespace SYTATOR.DSM2
 {
 public partial class DSM_Group_API : System.IDisposable
 {
-	private unsafe RALSANIX_USB.USB_Group* ug;
+	private unsafe RALSANIX_USB.USB_Group* usb_group;
 	public unsafe ushort number {
-				get {return (ushort)ug->dsm_number;}
+				get {return (ushort)usb_group->dsm_number;}
 				}
-	public unsafe ushort get_sn(ushort i){return (ushort)ug->dsm_sn[i];}
+	public unsafe ushort get_sn(ushort i){return (ushort)usb_group->dsm_sn[i];}
 	~DSM_Group_API(){Dispose(false);}
-	private unsafe void ReleaseUnmanaged(){		Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }			}
-	private unsafe void ReleaseResources(){		Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }			}
-	protected virtual void Dispose(bool a)
+	private unsafe void ReleaseUnmanaged(){		Module1.destroy_USB_Group(usb_group);	if (usb_group != null) { Module1.DestroyUsbGroup(usb_group, 1u); usb_group = null; }			}
+	private unsafe void ReleaseResources(){		Module1.destroy_USB_Group(usb_group);	if (usb_group != null) { Module1.DestroyUsbGroup(usb_group, 1u); usb_group = null; }			}
+	protected virtual void Dispose(bool disposing)
 	{
-		if (a)
+		if (disposing)
 		{
 			ReleaseResources();
 		}
@@ -113,21 +113,21 @@ public partial class DSMX2 : Common_API_DSM2
 	public unsafe bool burst_mode	{	set{	Module1.dsm2_burst_mode((TALRELIO.DSM2.DSM200 *)dsm,value);				}
 								}
 	/// <summary>
-	/// Worked example: chirp1=100, chirp2=500, chirp3=4 gives a=100 and datalength=101. Because a
-	/// is not below 64, marker_width keeps its value; with chirp3=10, a=40 and marker_width becomes
+	/// Worked example: chirp1=100, chirp2=500, chirp3=4 gives steps=100 and datalength=101. Because steps
+	/// is not below 64, marker_width keeps its value; with chirp3=10, steps=40 and marker_width becomes
 	/// 10.
 	/// </summary>
-	private void claculate_datalength()
+	private void calculate_datalength()
 		{
-			uint a;
-			uint b1	= (uint)chirp3;
+			uint steps;
+			uint step	= (uint)chirp3;
 			// A zero step gives no valid length, so datalength is set to 0xffffffff.
-			if (b1 != 0u){
+			if (step != 0u){
 				// The difference is unsigned, so chirp2 below chirp1 wraps to a very large value.
-				a	= (uint)((chirp2-chirp1)/b1);
-				datalength	= a+1u;
-				if (a<64u)
-				{	marker_width	= a/4u;	}
+				steps	= (uint)((chirp2-chirp1)/step);
+				datalength	= steps+1u;
+				if (steps<64u)
+				{	marker_width	= steps/4u;	}
 			}
 			else
 			{	datalength	= 0xffffffffu;	}
@@ -136,14 +136,14 @@ public partial class DSMX2 : Common_API_DSM2
 		{	get{	return	Module1.dsm2_read_chirp1((TALRELIO.DSM2.DSM200 *)dsm);	}
 			// Only the low 32 bits are written. Every chirp setter recalculates datalength from
 			// the values read back, which also rewrites datalength and possibly marker_width.
-			set{	Module1.dsm2_write_chirp1((TALRELIO.DSM2.DSM200 *)dsm,(uint)value);	claculate_datalength();	}
+			set{	Module1.dsm2_write_chirp1((TALRELIO.DSM2.DSM200 *)dsm,(uint)value);	calculate_datalength();	}
 		} 
 	/// <summary>
 	/// Setting chirp1, chirp2 and chirp3 in sequence recalculates three times; only the last result
 	/// stays.
 	/// </summary>
-	public unsafe ulong chirp2	{	get{	return	Module1.dsm2_read_chirp2((TALRELIO.DSM2.DSM200 *)dsm);	} set{	Module1.dsm2_write_chirp2((TALRELIO.DSM2.DSM200 *)dsm,(uint)value);	claculate_datalength();}	}
-	public unsafe ulong chirp3	{	get{	return	Module1.dsm2_read_chirp3((TALRELIO.DSM2.DSM200 *)dsm);	} set{	Module1.dsm2_write_chirp3((TALRELIO.DSM2.DSM200 *)dsm,(uint)value);	claculate_datalength();}	}
+	public unsafe ulong chirp2	{	get{	return	Module1.dsm2_read_chirp2((TALRELIO.DSM2.DSM200 *)dsm);	} set{	Module1.dsm2_write_chirp2((TALRELIO.DSM2.DSM200 *)dsm,(uint)value);	calculate_datalength();}	}
+	public unsafe ulong chirp3	{	get{	return	Module1.dsm2_read_chirp3((TALRELIO.DSM2.DSM200 *)dsm);	} set{	Module1.dsm2_write_chirp3((TALRELIO.DSM2.DSM200 *)dsm,(uint)value);	calculate_datalength();}	}
 	/// <summary>
 	/// Reset times are truncated to 32 bits on write, like the chirp values.
 	/// </summary>

@@ -5,7 +5,7 @@ public partial class AWG_Group_API
 {
 	public unsafe AWG_Group_API()
 	{
-		ug	=	Module1.NewUsbGroup();
+		usb_group	=	Module1.NewUsbGroup();
 	}
 }
 }
@@ -15,7 +15,7 @@ public partial class DSM_Group_API
 {
 	public unsafe DSM_Group_API()
 	{
-		ug	=	Module1.NewUsbGroup();
+		usb_group	=	Module1.NewUsbGroup();
 	}
 }
 }
@@ -25,7 +25,7 @@ public partial class DSM_Group_API
 {
 	public unsafe DSM_Group_API()
 	{
-		ug	=	Module1.NewUsbGroup();
+		usb_group	=	Module1.NewUsbGroup();
 	}
 }
 }
@@ -35,7 +35,7 @@ public partial class WM_Group_API
 {
 	public unsafe WM_Group_API()
 	{
-		ug	=	Module1.NewUsbGroup();
+		usb_group	=	Module1.NewUsbGroup();
 	}
 }
 }

@@ -80,9 +80,9 @@ namespace SYTATOR
 
 		#region Framework Methods
 		[return: MarshalAs(UnmanagedType.U1)]
-		public unsafe static bool log_folder_set(sbyte* x)
+		public unsafe static bool log_folder_set(sbyte* folder)
 		{
-			bool value = Module1.LOG_FOLDER_set(x);
+			bool value = Module1.LOG_FOLDER_set(folder);
 			return value;
 		}
 		#endregion
@@ -240,9 +240,9 @@ namespace SYTATOR
 		public uint api_aux { get { uint value = API_AUX; return value; } }
 		public unsafe string api_description { get { string value = new string(API_DESCRIPTION); return value; } }
 
-		internal unsafe void My_Intepreter(sbyte* x)
+		internal unsafe void My_Intepreter(sbyte* command)
 		{
-			Module1.fzl(device, x);
+			Module1.fzl(device, command);
 		}
 
 		internal unsafe void My_Intepreter(string command)

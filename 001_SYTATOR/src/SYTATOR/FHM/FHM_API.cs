@@ -2,7 +2,7 @@ namespace SYTATOR.FHM
 {
 public partial class FHM_API : Common_API
 {
-	private unsafe RALSANIX_USB.USB_Group* ug;
+	private unsafe RALSANIX_USB.USB_Group* usb_group;
 	private unsafe TALRELIO.FHM.FHM_CLR* fhm;
 	private uint my_series_number;
 	private bool	__is_device_exist;
@@ -15,15 +15,15 @@ public partial class FHM_API : Common_API
 			Module1.delete((void*)ini_file_name);
 			__is_device_exist	=	false;
 			ReleaseModule();
-			Module1.destroy_USB_Group(ug);
-			if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); }
+			Module1.destroy_USB_Group(usb_group);
+			if (usb_group != null) { Module1.DestroyUsbGroup(usb_group, 1u); }
 		}
 	private void	ReleaseUnmanaged()
 		{
 		}
-	protected override void	Dispose(bool a)
+	protected override void	Dispose(bool disposing)
 		{
-			if (a)
+			if (disposing)
 			{
 				try{		ReleaseResources();				}
 				finally{	base.Dispose(true);	}
@@ -40,13 +40,13 @@ public partial class FHM_API : Common_API
 	internal unsafe byte	gain_i{	set{	Module1.fp_fhm_i_gain(fhm,value);	}	}
 	internal unsafe byte	gain_q{	set{	Module1.fp_fhm_q_gain(fhm,value);	}	}
 
-	internal unsafe void	dds_reset(bool x)
-			{	Module1.frequency_hop_dds_reset(fhm,x);			}
-	internal unsafe void	dds_iq(byte ch,bool x)
-			{	Module1.frequency_hop_dds_iq(fhm,ch,x);			}
-	internal unsafe void	dds_rz(byte ch,bool x)
-			{	Module1.frequency_hop_dds_rz(fhm,ch,x);			}
-	internal unsafe void	dds_sync(bool x)
-			{	Module1.frequency_hop_dds_sync(fhm,x);			}
+	internal unsafe void	dds_reset(bool state)
+			{	Module1.frequency_hop_dds_reset(fhm,state);			}
+	internal unsafe void	dds_iq(byte ch,bool state)
+			{	Module1.frequency_hop_dds_iq(fhm,ch,state);			}
+	internal unsafe void	dds_rz(byte ch,bool state)
+			{	Module1.frequency_hop_dds_rz(fhm,ch,state);			}
+	internal unsafe void	dds_sync(bool state)
+			{	Module1.frequency_hop_dds_sync(fhm,state);			}
 }
 }

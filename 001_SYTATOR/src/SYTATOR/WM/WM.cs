@@ -2,28 +2,28 @@ namespace SYTATOR.WM
 {
 public partial class WM_Group_API : System.IDisposable
 {
-	private unsafe RALSANIX_USB.USB_Group* ug;
+	private unsafe RALSANIX_USB.USB_Group* usb_group;
 	~WM_Group_API()
 	{
 		Dispose(false);
 	}
 	private unsafe void ReleaseUnmanaged()
-	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }		}
+	{	Module1.destroy_USB_Group(usb_group);	if (usb_group != null) { Module1.DestroyUsbGroup(usb_group, 1u); usb_group = null; }		}
 	private unsafe void ReleaseResources()
-	{	Module1.destroy_USB_Group(ug);	if (ug != null) { Module1.DestroyUsbGroup(ug, 1u); ug = null; }		}
+	{	Module1.destroy_USB_Group(usb_group);	if (usb_group != null) { Module1.DestroyUsbGroup(usb_group, 1u); usb_group = null; }		}
 // Property:
 	public unsafe ushort number
 	{
 		get
 		{
-			ushort N	= (ushort)ug->wm_number;
+			ushort N	= (ushort)usb_group->wm_number;
 			return N;
 		}
 	}
-	public unsafe ushort get_sn(ushort i){return (ushort)ug->wm_sn[i];}
-	protected virtual void Dispose(bool a)
+	public unsafe ushort get_sn(ushort i){return (ushort)usb_group->wm_sn[i];}
+	protected virtual void Dispose(bool disposing)
 	{
-		if (a)
+		if (disposing)
 		{
 			ReleaseResources();
 		}
@@ -56,9 +56,9 @@ public partial class WM_API : Common_API
 	private void ReleaseUnmanaged()
 		{
 		}
-	protected override void Dispose(bool a)
+	protected override void Dispose(bool disposing)
 		{
-			if (a)
+			if (disposing)
 			{
 				try{		ReleaseResources();				}
 				finally{	base.Dispose(true);	}
@@ -162,18 +162,18 @@ public partial class WM_API : Common_API
 			Module1.wm_ddrrst(wm);
 		}
 	/// <summary>
-	/// __tc is a native bool array indexed by x without bounds checks; tc_get reads only the cached
+	/// __tc is a native bool array indexed without bounds checks; tc_get reads only the cached
 	/// value.
 	/// </summary>
-	internal unsafe void	tc_set(byte x,bool y)
+	internal unsafe void	tc_set(byte index,bool state)
 		{
-			Module1.wm_tc_set(wm,x,y);
-			__tc[x]	= y;
+			Module1.wm_tc_set(wm,index,state);
+			__tc[index]	= state;
 		}
-	internal unsafe bool	tc_get(uint x)
+	internal unsafe bool	tc_get(uint index)
 		{
-			bool a = __tc[x];
-			return	a;
+			bool state = __tc[index];
+			return	state;
 		}
 	internal unsafe bool	*__tc;
 	internal unsafe bool	dac_reset	{	set{	Module1.fp_wm_dac_reset(wm,value);	}	}
