@@ -160,23 +160,23 @@ namespace SYTATOR
 		public bool sgn_timing_control_5 { set { bit(Module1.REG_TIMING_CONTROL, 0x20, value); } }
 
 		/// <summary>Keeps the signature of an ASIC module under freq (MHz) and writes the table to the EPROM.</summary>
-		internal unsafe void set_signature(ushort freq, byte vr, byte da, bool ate, byte sel, bool rsel, bool resel, bool sesel, bool dll, bool ck2s, byte intnp_delay)
+		internal unsafe void set_signature(ushort freq, byte vref, byte datan, bool ate, byte sel, bool rsel, bool resel, bool sesel, bool dll, bool ck2s, byte intnp_delay)
 		{
 			byte* s = (byte*)Module1.AddSignature(sgn_manager, freq);
-			s[16] = vr; s[17] = da; s[18] = (byte)(ate ? 1 : 0); s[19] = sel;
+			s[16] = vref; s[17] = datan; s[18] = (byte)(ate ? 1 : 0); s[19] = sel;
 			s[0] = (byte)(rsel ? 1 : 0); s[1] = (byte)(resel ? 1 : 0); s[2] = (byte)(sesel ? 1 : 0);
 			s[3] = (byte)(dll ? 1 : 0); s[4] = (byte)(ck2s ? 1 : 0); s[20] = intnp_delay;
 			Module1.SaveSignatures(sgn_manager);
 		}
 
 		/// <summary>The same for an FPGA module, with its timing controls, LA, LDD and TV values.</summary>
-		internal unsafe void set_signature_fpga(ushort freq, byte vr, byte da, bool ate, byte sel, byte sel_offset, byte muxsel,
+		internal unsafe void set_signature_fpga(ushort freq, byte vref, byte datan, bool ate, byte sel, byte sel_offset, byte muxsel,
 			bool tc0, bool tc1, bool tc2, bool tc3, bool tc4, bool tc5, bool tc6, bool tc7, bool dll, bool ck2s, bool la_pol,
 			byte intnp_delay, byte la_dcc, byte la_dly, byte dds_synci_delay, byte ldd_duty, byte ldd_oc,
 			sbyte tv0, sbyte tv1, sbyte tv2, sbyte tv3)
 		{
 			byte* s = (byte*)Module1.AddSignature(sgn_manager, freq);
-			s[16] = vr; s[17] = da; s[18] = (byte)(ate ? 1 : 0); s[19] = sel; s[28] = sel_offset; s[23] = muxsel;
+			s[16] = vref; s[17] = datan; s[18] = (byte)(ate ? 1 : 0); s[19] = sel; s[28] = sel_offset; s[23] = muxsel;
 			bool[] tc = { tc0, tc1, tc2, tc3, tc4, tc5, tc6, tc7 };
 			for (int i = 0; i < 8; i++)
 				s[5 + i] = (byte)(tc[i] ? 1 : 0);

@@ -103,15 +103,15 @@ namespace SYTATOR
 	}
 	#endregion
 
-	#region Common_API_1
-	public class Common_API_1 : IDisposable
+	#region Common_API_Base
+	public class Common_API_Base : IDisposable
 	{
 		#region Fields
 		internal unsafe TALRELIO.SYTATOR_Common_Parser* device;
 		#endregion
 		
 		#region Constructors
-		internal Common_API_1()
+		internal Common_API_Base()
 		{
 			
 		}
@@ -151,7 +151,7 @@ namespace SYTATOR
 	#endregion
 
 	#region Common_API
-	public partial class Common_API : Common_API_1
+	public partial class Common_API : Common_API_Base
 	{
 		#region Fields
 		internal unsafe TALRELIO.WF_Manager* manager;

@@ -9,14 +9,14 @@ public partial class FHM_API
 	/// </summary>
 	public unsafe void ini(uint sn)
 	{
-		RALSANIX_USB.UsbControlBlock* u	= (RALSANIX_USB.UsbControlBlock*)Module1.@new((uint)sizeof(RALSANIX_USB.UsbControlBlock));
-		if (!RALSANIX_USB.UsbControlBlock.Open(u, "FHM", sn))
+		RALSANIX_USB.UsbControlBlock* link	= (RALSANIX_USB.UsbControlBlock*)Module1.@new((uint)sizeof(RALSANIX_USB.UsbControlBlock));
+		if (!RALSANIX_USB.UsbControlBlock.Open(link, "FHM", sn))
 		{
-			Module1.@delete(u);
+			Module1.@delete(link);
 			return;
 		}
 		fhm	= (TALRELIO.FHM.FHM_CLR*)Module1.@new((uint)sizeof(TALRELIO.FHM.FHM_CLR));
-		Module1.WriteSlot(fhm, u);
+		Module1.WriteSlot(fhm, link);
 		my_series_number	= sn;
 		__is_device_exist	= true;
 	}
@@ -27,9 +27,9 @@ public partial class FHM_API
 	{
 		if (fhm == null)
 		{	return;	}
-		RALSANIX_USB.UsbControlBlock* u	= Module1.LinkOf(fhm);
-		Module1.ReleaseUidc(u);
-		Module1.@delete(u);
+		RALSANIX_USB.UsbControlBlock* link	= Module1.LinkOf(fhm);
+		Module1.ReleaseUidc(link);
+		Module1.@delete(link);
 		Module1.@delete(fhm);
 		fhm	= null;
 	}

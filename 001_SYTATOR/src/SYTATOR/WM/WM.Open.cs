@@ -10,17 +10,17 @@ public partial class WM_API
 	/// </summary>
 	public unsafe void ini(uint sn)
 	{
-		RALSANIX_USB.UsbControlBlock* u	= (RALSANIX_USB.UsbControlBlock*)Module1.@new((uint)sizeof(RALSANIX_USB.UsbControlBlock));
-		if (!RALSANIX_USB.UsbControlBlock.Open(u, "WM", sn))
+		RALSANIX_USB.UsbControlBlock* link	= (RALSANIX_USB.UsbControlBlock*)Module1.@new((uint)sizeof(RALSANIX_USB.UsbControlBlock));
+		if (!RALSANIX_USB.UsbControlBlock.Open(link, "WM", sn))
 		{
-			Module1.@delete(u);
+			Module1.@delete(link);
 			return;
 		}
 		wm	= (ColorDisplay*)Module1.@new((uint)sizeof(ColorDisplay));
-		Module1.WriteSlot(wm, u);
+		Module1.WriteSlot(wm, link);
 		__tc	= (bool*)Module1.@new(256u);
-		__Clock	= (ushort)(RALSANIX_USB.UsbControlBlock.ReadRegister(u, 0, Module1.REG_CLOCK)
-			| RALSANIX_USB.UsbControlBlock.ReadRegister(u, 0, Module1.REG_CLOCK + 1) << 8);
+		__Clock	= (ushort)(RALSANIX_USB.UsbControlBlock.ReadRegister(link, 0, Module1.REG_CLOCK)
+			| RALSANIX_USB.UsbControlBlock.ReadRegister(link, 0, Module1.REG_CLOCK + 1) << 8);
 	}
 	/// <summary>
 	/// Closes the link ini opened and frees it with the colour display and the tc cache.
@@ -29,9 +29,9 @@ public partial class WM_API
 	{
 		if (wm == null)
 		{	return;	}
-		RALSANIX_USB.UsbControlBlock* u	= Module1.LinkOf(wm);
-		Module1.ReleaseUidc(u);
-		Module1.@delete(u);
+		RALSANIX_USB.UsbControlBlock* link	= Module1.LinkOf(wm);
+		Module1.ReleaseUidc(link);
+		Module1.@delete(link);
 		Module1.@delete(__tc);
 		__tc	= null;
 		Module1.@delete(wm);
