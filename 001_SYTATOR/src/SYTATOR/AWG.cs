@@ -50,8 +50,7 @@ public partial class AWG_Group_API : System.IDisposable
 	{
 		// The name buffer length is 256, and the module is looked up by category, sub-category and
 		// address of entry i.
-		string name	=	new string(Module_Name_Server.module_name_get(256,usb_group->awg_cat[i],usb_group->awg_cat_sub[i],usb_group->awg_addr[i]));
-		return	name;
+		return new string(Module_Name_Server.module_name_get(256,usb_group->awg_cat[i],usb_group->awg_cat_sub[i],usb_group->awg_addr[i]));
 	}
 	protected virtual void Dispose(bool disposing)
 	{
@@ -82,7 +81,7 @@ public partial class AWG_API : Common_API_AWG
 	{
 		// ini_file_name is cleared after delete so that a second dispose does not pass the same
 		// pointer again.
-		Module1.delete((void*)ini_file_name);
+		Module1.delete(ini_file_name);
 		ini_file_name	= null;
 		if (awg != null) { Module1.DestroyAwgClr(awg, 1u); }
 	}
@@ -95,7 +94,7 @@ public partial class AWG_API : Common_API_AWG
 	}
 	internal unsafe void	dump_stream()
 	{		Module1.aprintf_AWG251_param((TALRELIO.AWG.AWG251*)awg);		}
-	internal string	get_name(){		string a	= "Garbage";	return a;	}
+	internal string	get_name(){		return "Garbage";	}
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing)

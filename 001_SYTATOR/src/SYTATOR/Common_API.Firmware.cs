@@ -25,12 +25,12 @@ namespace SYTATOR
 				Module1.@delete(name);
 			}
 		}
-		internal unsafe string firmware_file_name { get { string value = Module1.Text((sbyte*)fwinfo + Module1.FW_INFO_NAME); return value; } }
-		internal unsafe string firmware_file_alias { get { string value = Module1.Text((sbyte*)fwinfo + Module1.FW_INFO_ALIAS); return value; } }
-		internal unsafe uint firmware_file_cat { get { uint value = *(ushort*)((byte*)fwinfo + Module1.FW_INFO_NUMBERS); return value; } }
-		internal unsafe uint firmware_file_version { get { uint value = *(ushort*)((byte*)fwinfo + Module1.FW_INFO_NUMBERS + 2); return value; } }
-		internal unsafe uint firmware_file_subversion { get { uint value = *(ushort*)((byte*)fwinfo + Module1.FW_INFO_NUMBERS + 4); return value; } }
-		internal unsafe uint firmware_file_aux { get { uint value = *(ushort*)((byte*)fwinfo + Module1.FW_INFO_NUMBERS + 6); return value; } }
+		internal unsafe string firmware_file_name { get { return Module1.Text((sbyte*)fwinfo + Module1.FW_INFO_NAME); } }
+		internal unsafe string firmware_file_alias { get { return Module1.Text((sbyte*)fwinfo + Module1.FW_INFO_ALIAS); } }
+		internal unsafe uint firmware_file_cat { get { return *(ushort*)((byte*)fwinfo + Module1.FW_INFO_NUMBERS); } }
+		internal unsafe uint firmware_file_version { get { return *(ushort*)((byte*)fwinfo + Module1.FW_INFO_NUMBERS + 2); } }
+		internal unsafe uint firmware_file_subversion { get { return *(ushort*)((byte*)fwinfo + Module1.FW_INFO_NUMBERS + 4); } }
+		internal unsafe uint firmware_file_aux { get { return *(ushort*)((byte*)fwinfo + Module1.FW_INFO_NUMBERS + 6); } }
 
 		/// <summary>
 		/// Writes a firmware file to the module through the firmware installer and keeps its name
@@ -49,7 +49,7 @@ namespace SYTATOR
 				throw;
 			}
 			if (hex_filename != null)
-				Module1.delete((void*)hex_filename);
+				Module1.delete(hex_filename);
 			hex_filename = name;
 		}
 		#endregion

@@ -82,8 +82,7 @@ namespace SYTATOR
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe static bool log_folder_set(sbyte* folder)
 		{
-			bool value = Module1.LOG_FOLDER_set(folder);
-			return value;
+			return Module1.LOG_FOLDER_set(folder);
 		}
 		#endregion
 		
@@ -128,8 +127,7 @@ namespace SYTATOR
 		{
 			get
 			{
-				string value = "x86";
-				return value;
+				return "x86";
 			}
 		}
 		#endregion
@@ -196,19 +194,19 @@ namespace SYTATOR
 				Module1.DestroyFwInstaller(fwi, 1u);
 			fwi = null;
 			if (fwinfo != null)
-				Module1.delete((void*)fwinfo);
+				Module1.delete(fwinfo);
 			fwinfo = null;
 			if (API_DESCRIPTION != null)
-				Module1.delete((void*)API_DESCRIPTION);
+				Module1.delete(API_DESCRIPTION);
 			API_DESCRIPTION = null;
 			if (__user_page_profile != null)
-				Module1.delete((void*)__user_page_profile);
+				Module1.delete(__user_page_profile);
 			__user_page_profile = null;
 			if (__loop_count_profile != null)
-				Module1.delete((void*)__loop_count_profile);
+				Module1.delete(__loop_count_profile);
 			__loop_count_profile = null;
 			if (__auto_trigger_period_profile != null)
-				Module1.delete((void*)__auto_trigger_period_profile);
+				Module1.delete(__auto_trigger_period_profile);
 			__auto_trigger_period_profile = null;
 			if (manager != null)
 			{
@@ -217,28 +215,28 @@ namespace SYTATOR
 			}
 			if (waveform_ext != null)
 			{
-				Module1.delete((void*)waveform_ext);
+				Module1.delete(waveform_ext);
 				waveform_ext = null;
 			}
 			if (ini_file_name != null)
 			{
-				Module1.delete((void*)ini_file_name);
+				Module1.delete(ini_file_name);
 				ini_file_name = null;
 			}
 			if (hex_filename != null)
 			{
-				Module1.delete((void*)hex_filename);
+				Module1.delete(hex_filename);
 				hex_filename = null;
 			}
 		}
 		#endregion
 
 		#region Properties
-		public uint module_id_number { get { uint value = module_id; return value; } }
-		public uint api_version { get { uint value = API_VERSION; return value; } }
-		public uint api_subversion { get { uint value = API_SUBVERSION; return value; } }
-		public uint api_aux { get { uint value = API_AUX; return value; } }
-		public unsafe string api_description { get { string value = new string(API_DESCRIPTION); return value; } }
+		public uint module_id_number { get { return module_id; } }
+		public uint api_version { get { return API_VERSION; } }
+		public uint api_subversion { get { return API_SUBVERSION; } }
+		public uint api_aux { get { return API_AUX; } }
+		public unsafe string api_description { get { return new string(API_DESCRIPTION); } }
 
 		internal unsafe void My_Intepreter(sbyte* command)
 		{
@@ -260,11 +258,11 @@ namespace SYTATOR
 			}
 		}
 
-		internal unsafe bool generic_usb_device { [return: MarshalAs(UnmanagedType.U1)] get { bool value = Module1.gaq(fwi); return value; } }
-		public bool auto_armed { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _auto_armed; return value; } }
-		public bool synci_enable { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _synci_enable; return value; } }
-		public bool synco_enable { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _synco_enable; return value; } }
-		public unsafe bool slave_mode { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _slave_mode; return value; } [param: MarshalAs(UnmanagedType.U1)] set { _slave_mode = value; Module1.SetCommonBit(device, Module1.REG_STATUS, 0x10u, value); } }
+		internal unsafe bool generic_usb_device { [return: MarshalAs(UnmanagedType.U1)] get { return Module1.gaq(fwi); } }
+		public bool auto_armed { [return: MarshalAs(UnmanagedType.U1)] get { return _auto_armed; } }
+		public bool synci_enable { [return: MarshalAs(UnmanagedType.U1)] get { return _synci_enable; } }
+		public bool synco_enable { [return: MarshalAs(UnmanagedType.U1)] get { return _synco_enable; } }
+		public unsafe bool slave_mode { [return: MarshalAs(UnmanagedType.U1)] get { return _slave_mode; } [param: MarshalAs(UnmanagedType.U1)] set { _slave_mode = value; Module1.SetCommonBit(device, Module1.REG_STATUS, 0x10u, value); } }
 		internal bool asic_ckrst
 		{
 			[param: MarshalAs(UnmanagedType.U1)]
@@ -277,9 +275,9 @@ namespace SYTATOR
 					My_Intepreter("!ckrst 0\n");
 			}
 		}
-		public bool marker_enable { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _marker_enable; return value; } }
-		public short over_sampling_rate { get { short value = _over_sampling_rate; return value; } }
-		public bool data_length_enable { [return: MarshalAs(UnmanagedType.U1)] get { bool value = true; return value; } }
+		public bool marker_enable { [return: MarshalAs(UnmanagedType.U1)] get { return _marker_enable; } }
+		public short over_sampling_rate { get { return _over_sampling_rate; } }
+		public bool data_length_enable { [return: MarshalAs(UnmanagedType.U1)] get { return true; } }
 		/// <summary>
 		/// Only when bit 0 of Options is set does a waveform manager exist; with the bit clear the
 		/// count is 0 and manager is never read. The count is read as an int and narrowed to short,
@@ -354,11 +352,11 @@ namespace SYTATOR
 		{
 			get
 			{
-				double value = Clock; return value;
+				return Clock;
 			}
 		}
-		internal unsafe bool ate { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _ate; return value; } [param: MarshalAs(UnmanagedType.U1)] set { _ate = value; Module1.SetCommonBit(device, Module1.REG_ASIC, 0x10u, value); } }
-		internal unsafe bool memory_dll { [return: MarshalAs(UnmanagedType.U1)] get { bool value = _dll; return value; } [param: MarshalAs(UnmanagedType.U1)] set { _dll = value; Module1.SetCommonBit(device, Module1.REG_ASIC + 2, 0x10u, value); } }
+		internal unsafe bool ate { [return: MarshalAs(UnmanagedType.U1)] get { return _ate; } [param: MarshalAs(UnmanagedType.U1)] set { _ate = value; Module1.SetCommonBit(device, Module1.REG_ASIC, 0x10u, value); } }
+		internal unsafe bool memory_dll { [return: MarshalAs(UnmanagedType.U1)] get { return _dll; } [param: MarshalAs(UnmanagedType.U1)] set { _dll = value; Module1.SetCommonBit(device, Module1.REG_ASIC + 2, 0x10u, value); } }
 		internal bool gal_rsel
 		{
 			[param: MarshalAs(UnmanagedType.U1)]
@@ -396,176 +394,146 @@ namespace SYTATOR
 		/// This reads sgn_manager directly with no null check, so it must not be used after
 		/// Dispose.
 		/// </summary>
-		public unsafe bool is_signature_file_exist { [return: MarshalAs(UnmanagedType.U1)] get { bool value = *((byte*)sgn_manager + 414) != 0; return value; } }
+		public unsafe bool is_signature_file_exist { [return: MarshalAs(UnmanagedType.U1)] get { return *((byte*)sgn_manager + 414) != 0; } }
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_ate(ushort freq)
 		{
 			// Every signature_* accessor looks up the record for freq through fkn and reads one
 			// byte at a fixed offset. The offsets run from 0 to 32.
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 18) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 18) != 0;
 		}
 		internal unsafe byte signature_vref(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 16);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 16);
 		}
 		internal unsafe byte signature_datan(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 17);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 17);
 		}
 		internal unsafe byte signature_sel(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 19);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 19);
 		}
 		internal unsafe byte signature_sel_offset(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 28);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 28);
 		}
 		internal unsafe byte signature_muxsel(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 23);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 23);
 		}
 		/// <summary>
 		/// The tv fields at offsets 29 to 32 are signed; the other byte fields are unsigned.
 		/// </summary>
 		internal unsafe sbyte signature_tv0(ushort freq)
 		{
-			sbyte value = *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 29);
-			return value;
+			return *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 29);
 		}
 		internal unsafe sbyte signature_tv1(ushort freq)
 		{
-			sbyte value = *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 30);
-			return value;
+			return *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 30);
 		}
 		internal unsafe sbyte signature_tv2(ushort freq)
 		{
-			sbyte value = *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 31);
-			return value;
+			return *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 31);
 		}
 		internal unsafe sbyte signature_tv3(ushort freq)
 		{
-			sbyte value = *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 32);
-			return value;
+			return *(sbyte*)((byte*)Module1.fkn(sgn_manager, freq) + 32);
 		}
 		internal unsafe byte signature_la_dcc(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 24);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 24);
 		}
 		internal unsafe byte signature_la_dly(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 25);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 25);
 		}
 		internal unsafe byte signature_ldd_duty(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 26);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 26);
 		}
 		internal unsafe byte signature_ldd_oc(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 27);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 27);
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc0(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 5) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 5) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc1(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 6) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 6) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc2(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 7) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 7) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc3(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 8) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 8) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc4(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 9) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 9) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc5(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 10) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 10) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc6(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 11) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 11) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_tc7(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 12) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 12) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_rsel(ushort freq)
 		{
-			bool value = *(byte*)Module1.fkn(sgn_manager, freq) != 0;
-			return value;
+			return *(byte*)Module1.fkn(sgn_manager, freq) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_resel(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 1) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 1) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_sesel(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 2) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 2) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_dll(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 3) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 3) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_ck2s(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 4) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 4) != 0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_la_pol(ushort freq)
 		{
-			bool value = *((byte*)Module1.fkn(sgn_manager, freq) + 22) != 0;
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 22) != 0;
 		}
 		internal unsafe byte signature_intnp_delay(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 20);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 20);
 		}
 		internal unsafe byte signature_dds_synci_delay(ushort freq)
 		{
-			byte value = *((byte*)Module1.fkn(sgn_manager, freq) + 21);
-			return value;
+			return *((byte*)Module1.fkn(sgn_manager, freq) + 21);
 		}
 
 		#endregion

@@ -29,7 +29,7 @@ public partial class DSMX
 	}
 	private unsafe void ReleaseResources()
 	{
-		Module1.@delete((void*)__user_data);
+		Module1.@delete(__user_data);
 		__user_data	= null;
 		if (dsm != null) { Module1.DestroyDsm2Clr((TALRELIO.DSM2.DSM2_CLR*)dsm, 1u); }
 		dsm	= null;
@@ -167,7 +167,7 @@ public partial class DSMX
 	{
 		uint n;
 		uint* data	= Module1.dsm_user_define_file(filename, sampling_frequency, full_frequency_word, &n);
-		Module1.@delete((void*)__user_data);
+		Module1.@delete(__user_data);
 		__user_data	= data;
 		__user_points	= n;
 		return	n;

@@ -48,8 +48,7 @@ public partial class DSM_Group_API : System.IDisposable
 	public unsafe ushort get_sn(ushort i){	return (ushort)usb_group->dsm_sn[i];		}
 	public unsafe string get_module_name(ushort i)
 	{
-		string name	=	new string(Module_Name_Server.module_name_get(256,usb_group->dsm_cat[i],usb_group->dsm_cat_sub[i],usb_group->dsm_addr[i]));
-		return	name;
+		return new string(Module_Name_Server.module_name_get(256,usb_group->dsm_cat[i],usb_group->dsm_cat_sub[i],usb_group->dsm_addr[i]));
 	}
 	protected virtual void Dispose(bool disposing)
 	{

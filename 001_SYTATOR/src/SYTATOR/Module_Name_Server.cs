@@ -26,7 +26,7 @@ namespace SYTATOR
 				name = "Unknown module";
 			byte[] text = Encoding.Default.GetBytes(name);
 			int n = Math.Min(text.Length, length - 1);
-			Module1.@delete((void*)name_buffer);
+			Module1.@delete(name_buffer);
 			name_buffer = (sbyte*)Module1.@new((uint)length);
 			for (int i = 0; i < n; i++)
 				name_buffer[i] = (sbyte)text[i];

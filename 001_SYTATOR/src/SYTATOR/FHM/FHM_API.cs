@@ -12,7 +12,7 @@ public partial class FHM_API : Common_API
 	/// </summary>
 	private unsafe void	ReleaseResources()
 		{
-			Module1.delete((void*)ini_file_name);
+			Module1.delete(ini_file_name);
 			__is_device_exist	=	false;
 			ReleaseModule();
 			Module1.destroy_USB_Group(usb_group);

@@ -16,8 +16,7 @@ public partial class WM_Group_API : System.IDisposable
 	{
 		get
 		{
-			ushort N	= (ushort)usb_group->wm_number;
-			return N;
+			return (ushort)usb_group->wm_number;
 		}
 	}
 	public unsafe ushort get_sn(ushort i){return (ushort)usb_group->wm_sn[i];}
@@ -50,7 +49,7 @@ public partial class WM_API : Common_API
 	private unsafe ColorDisplay* wm;
 	private unsafe void ReleaseResources()
 		{
-			Module1.delete((void*)ini_file_name);
+			Module1.delete(ini_file_name);
 			ReleaseModule();
 		}
 	private void ReleaseUnmanaged()
@@ -130,12 +129,12 @@ public partial class WM_API : Common_API
 		}
 	internal unsafe uint	freq_A
 		{
-			get	{	return	(uint)wm->freq_A;	}
+			get	{	return	wm->freq_A;	}
 			set	{	wm->freq_A	= value;	}
 		}
 	internal unsafe uint	freq_B
 		{
-			get	{	return	(uint)wm->freq_B;	}
+			get	{	return	wm->freq_B;	}
 			set	{	wm->freq_B	= value;	}
 		}
 	/// <summary>
@@ -172,8 +171,7 @@ public partial class WM_API : Common_API
 		}
 	internal unsafe bool	tc_get(uint index)
 		{
-			bool state = __tc[index];
-			return	state;
+			return __tc[index];
 		}
 	internal unsafe bool	*__tc;
 	internal unsafe bool	dac_reset	{	set{	Module1.fp_wm_dac_reset(wm,value);	}	}
