@@ -25,7 +25,7 @@ namespace SYTATOR
 			device = parser;
 			TALRELIO.Module_EPROM* eprom = this.eprom;
 			read_identity();
-			// The signature layout and the revision test in Module1.3.cs follow the module.
+			// The signature layout and the revision test (DeviceTypeId, DeviceRevision) follow the module.
 			Module1.DeviceTypeId = module_id;
 			Module1.DeviceRevision = device_aux;
 			int kind = *(int*)((byte*)parser + 4);
