@@ -22,38 +22,38 @@ namespace FW_Installer_API
 		{
 			List<KeyValuePair<uint, byte[]>> records = new List<KeyValuePair<uint, byte[]>>();
 			uint upper = 0;
-			int n = 0;
+			int lineNumber = 0;
 			foreach (string text in File.ReadAllLines(file))
 			{
-				n++;
+				lineNumber++;
 				string line = text.Trim();
 				if (line.Length == 0)
 					continue;
 				if (line[0] != ':' || line.Length < 11 || (line.Length - 1) % 2 != 0)
-					throw new FormatException(file + ", line " + n + ": not a HEX record");
-				byte[] b = new byte[(line.Length - 1) / 2];
-				for (int i = 0; i < b.Length; i++)
-					b[i] = byte.Parse(line.Substring(1 + i * 2, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+					throw new FormatException(file + ", line " + lineNumber + ": not a HEX record");
+				byte[] bytes = new byte[(line.Length - 1) / 2];
+				for (int i = 0; i < bytes.Length; i++)
+					bytes[i] = byte.Parse(line.Substring(1 + i * 2, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
 				byte sum = 0;
-				foreach (byte x in b)
-					sum += x;
-				if (b[0] + 5 != b.Length || sum != 0)
-					throw new FormatException(file + ", line " + n + ": bad length or checksum");
-				uint address = (uint)(b[1] << 8 | b[2]);
-				switch (b[3])
+				foreach (byte value in bytes)
+					sum += value;
+				if (bytes[0] + 5 != bytes.Length || sum != 0)
+					throw new FormatException(file + ", line " + lineNumber + ": bad length or checksum");
+				uint address = (uint)(bytes[1] << 8 | bytes[2]);
+				switch (bytes[3])
 				{
 					case 0:
-						byte[] data = new byte[b[0]];
-						Array.Copy(b, 4, data, 0, b[0]);
+						byte[] data = new byte[bytes[0]];
+						Array.Copy(bytes, 4, data, 0, bytes[0]);
 						records.Add(new KeyValuePair<uint, byte[]>(upper + address, data));
 						break;
 					case 1:
 						return records;
 					case 2:
-						upper = (uint)(b[4] << 8 | b[5]) << 4;
+						upper = (uint)(bytes[4] << 8 | bytes[5]) << 4;
 						break;
 					case 4:
-						upper = (uint)(b[4] << 8 | b[5]) << 16;
+						upper = (uint)(bytes[4] << 8 | bytes[5]) << 16;
 						break;
 				}
 			}

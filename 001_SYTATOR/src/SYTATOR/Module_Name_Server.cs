@@ -53,11 +53,11 @@ namespace SYTATOR
 						int hash = line.IndexOf('#');
 						if (hash >= 0)
 							line = line.Substring(0, hash);
-						string[] w = line.Trim().Split(new char[] { ' ', '\t' }, 4, StringSplitOptions.RemoveEmptyEntries);
-						if (w.Length == 0)
+						string[] fields = line.Trim().Split(new char[] { ' ', '\t' }, 4, StringSplitOptions.RemoveEmptyEntries);
+						if (fields.Length == 0)
 							continue;
-						names[Key(int.Parse(w[0], CultureInfo.InvariantCulture), int.Parse(w[1], CultureInfo.InvariantCulture),
-							int.Parse(w[2], CultureInfo.InvariantCulture))] = w[3].Trim();
+						names[Key(int.Parse(fields[0], CultureInfo.InvariantCulture), int.Parse(fields[1], CultureInfo.InvariantCulture),
+							int.Parse(fields[2], CultureInfo.InvariantCulture))] = fields[3].Trim();
 					}
 				}
 				return names;
