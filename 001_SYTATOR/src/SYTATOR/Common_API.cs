@@ -398,7 +398,7 @@ namespace SYTATOR
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal unsafe bool signature_ate(ushort freq)
 		{
-			// Every signature_* accessor looks up the record for freq through fkn and reads one
+			// Every signature_* accessor looks up the record for freq in sgn_manager and reads one
 			// byte at a fixed offset. The offsets run from 0 to 32.
 			return *((byte*)Module1.fkn(sgn_manager, freq) + 18) != 0;
 		}
