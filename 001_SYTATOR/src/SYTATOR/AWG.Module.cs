@@ -159,7 +159,7 @@ public partial class AWG_API
 	#region Markers
 	unsafe uint marker_start(int n) { return Module1.AwgReadParam(A251, Module1.AWG251_MARKER + 8 * n); }
 	unsafe uint marker_width(int n) { return Module1.AwgReadParam(A251, Module1.AWG251_MARKER + 8 * n + 3); }
-	unsafe bool marker_bit(int n, int b) { return (Module1.AwgReadByte(A251, Module1.AWG251_MARKER + 8 * n + 6) >> b & 1) != 0; }
+	unsafe bool marker_bit(int n, int bit) { return (Module1.AwgReadByte(A251, Module1.AWG251_MARKER + 8 * n + 6) >> bit & 1) != 0; }
 	unsafe void marker_set(int n, int at, uint value)
 	{
 		*(uint*)(Module1.MarkerOf(Record, n) + at) = value;
