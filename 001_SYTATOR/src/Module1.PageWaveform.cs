@@ -296,7 +296,7 @@ internal unsafe partial class Module1
     #endregion
 
     #region WF_UserInfo
-    internal static void ClearWaveformUnit(WaveformUnit* unit)
+    internal static void ClearWaveformUnit(WaveformRecord* unit)
     {
         string_delete((SByte**)((Byte*)unit + 16));
         string_delete((SByte**)((Byte*)unit + 8));
@@ -306,7 +306,7 @@ internal unsafe partial class Module1
         *(Int32*)((Byte*)unit + 32) = 0;
     }
 
-    internal static void UnlinkWaveformFile(WaveformUnit* unit)
+    internal static void UnlinkWaveformFile(WaveformRecord* unit)
     {
         // The file name at offset 12 is joined to the folder at offset 16.
         SByte* path = WaveformFilePath(unit);
@@ -318,9 +318,9 @@ internal unsafe partial class Module1
     /// ---------------------------------------------------------
     /// Splits fileName at its last backslash into folder and file name
     /// </summary>
-    /// <param name="unit">WaveformUnit* unit</param>
+    /// <param name="unit">WaveformRecord* unit</param>
     /// <param name="fileName">SByte* fileName</param>
-    internal static void SetWaveformPath(WaveformUnit* unit, SByte* fileName)
+    internal static void SetWaveformPath(WaveformRecord* unit, SByte* fileName)
     {
         if (fileName == null)
         {
@@ -357,7 +357,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void SetWaveformName(WaveformUnit* unit, SByte* fileName)
+    internal static void SetWaveformName(WaveformRecord* unit, SByte* fileName)
     {
         string_delete((SByte**)((Byte*)unit + 8));
         strasgn((SByte**)((Byte*)unit + 8), fileName);

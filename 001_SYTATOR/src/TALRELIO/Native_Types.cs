@@ -1,4 +1,3 @@
-global using WaveformUnit = TALRELIO.WFU;
 global using WaveformRecord = TALRELIO.WFU;
 using System;
 using System.Runtime.CompilerServices;
