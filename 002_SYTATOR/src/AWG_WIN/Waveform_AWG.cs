@@ -233,7 +233,7 @@ namespace AWG_WIN
         
         public void SaveAs_Waveform_File(object sender, EventArgs e)
         {
-            string s, fnwself;
+            string file_name, base_name;
             Waveform_Utility_AWG Utility = new Waveform_Utility_AWG();
             int i, j;
             try
@@ -244,15 +244,15 @@ namespace AWG_WIN
                 j = 0;
                 // The name is lower-cased and any ".wfa" is stripped for the dialog. For example,
                 // "Pulse.WFA" becomes "pulse".
-                s = awg.get_filename(i).ToLower();
-                if (s.EndsWith(".wfa"))
+                file_name = awg.get_filename(i).ToLower();
+                if (file_name.EndsWith(".wfa"))
                 {
-                    j = s.IndexOf(".wfa");
-                    fnwself = s.Substring(0, j);
+                    j = file_name.IndexOf(".wfa");
+                    base_name = file_name.Substring(0, j);
                 }
                 else
-                    fnwself = s;
-                Utility.FileName = fnwself;
+                    base_name = file_name;
+                Utility.FileName = base_name;
                 Utility.WaveformName = awg.get_name(i);
                 Utility.Code = WaveformCode;
                 Utility.DataLength = DataLength;
@@ -279,13 +279,13 @@ namespace AWG_WIN
                 }
                 if (Utility.ShowDialog() == DialogResult.OK)
                 {
-                    s = Utility.FileName;
+                    file_name = Utility.FileName;
                     // The extension is added back only if the user left it off.
-                    if (!s.EndsWith(".wfa"))
+                    if (!file_name.EndsWith(".wfa"))
                     {
-                        s += ".wfa";
+                        file_name += ".wfa";
                     }
-                    awg.wf_set_filename(s);
+                    awg.wf_set_filename(file_name);
                     awg.wf_set_name(Utility.WaveformName);
                     awg.code = (int)Utility.Code;
                     awg.data_length = Utility.DataLength;
@@ -305,11 +305,11 @@ namespace AWG_WIN
                     awg.marker3_polarity = Utility.Marker3_Polarity;
                     if (awg.need_list)
                     {
-                        MessageBox.Show("Current_WF_FileName: " + WF.GenericFileName(s));
+                        MessageBox.Show("Current_WF_FileName: " + WF.GenericFileName(file_name));
                         // The dialog's parameters are saved under the new file name in the
                         // selected waveform's directory, then WF reloads from that copy.
-                        Utility.WF.save_xml(awg.get_WF_directory(GetCurrentWF()) + @"\" + WF.GenericFileName(s));
-                        WF.ini(ref awg, awg.get_WF_directory(GetCurrentWF()) + @"\" + WF.GenericFileName(s));
+                        Utility.WF.save_xml(awg.get_WF_directory(GetCurrentWF()) + @"\" + WF.GenericFileName(file_name));
+                        WF.ini(ref awg, awg.get_WF_directory(GetCurrentWF()) + @"\" + WF.GenericFileName(file_name));
                     }
                     // Save_Waveform_File writes awg, refreshes the list and restores the selection
                     // text.
@@ -536,28 +536,28 @@ namespace AWG_WIN
             }
             set
             {
-                uint value_tmp;
-                value_tmp = value;
+                uint rounded;
+                rounded = value;
                 // The length is rounded down to the module's block size. 0x1234 becomes 0x1220 for
                 // module 0x1400 (32), 0x1200 for 0x2200 (64) and 0x1230 otherwise (16). Values
                 // below one block become 0.
                 switch (awg.module_id)
                 {
                     case 0x1400:
-                        value_tmp /= 32;
-                        value_tmp *= 32;
+                        rounded /= 32;
+                        rounded *= 32;
                         break;
                     case 0x2200:
-                        value_tmp /= 64;
-                        value_tmp *= 64;
+                        rounded /= 64;
+                        rounded *= 64;
                         break;
                     default:
-                        value_tmp /= 16;
-                        value_tmp *= 16;
+                        rounded /= 16;
+                        rounded *= 16;
                         break;
                 }
-                tb_DataLength.Text = value_tmp.ToString("X");
-                awg.data_length = value_tmp;
+                tb_DataLength.Text = rounded.ToString("X");
+                awg.data_length = rounded;
             }
         }
         
@@ -997,26 +997,26 @@ namespace AWG_WIN
             }
         }
         
-        private uint MarkerChanged(TextBox x, UInt32 y, int z)
+        private uint MarkerChanged(TextBox box, UInt32 value, int index)
         {
             // While Freeze is held, the old value is returned and the box text is ignored.
             if (Freeze)
             {
                 MessageBox.Show("Freeze!!\n");
-                return y;
+                return value;
             }
             try
             {
                 // The text is parsed as 32-bit hex and cast to uint, so "FFFFFFFF" gives
-                // 0xFFFFFFFF. On a parse failure the previous value y is kept.
-                y = (uint)Convert.ToInt32(x.Text, 16);
+                // 0xFFFFFFFF. On a parse failure the previous value is kept.
+                value = (uint)Convert.ToInt32(box.Text, 16);
             }
             catch (Exception)
             {
-                if (x.Text.Length != 0)
-                    MessageBox.Show("Invalid Marker Number " + x.Text);
+                if (box.Text.Length != 0)
+                    MessageBox.Show("Invalid Marker Number " + box.Text);
             }
-            return y;
+            return value;
         }
         
         public void DownLoadWaveform(object sender, EventArgs e)
@@ -1092,9 +1092,9 @@ namespace AWG_WIN
             _StatusProgress.Value = e.ProgressPercentage;
         }
         
-        public void UserPageControl(bool x)
+        public void UserPageControl(bool show)
         {
-            if (x)
+            if (show)
             {
                 this.Controls.Add(user_page_control);
             }
@@ -1106,16 +1106,16 @@ namespace AWG_WIN
 
         public void NeedWaveformDetailList(object sender, EventArgs e)
         {
-            int ws;
+            int code;
             SYTATOR.Waveform_Code Wform=new SYTATOR.Waveform_Code();
 
             try
             {
                 // Only codes 0..255 that have specific parameters are offered. 256 is added as the
                 // user-defined entry.
-                for (ws = 0; ws < 256; ws++)
-                    if (awg.waveform_specific_parameter_n(ws) != 0)
-                        Wform.assign_waveform(ws, awg.style(ws));
+                for (code = 0; code < 256; code++)
+                    if (awg.waveform_specific_parameter_n(code) != 0)
+                        Wform.assign_waveform(code, awg.style(code));
                 Wform.assign_waveform(256, "User-Defined");
                 Wform.ini();
                 Wform.DefaultWaveform(0);
@@ -1258,19 +1258,19 @@ namespace AWG_WIN
             Freeze = false;
         }
 
-        public void WaveformCode_set(int x)
+        public void WaveformCode_set(int value)
         {
-            _WaveformCode.Text = x.ToString();
+            _WaveformCode.Text = value.ToString();
             // Passing null arguments is fine because WaveformCodeChanged uses neither. The Freeze
             // check still applies.
             WaveformCodeChanged(null, null);
         }
 
-        public void DataLength_set(int x)
+        public void DataLength_set(int value)
         {
             // The int is cast to uint, so a negative value wraps around before it is rounded down
             // to the block size.
-            DataLength = (uint)x;
+            DataLength = (uint)value;
         }
     }
 }

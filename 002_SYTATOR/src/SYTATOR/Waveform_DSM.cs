@@ -108,9 +108,9 @@ namespace SYTATOR
             this.user_page_control.TabIndex = this._gb_LinearChirp.TabIndex;
         }
 
-        public void FreezeIO(bool x)
+        public void FreezeIO(bool freeze)
         {
-            _TB.Enabled = !x;
+            _TB.Enabled = !freeze;
         }
 
         private void Trigger_Click(object sender, EventArgs e)
@@ -160,16 +160,16 @@ namespace SYTATOR
             backgroundWorker1.RunWorkerAsync("!download");
 
             _StatusProgress.Value = 0;
-            int p = 0;
+            int progress = 0;
             // The loop ends on the progress the device reports, or when the worker has ended short
             // of 99, as a failed download does; DoEvents lets the worker's end come in.
-            while (p < 99 && backgroundWorker1.IsBusy)
+            while (progress < 99 && backgroundWorker1.IsBusy)
             {
                 System.Threading.Thread.Sleep(250);
                 Application.DoEvents();
                 device.update();
-                p = device.progress;
-                _StatusProgress.Value = p;
+                progress = device.progress;
+                _StatusProgress.Value = progress;
             }
             _StatusProgress.Value = 0;
             device.update();
@@ -193,7 +193,7 @@ namespace SYTATOR
             enable_GUI();
         }
 
-        public void tracking_waveform(object o, EventArgs e)
+        public void tracking_waveform(object sender, EventArgs e)
         { 
             current_waveform.display();
         }
@@ -259,14 +259,14 @@ namespace SYTATOR
             }
             set
             {
-                int x = 0;
+                int page_tag = 0;
                 // Codes at or above 0x10000 carry a page number in the upper bits. Only the low 16
-                // bits are the waveform code. Example: 0x300FF gives x = 3 and code 0xFF, which
+                // bits are the waveform code. Example: 0x300FF gives page_tag = 3 and code 0xFF, which
                 // selects page (3 - 1) & 7 = 2. This is the inverse of save_chaeck_code_extra,
                 // which adds (page + 1) << 16.
                 if (value >= (1 << 16))
                 {
-                    x = value >> 16;
+                    page_tag = value >> 16;
                     value &= (1 << 16) - 1;
                 }
                 tb_WaveformCode.Text = value.ToString();
@@ -312,9 +312,9 @@ namespace SYTATOR
                             this.Controls.Remove(this.GB_UserDefine.groupBox1);
                             NeedToRemove = false;
                         }
-                        // x == 0 means no page was encoded in the code, so the current page is
+                        // page_tag == 0 means no page was encoded in the code, so the current page is
                         // kept.
-                        if (x != 0) single_page_control.Page = (UInt16)((x - 1) & 0x7);
+                        if (page_tag != 0) single_page_control.Page = (UInt16)((page_tag - 1) & 0x7);
                         break;
 
                    default:
@@ -454,18 +454,18 @@ namespace SYTATOR
 
         public void save_chaeck_code_extra()
         {
-            int x = 0;
+            int page = 0;
             switch (device.code)
             {
                 
                 case 253:
                 case 254:
                 case 255:
-                    x = single_page_control.Page;
+                    page = single_page_control.Page;
                     // The page is stored as page + 1 so that 0 in the upper bits still means "no
                     // page", which is how the WaveformCode setter reads it. Do not call this twice
                     // before save_WF, because the value is added to device.code, not assigned.
-                    device.code += (x + 1) << 16; // This field indicate the Page that user want to save. Let software to overide device.code
+                    device.code += (page + 1) << 16; // This field indicate the Page that user want to save. Let software to overide device.code
                     break;
                 default:
                     break;
@@ -685,30 +685,30 @@ namespace SYTATOR
 
         /// <summary>
         /// Parses a hex frequency word from the box. When Freeze is set, or the text does not
-        /// parse, the previous value y is returned unchanged, so bad input never alters the device.
-        /// The z argument is not read.
+        /// parse, the previous value is returned unchanged, so bad input never alters the device.
+        /// The index argument is not read.
         /// </summary>
-        private UInt64 FreqCodeChanged(TextBox x, UInt64 y, int z)
+        private UInt64 FreqCodeChanged(TextBox box, UInt64 value, int index)
         {
-            if (Freeze) return y;
+            if (Freeze) return value;
             else
             {
-                try { y = (UInt64)Convert.ToInt64(x.Text, 16); }
-                catch (Exception ex) { if (x.Text.Length != 0) MessageBox.Show("Invalid Number " + x.Text); }
-                return y;
+                try { value = (UInt64)Convert.ToInt64(box.Text, 16); }
+                catch (Exception ex) { if (box.Text.Length != 0) MessageBox.Show("Invalid Number " + box.Text); }
+                return value;
             }
         }
 
-        private UInt64 FreqChanged(TextBox x, UInt64 y, int z)
+        private UInt64 FreqChanged(TextBox box, UInt64 value, int index)
         {
-            if (Freeze) return y;
+            if (Freeze) return value;
             else
             {
                 // This is the inverse of the display formula: word = FULL_FREQ_WORD * Hz /
                 // SamplingFrequency, truncated toward zero by the cast.
-                try { y = (UInt64)(FULL_FREQ_WORD * (Convert.ToDouble(x.Text) / SamplingFrequency)); }
-                catch (Exception ex) { if (x.Text.Length != 0) MessageBox.Show("Invalid Number " + x.Text); }
-                return y;
+                try { value = (UInt64)(FULL_FREQ_WORD * (Convert.ToDouble(box.Text) / SamplingFrequency)); }
+                catch (Exception ex) { if (box.Text.Length != 0) MessageBox.Show("Invalid Number " + box.Text); }
+                return value;
             }
         }
 
@@ -833,14 +833,14 @@ namespace SYTATOR
             _Marker2_Polarity.Checked = Marker2_Polarity;
         }
 
-        private UInt32 MarkerChanged(TextBox x, UInt32 y, int z)
+        private UInt32 MarkerChanged(TextBox box, UInt32 value, int index)
         {
-            if (Freeze) return y;
+            if (Freeze) return value;
             else
             {
-                try { y = (UInt32)Convert.ToInt32(x.Text, 16); }
-                catch (Exception ex) { if (x.Text.Length != 0) MessageBox.Show("Invalid Number " + x.Text); }
-                return y;
+                try { value = (UInt32)Convert.ToInt32(box.Text, 16); }
+                catch (Exception ex) { if (box.Text.Length != 0) MessageBox.Show("Invalid Number " + box.Text); }
+                return value;
             }
         }
 
@@ -878,9 +878,9 @@ namespace SYTATOR
 
         private void Marker_Start_Changed(object sender, EventArgs e)
         {
-            TextBox Lier = (TextBox)sender;
+            TextBox box = (TextBox)sender;
 
-            if (Lier.Name.Equals("_Marker2_Start")) { Marker2_Start = MarkerChanged(_Marker2_Start, Marker2_Start, 0); }
+            if (box.Name.Equals("_Marker2_Start")) { Marker2_Start = MarkerChanged(_Marker2_Start, Marker2_Start, 0); }
         }
 
         private void Marker_Start_KeyDown(object sender, KeyEventArgs e)
@@ -891,8 +891,8 @@ namespace SYTATOR
 
         private void Marker_Width_Changed(object sender, EventArgs e)
         {
-            TextBox Lier = (TextBox)sender;
-            if (Lier.Name.Equals("_Marker2_Width")) { Marker2_Width = MarkerChanged(_Marker2_Width, Marker2_Width, 0); }
+            TextBox box = (TextBox)sender;
+            if (box.Name.Equals("_Marker2_Width")) { Marker2_Width = MarkerChanged(_Marker2_Width, Marker2_Width, 0); }
         }
 
         private void Marker_Width_KeyDown(object sender, KeyEventArgs e)
@@ -903,16 +903,16 @@ namespace SYTATOR
 
         private void Marker_Enabled_Changed(object sender, EventArgs e)
         {
-            CheckBox Lier = (CheckBox)sender;
+            CheckBox box = (CheckBox)sender;
 
-            if (Lier.Name.Equals("_Marker2_Enabled")) { Marker2_Enabled = _Marker2_Enabled.Checked; }
+            if (box.Name.Equals("_Marker2_Enabled")) { Marker2_Enabled = _Marker2_Enabled.Checked; }
         }
 
         private void Marker_Polarity_Changed(object sender, EventArgs e)
         {
-            CheckBox Lier = (CheckBox)sender;
+            CheckBox box = (CheckBox)sender;
 
-            if (Lier.Name.Equals("_Marker2_Polarity")) { Marker2_Polarity = _Marker2_Polarity.Checked; }
+            if (box.Name.Equals("_Marker2_Polarity")) { Marker2_Polarity = _Marker2_Polarity.Checked; }
         }
 
         #endregion
@@ -945,7 +945,7 @@ namespace SYTATOR
 
         private void DataLengthAuto(object sender, EventArgs e)
         {
-            UInt64 step = 0;
+            UInt64 steps = 0;
             UInt64 length = DataLength - 1;
             // The number of chirp steps needed to go from start to stop at the current step word
             // becomes the new data length. A falling chirp's step word is the complement of its
@@ -954,18 +954,18 @@ namespace SYTATOR
             try
             {
                 if (Chirp2 > Chirp1)
-                    step = (Chirp2 - Chirp1) / (Chirp3);
+                    steps = (Chirp2 - Chirp1) / (Chirp3);
                 else if (Chirp2 < Chirp1)
                 {
-                    step = ((Chirp1 - Chirp2) / ((UInt32)~Chirp3));
+                    steps = ((Chirp1 - Chirp2) / ((UInt32)~Chirp3));
                 }
-                else step = 0x1000; // 4096
+                else steps = 0x1000; // 4096
             }
             catch (DivideByZeroException) { MessageBox.Show("Invalid Step Code " + Chirp3.ToString("X")); return; }
             // The length is rounded up to a multiple of 4. Example: 4093 becomes 4096.
-            while (step % 4 != 0) { step++; }
+            while (steps % 4 != 0) { steps++; }
 
-            DataLength = step;
+            DataLength = steps;
         }
 
         private void DataLengthChanged(object sender, EventArgs e)
@@ -985,15 +985,15 @@ namespace SYTATOR
             }
             set
             {
-                UInt64 sw = 0x1000;
+                UInt64 clocks = 0x1000;
                 try
                 {
                     // This is the inverse of the getter. The clock count is rounded up to a
                     // multiple of 4 and then divided by Update_Cycle (8). Example: 32768 ns at 1
                     // GHz gives 32768 clocks, so DataLength is 4096.
-                    sw = (UInt64)(value * this.Clock / 1000000000.0);
-                    while (sw % 4 != 0) sw++;
-                    DataLength = sw / (UInt64)this.Update_Cycle;
+                    clocks = (UInt64)(value * this.Clock / 1000000000.0);
+                    while (clocks % 4 != 0) clocks++;
+                    DataLength = clocks / (UInt64)this.Update_Cycle;
                 }
                 catch (Exception ex) { MessageBox.Show("Invalid Sweep Time"); }
             }
@@ -1111,33 +1111,33 @@ namespace SYTATOR
             }
         }
 
-        private bool TextConversion(String x, ref UInt32 y)
+        private bool TextConversion(String text, ref UInt32 value)
         {
             try
             {
-                y = Convert.ToUInt32(x, 16);
+                value = Convert.ToUInt32(text, 16);
                 return true;
             }
-            catch (Exception ex) { MessageBox.Show("Illigal Hexdecimal Number " + x); }
+            catch (Exception ex) { MessageBox.Show("Illigal Hexdecimal Number " + text); }
             return false;
         }
 
         private void Text_Changed(object sender, EventArgs e)
         {
             if (Freeze) return;
-            TextBox Lier = new TextBox();
+            TextBox box = new TextBox();
             UInt32 temp = 0;
-            Lier = (TextBox)sender;
+            box = (TextBox)sender;
             try
             {
                 // One handler serves all three reset boxes, and the control name picks the target.
                 // TextConversion already shows an error for bad hex, and the old value is kept in
                 // that case.
-                if (Lier.Name.CompareTo("_Reset_T1") == 0) { if (TextConversion(Lier.Text, ref temp)) Reset_T1 = temp; }
-                if (Lier.Name.CompareTo("_Reset_T2") == 0) { if (TextConversion(Lier.Text, ref temp)) Reset_T2 = temp; }
-                if (Lier.Name.CompareTo("_Reset_T3") == 0) { if (TextConversion(Lier.Text, ref temp)) Reset_T3 = temp; }
+                if (box.Name.CompareTo("_Reset_T1") == 0) { if (TextConversion(box.Text, ref temp)) Reset_T1 = temp; }
+                if (box.Name.CompareTo("_Reset_T2") == 0) { if (TextConversion(box.Text, ref temp)) Reset_T2 = temp; }
+                if (box.Name.CompareTo("_Reset_T3") == 0) { if (TextConversion(box.Text, ref temp)) Reset_T3 = temp; }
             }
-            catch (Exception ex) { MessageBox.Show("Error in Converting " + sender.ToString() + "::" + Lier.Text); }
+            catch (Exception ex) { MessageBox.Show("Error in Converting " + sender.ToString() + "::" + box.Text); }
         }
 
 
@@ -1152,9 +1152,9 @@ namespace SYTATOR
 
         #region "PageControl"
 
-        public void UserPageControl(bool x)
+        public void UserPageControl(bool show)
         {
-            if (x)
+            if (show)
             {
                 this.Controls.Add(this.user_page_control);
             }
@@ -1164,10 +1164,10 @@ namespace SYTATOR
             }
         }
 
-        public void SinglePageControl(bool x)
+        public void SinglePageControl(bool show)
         {
 
-            if (x)
+            if (show)
             {
                 this.Controls.Add(this.single_page_control);
             }
