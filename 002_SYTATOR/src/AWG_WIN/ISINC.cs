@@ -106,34 +106,34 @@ namespace AWG_WIN
         private void Text_Changed(object sender, EventArgs e)
         {
             if (Freeze) return;
-            TextBox t = (TextBox)sender;
-            if (t.Name.Equals("_Full_Scale"))
+            TextBox box = (TextBox)sender;
+            if (box.Name.Equals("_Full_Scale"))
             {
                 // A failed parse shows a message and yields 0, so invalid text still writes 0 to
                 // the device.
-                Full_Scale = My_Convert_Int(t.Text);
+                Full_Scale = My_Convert_Int(box.Text);
             } else
-            if (t.Name.Equals("_Scaling_Factor"))
+            if (box.Name.Equals("_Scaling_Factor"))
             {
-                Scaling_Factor = My_Convert_Double(t.Text);
+                Scaling_Factor = My_Convert_Double(box.Text);
             } else
-            if (t.Name.Equals("_F_isinc"))
+            if (box.Name.Equals("_F_isinc"))
             {
-                F_isinc = My_Convert_Double(t.Text);
+                F_isinc = My_Convert_Double(box.Text);
             } else
-            if(t.Name.Equals("_G_isinc"))
+            if(box.Name.Equals("_G_isinc"))
             {
-                G_isinc = My_Convert_Double(t.Text);
+                G_isinc = My_Convert_Double(box.Text);
             } else
-            if (t.Name.Equals("_TDT_Start"))
+            if (box.Name.Equals("_TDT_Start"))
             {
                 // Start and width are typed in hex. For example "1A" gives 26, and 26 is shown
                 // back as "1A".
-                TDT_Start = My_Convert_Hex(t.Text);
+                TDT_Start = My_Convert_Hex(box.Text);
             } else
-            if (t.Name.Equals("_TDT_Width"))
+            if (box.Name.Equals("_TDT_Width"))
             {
-                TDT_Width = My_Convert_Hex(t.Text);
+                TDT_Width = My_Convert_Hex(box.Text);
             }
 
 
@@ -153,12 +153,12 @@ namespace AWG_WIN
         /// <summary>
         /// Accepts 0..FFFF. Bad or out-of-range text shows a message and returns 0.
         /// </summary>
-        private UInt16 My_Convert_Hex(String x)
+        private UInt16 My_Convert_Hex(String text)
         {
             UInt16 d = 0;
             try
             {
-                d = Convert.ToUInt16(x, 16);
+                d = Convert.ToUInt16(text, 16);
             }
             catch (Exception)
             {
@@ -171,12 +171,12 @@ namespace AWG_WIN
         /// <summary>
         /// Range is -32768..32767. Anything else shows a message and returns 0.
         /// </summary>
-        private Int16 My_Convert_Int(String x)
+        private Int16 My_Convert_Int(String text)
         {
             Int16 d = 0;
             try
             {
-                d = Convert.ToInt16(x);
+                d = Convert.ToInt16(text);
             }
             catch (Exception)
             {
@@ -189,12 +189,12 @@ namespace AWG_WIN
         /// Parsed with the current culture's decimal separator. On failure it shows a message and
         /// returns 0.0.
         /// </summary>
-        private Double My_Convert_Double(String x)
+        private Double My_Convert_Double(String text)
         {
             Double d = 0.0;
             try
             {
-                d = Convert.ToDouble(x);
+                d = Convert.ToDouble(text);
             }
             catch (Exception)
             {

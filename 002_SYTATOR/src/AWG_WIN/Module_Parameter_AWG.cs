@@ -577,9 +577,9 @@ namespace AWG_WIN
         /// </summary>
         private void DAC_Mask_Changed(object sender, EventArgs e)
         {
-            uint hexadecimal = 0;
-            for (int i = _DAC_Mask.Value; i < 12; i++) { hexadecimal += (uint)(1 << i); }
-            awg.My_Intepreter("!mask "+hexadecimal.ToString("X"));
+            uint mask = 0;
+            for (int i = _DAC_Mask.Value; i < 12; i++) { mask += (uint)(1 << i); }
+            awg.My_Intepreter("!mask "+mask.ToString("X"));
             label_DAC_Mask.Text = "DAC Data Mask " + _DAC_Mask.Value.ToString();
         }
         /// <summary>

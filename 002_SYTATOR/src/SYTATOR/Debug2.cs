@@ -27,19 +27,19 @@ namespace SYTATOR
         {
             dac_mask = new my_mask();
             // Lays out at most 12 DAC bit boxes, 6 per row 60 px apart, with rows 20 px apart. Bit
-            // number j*6+k is used both as the list index and as the mask bit, so dac_mask[n].b ==
+            // number j*6+k is used both as the list index and as the mask bit, so dac_mask[n].bit ==
             // n. For example, j=1, k=2 gives bit 8 at (135, 35). dac_bit values above 12 add no
             // more boxes.
-            for (int i = 15, j = 0; j < 2; j++)
+            for (int y = 15, j = 0; j < 2; j++)
             {
                 for (int x = 15, k = 0; k < 6 && j * 6 + k < dac_bit; k++,x+=60)
                 {
                     dac_mask.Add(new mask_bit());
-                    dac_mask[j * 6 + k].ini(x, i, (ushort)(j * 6 + k), (j * 6 + k).ToString(),new System.EventHandler(DACMaskChanged));
+                    dac_mask[j * 6 + k].ini(x, y, (ushort)(j * 6 + k), (j * 6 + k).ToString(),new System.EventHandler(DACMaskChanged));
                     _DACMask.Controls.Add(dac_mask[j * 6 + k]);
                 }
 
-                i += 20;
+                y += 20;
             }
 
             ini_ram_mask(ram_number);
@@ -54,13 +54,13 @@ namespace SYTATOR
         /// </summary>
         private void DACMaskChanged(object sender, EventArgs e)
         {
-            uint m = 0;
+            uint mask = 0;
 
             if (_DacMaskEnabled.Checked == false) ((Common_API)awg).My_Intepreter("!mask " +0xffffff.ToString("X"));
             else
             {
-                foreach (mask_bit x in dac_mask) if (x.Checked) m |= (uint)(1 << x.b);
-                ((Common_API)awg).My_Intepreter("!mask " + m.ToString("X"));
+                foreach (mask_bit box in dac_mask) if (box.Checked) mask |= (uint)(1 << box.bit);
+                ((Common_API)awg).My_Intepreter("!mask " + mask.ToString("X"));
             }
         }
 
@@ -70,7 +70,7 @@ namespace SYTATOR
         /// </summary>
         private void _DACMaskReset_Click(object sender, EventArgs e)
         {
-            foreach (mask_bit x in dac_mask) x.Checked = true;
+            foreach (mask_bit box in dac_mask) box.Checked = true;
             DACMaskChanged(null, null);
         }
         #endregion DACEvent Handling
@@ -153,16 +153,16 @@ namespace SYTATOR
         /// </summary>
         private void RAMMaskChanged(object sender, EventArgs e)
         {
-            uint m=0;
+            uint mask=0;
 
             if (_RAMMaskEnabled.Checked == false) ((Common_API)awg).My_Intepreter("!mask_ram_rst ");
             else
             {
                 foreach (my_mask my_msk in ram_mask)
                 {
-                    m = 0;
-                    foreach (mask_bit x in my_msk) if (x.Checked) m |= (uint)(1 << x.b);
-                    ((Common_API)awg).My_Intepreter("!mask_ram " + my_msk.id.ToString() + " " + m.ToString("X"));
+                    mask = 0;
+                    foreach (mask_bit box in my_msk) if (box.Checked) mask |= (uint)(1 << box.bit);
+                    ((Common_API)awg).My_Intepreter("!mask_ram " + my_msk.id.ToString() + " " + mask.ToString("X"));
                 }
             }
         }
@@ -173,10 +173,10 @@ namespace SYTATOR
         /// </summary>
         private void ColumnDoubleClick(object sender, EventArgs e)
         {
-            my_label my_tmp = (my_label)sender;
-            int i = my_tmp.id;
-            bool b = ram_mask[0][i].Checked;
-            foreach (my_mask my_msk in ram_mask) my_msk[i].Checked = !b;
+            my_label label = (my_label)sender;
+            int i = label.id;
+            bool first_checked = ram_mask[0][i].Checked;
+            foreach (my_mask my_msk in ram_mask) my_msk[i].Checked = !first_checked;
             RAMMaskChanged(null, null);
         }
 
@@ -185,10 +185,10 @@ namespace SYTATOR
         /// </summary>
         private void RowDoubleClick(object sender, EventArgs e)
         {
-            my_label my_tmp = (my_label)sender;
-            int i = my_tmp.id;
-            bool b = ram_mask[i][0].Checked;
-            for (int j = 0; j < ram_bit_number; j++) ram_mask[i][j].Checked = !b;
+            my_label label = (my_label)sender;
+            int i = label.id;
+            bool first_checked = ram_mask[i][0].Checked;
+            for (int j = 0; j < ram_bit_number; j++) ram_mask[i][j].Checked = !first_checked;
             RAMMaskChanged(null, null); 
         }
 
@@ -196,11 +196,11 @@ namespace SYTATOR
         /// Each changed box raises RAMMaskChanged on its own, and then the whole grid is sent once
         /// more at the end.
         /// </summary>
-        private void RAMMask_set_all(bool y)
+        private void RAMMask_set_all(bool check)
         {
             foreach (my_mask my_msk in ram_mask) 
             {
-                foreach (mask_bit x in my_msk) x.Checked = y;
+                foreach (mask_bit box in my_msk) box.Checked = check;
             }
             RAMMaskChanged(null, null); 
         }
@@ -250,7 +250,7 @@ namespace SYTATOR
 
     public class mask_bit : System.Windows.Forms.CheckBox
     {
-        public ushort b;
+        public ushort bit;
 
         public mask_bit()
         {
@@ -259,23 +259,23 @@ namespace SYTATOR
             Checked = true;
         }
 
-        public void ini(int x, int y, ushort c, string _name, EventHandler z)
+        public void ini(int x, int y, ushort number, string _name, EventHandler handler)
         {
             this.AutoSize = true;
             this.Name = _name;
             this.Location = new System.Drawing.Point(x, y);
-            CheckedChanged += z;
-            this.Text = c.ToString();
-            b = c;
+            CheckedChanged += handler;
+            this.Text = number.ToString();
+            bit = number;
         }
-        public void ini(int x, int y, ushort c,string _text, string _name, EventHandler z)
+        public void ini(int x, int y, ushort number,string _text, string _name, EventHandler handler)
         {
             this.AutoSize = true;
             this.Name = _name;
             this.Location = new System.Drawing.Point(x, y);
-            CheckedChanged += z;
+            CheckedChanged += handler;
             this.Text = _text;
-            b = c;
+            bit = number;
         }
 
     }

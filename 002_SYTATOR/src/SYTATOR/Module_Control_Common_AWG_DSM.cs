@@ -179,7 +179,7 @@ namespace SYTATOR
         public void ini_setup(string ini_file)
         {
             string str = "";
-            Boolean temp;
+            Boolean freeze_old;
             StreamReader sr = null;
             String input;
             string inp;
@@ -193,7 +193,7 @@ namespace SYTATOR
 
             // Remembers the previous Freeze state so it is restored on both the success and the
             // error path.
-            temp = Freeze;
+            freeze_old = Freeze;
             IniFile = ini_file;
 
             if (Debug == true)
@@ -424,7 +424,7 @@ namespace SYTATOR
                     MessageBox.Show("module_common.ini_setup - 6");
                 sr.Close();
                 // A failure before this line is closed by the catch, which also restores Freeze.
-                Freeze = temp;
+                Freeze = freeze_old;
 
 
             }
@@ -432,7 +432,7 @@ namespace SYTATOR
             catch (Exception ex1)
             {
                 ex = ex1;
-                Freeze = temp;
+                Freeze = freeze_old;
                 if (sr != null)
                     sr.Close();
 

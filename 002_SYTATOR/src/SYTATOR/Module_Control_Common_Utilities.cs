@@ -323,13 +323,13 @@ namespace SYTATOR
             this.Text = "Unknown";
             this.UseVisualStyleBackColor = true;
         }
-        public void ini_hook(int x, int y, string name, ushort c, System.EventHandler z)
+        public void ini_hook(int x, int y, string name, ushort c, System.EventHandler handler)
         {
             this.Location = new System.Drawing.Point(x, y);
             this.Name = "_" + name;
             this.Text = name;
             code = c;
-            this.Click += new EventHandler(z);
+            this.Click += new EventHandler(handler);
         }
 
 

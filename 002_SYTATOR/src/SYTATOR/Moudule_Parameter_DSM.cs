@@ -48,7 +48,7 @@ namespace SYTATOR
 		#region Class Instances
 		
 		public SYTATOR.DSM.DSMX dsm;
-		public delegate void Void_String_Delegate(string block1); 
+		public delegate void Void_String_Delegate(string command); 
 		public Void_String_Delegate Command;
 		public delegate double Double_Void_Delegate();
 		public Double_Void_Delegate ClockGet;
@@ -593,20 +593,20 @@ namespace SYTATOR
 
 		void OversamplingChanged(object sender, EventArgs e)
 		{
-			int OS = Convert.ToInt32(cmb_OverSampling.Text);
-			int os = 0;
+			int factor = Convert.ToInt32(cmb_OverSampling.Text);
+			int code = 0;
 			
 			// Maps the factor to the divider code 1→1, 2→2, 4→3. The list holds no "0", so that
 			// case is never reached from the combo.
-			switch (OS)
+			switch (factor)
 			{
-				case 0: os = 0; break;
-				case 1: os = 1; break;
-				case 2: os = 2; break;
-				case 4: os = 3; break;
+				case 0: code = 0; break;
+				case 1: code = 1; break;
+				case 2: code = 2; break;
+				case 4: code = 3; break;
 			}
 			
-			Command("@div " + os.ToString());
+			Command("@div " + code.ToString());
 		}
 		
 		void DDS_Reset_Click(object sender, EventArgs e)

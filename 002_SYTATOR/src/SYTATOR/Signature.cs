@@ -1105,10 +1105,10 @@ namespace SYTATOR
 			// Inverse of the setter's mapping: tick * 100 + offset, in MHz. Tick 12 with offset
 			// 2000 gives 3200 MHz, passed to ClockSet as 3.2e9 Hz. The ushort arithmetic wraps
 			// above 65535.
-			ushort temp = (ushort) _TB_Clock.Value;
-			temp*=100;
-			temp+=__ClockFrequencyOffset;
-			ClockSet(temp*1e6);
+			ushort mhz = (ushort) _TB_Clock.Value;
+			mhz*=100;
+			mhz+=__ClockFrequencyOffset;
+			ClockSet(mhz*1e6);
 		}
 
 		public short quantize(short x)
@@ -1134,17 +1134,17 @@ namespace SYTATOR
 			}
 			set
 			{
-				short temp=0;
+				short position=0;
 				try
 				{
 					//Grandfathered code--not even deprecated-quantize
-					temp=(short) (quantize(value)-__VREF_OFFSET);
-					if(temp<0) temp=0;
-					else if(temp>_TB_VREF.Maximum) temp=(short) _TB_VREF.Maximum;
-					_TB_VREF.Value=temp;
+					position=(short) (quantize(value)-__VREF_OFFSET);
+					if(position<0) position=0;
+					else if(position>_TB_VREF.Maximum) position=(short) _TB_VREF.Maximum;
+					_TB_VREF.Value=position;
 					// The stored value is rebuilt from the clamped position, so it always lands on
 					// a step the slider can show.
-					__VREF=dequantize((short)(temp+__VREF_OFFSET));
+					__VREF=dequantize((short)(position+__VREF_OFFSET));
 					_VREF.Text=__VREF.ToString();
 					device.vref=(uint)__VREF;
 				}
@@ -1161,8 +1161,8 @@ namespace SYTATOR
 			if(Freeze)return;
 			Freeze=true;
 			//Grandfathered code
-			ushort temp = (ushort) _TB_VREF.Value;
-			VREF=dequantize((short)(temp+__VREF_OFFSET));
+			ushort position = (ushort) _TB_VREF.Value;
+			VREF=dequantize((short)(position+__VREF_OFFSET));
 			Freeze=false;
 		}
 
@@ -1175,19 +1175,19 @@ namespace SYTATOR
 			}
 			set
 			{
-				short temp=0;
+				short position=0;
 				try
 				{
 					//Grandfathered code--not even deprecated-quantize
-					temp= (short)(quantize(value)-__DATAN_OFFSET);
+					position= (short)(quantize(value)-__DATAN_OFFSET);
 					// Integer division by the step size; positions between steps round toward zero
 					// before clamping.
-					temp/=__DATAN_STEP;
-					if(temp<0) temp=0;
-					else if(temp>_TB_DATAN.Maximum) temp=(short) _TB_DATAN.Maximum;
-					_TB_DATAN.Value=temp;
+					position/=__DATAN_STEP;
+					if(position<0) position=0;
+					else if(position>_TB_DATAN.Maximum) position=(short) _TB_DATAN.Maximum;
+					_TB_DATAN.Value=position;
 					//Grandfathered code--undocumented register float format
-					__DATAN=dequantize((short)(__DATAN_STEP*temp+__DATAN_OFFSET));
+					__DATAN=dequantize((short)(__DATAN_STEP*position+__DATAN_OFFSET));
 					_DATAN.Text=__DATAN.ToString();
 					device.datan=(uint)__DATAN;
 				}
@@ -1203,11 +1203,11 @@ namespace SYTATOR
 		{      
 			if(Freeze)return;
 			// Saves and restores Freeze instead of always clearing it.
-			bool f=Freeze;
+			bool freeze_old=Freeze;
 			Freeze=true;
-			int temp = _TB_DATAN.Value;
-			DATAN=dequantize((short)(__DATAN_STEP*temp+__DATAN_OFFSET));
-			Freeze=f;
+			int position = _TB_DATAN.Value;
+			DATAN=dequantize((short)(__DATAN_STEP*position+__DATAN_OFFSET));
+			Freeze=freeze_old;
 		}
 		private void ATE_Changed(object sender, System.EventArgs e)
 		{
@@ -1296,19 +1296,19 @@ namespace SYTATOR
 		}
 		private void Generic_Leave(object sender, System.EventArgs e)
 		{
-			System.Windows.Forms.TextBox s = (System.Windows.Forms.TextBox) sender;
+			System.Windows.Forms.TextBox box = (System.Windows.Forms.TextBox) sender;
 			try
 			{
 				// The typed value is applied; the clock box is in MHz.
-				if(s.Equals(_INTNP_Delay)) INTNP_Delay_Changed(sender,e);
-				else if(s.Equals(_VREF)) VREF=Convert.ToInt16(_VREF.Text);
-				else if(s.Equals(_DATAN)) DATAN=Convert.ToInt16(_DATAN.Text);
-				else if(s.Equals(_Clock)) ClockSet(Convert.ToDouble(_Clock.Text)*1e6);
+				if(box.Equals(_INTNP_Delay)) INTNP_Delay_Changed(sender,e);
+				else if(box.Equals(_VREF)) VREF=Convert.ToInt16(_VREF.Text);
+				else if(box.Equals(_DATAN)) DATAN=Convert.ToInt16(_DATAN.Text);
+				else if(box.Equals(_Clock)) ClockSet(Convert.ToDouble(_Clock.Text)*1e6);
 				
 			}
 			catch(Exception )
 			{
-				MessageBox.Show("Invalid "+s.Name.ToString()+" value: "+s.Text);
+				MessageBox.Show("Invalid "+box.Name.ToString()+" value: "+box.Text);
 			}
 		}
 
@@ -1353,16 +1353,16 @@ namespace SYTATOR
 		private void _SaveAsSignature_Click(object sender, System.EventArgs e)
 		{
 			// Unparsable frequency text aborts the save silently.
-			ushort temp=4000;
+			ushort freq=4000;
 			try
 			{
-				temp=System.Convert.ToUInt16(_FreqSaveAs.Text);
+				freq=System.Convert.ToUInt16(_FreqSaveAs.Text);
 			}
 			catch(Exception )
 			{
 				return;
 			}
-			try{ SaveSignature(temp); }
+			try{ SaveSignature(freq); }
 			catch(Exception ex){ MessageBox.Show("Signature not saved: "+ex.Message); }
 		}
 
@@ -1378,9 +1378,9 @@ namespace SYTATOR
 		{
 			// The stored VREF code is the slider position plus the offset, not the displayed
 			// value.
-			byte vr=(byte)(_TB_VREF.Value+__VREF_OFFSET);
-			byte da=(byte)quantize(DATAN);
-			byte ms=0;
+			byte vref=(byte)(_TB_VREF.Value+__VREF_OFFSET);
+			byte datan=(byte)quantize(DATAN);
+			byte mux_sel=0;
 			if(device.is_fpga_exist)
 			{
 				switch(device.module_id)
@@ -1390,8 +1390,8 @@ namespace SYTATOR
 						//v1.3: 4 bits: LHH_CCTTT
 						//CC: UV_EUV select=00; else=0 DC offset
 						//TTT: MUX flat zone voltage level relative to  Threshold
-						ms=(byte)((_MUX_SEL0.Value)+(_MUX_SEL1.Value<<2)+(_MUX_SEL2.Value<<4)+(_MUX_SEL3.Value<<6));
-						device.set_signature_fpga(freq,vr,da,_ATE.Checked,DAC_SEL,DAC_SEL_OFFSET,ms,
+						mux_sel=(byte)((_MUX_SEL0.Value)+(_MUX_SEL1.Value<<2)+(_MUX_SEL2.Value<<4)+(_MUX_SEL3.Value<<6));
+						device.set_signature_fpga(freq,vref,datan,_ATE.Checked,DAC_SEL,DAC_SEL_OFFSET,mux_sel,
 							_Timing_Control_0.Checked,_Timing_Control_1.Checked,
 							_Timing_Control_2.Checked,_Timing_Control_3.Checked,
 							_Timing_Control_4.Checked,_Timing_Control_5.Checked,
@@ -1406,8 +1406,8 @@ namespace SYTATOR
 						//v1.3: 4 bits: LHH_CCTTT
 						//CC: UV_EUV select=00; else=0 DC offset
 						//TTT: MUX flat zone voltage level relative to  Threshold
-						ms=(byte)((_MUX_SEL0.Value)+(_MUX_SEL1.Value<<2)+(_MUX_SEL2.Value<<4)+(_MUX_SEL3.Value<<6));
-						device.set_signature_fpga(freq,vr,da,_ATE.Checked,DAC_SEL,DAC_SEL_OFFSET,ms,
+						mux_sel=(byte)((_MUX_SEL0.Value)+(_MUX_SEL1.Value<<2)+(_MUX_SEL2.Value<<4)+(_MUX_SEL3.Value<<6));
+						device.set_signature_fpga(freq,vref,datan,_ATE.Checked,DAC_SEL,DAC_SEL_OFFSET,mux_sel,
 							_Timing_Control_0.Checked,_Timing_Control_1.Checked,
 							_Timing_Control_2.Checked,_Timing_Control_3.Checked,
 							_Timing_Control_4.Checked,_Timing_Control_5.Checked,
@@ -1419,8 +1419,8 @@ namespace SYTATOR
 							DAC_RESET_TV,MUX_RESET_TV,DAC_B_RESET_TV,MUX_B_RESET_TV);
 						break;
 					case (uint) common_data.cat_id.ASIC20_DDS_BOARD:
-						ms=0;
-						device.set_signature_fpga(freq,vr,da,_ATE.Checked,DAC_SEL,DAC_SEL_OFFSET,ms,
+						mux_sel=0;
+						device.set_signature_fpga(freq,vref,datan,_ATE.Checked,DAC_SEL,DAC_SEL_OFFSET,mux_sel,
 							_Timing_Control_0.Checked,_Timing_Control_1.Checked,
 							_Timing_Control_2.Checked,_Timing_Control_3.Checked,
 							_Timing_Control_4.Checked,_Timing_Control_5.Checked,
@@ -1430,8 +1430,8 @@ namespace SYTATOR
 						break;
 
 					default:
-						ms=0;
-						device.set_signature_fpga(freq,vr,da,_ATE.Checked,DAC_SEL,DAC_SEL_OFFSET,ms,
+						mux_sel=0;
+						device.set_signature_fpga(freq,vref,datan,_ATE.Checked,DAC_SEL,DAC_SEL_OFFSET,mux_sel,
 							_Timing_Control_0.Checked,_Timing_Control_1.Checked,
 							_Timing_Control_2.Checked,_Timing_Control_3.Checked,
 							_Timing_Control_4.Checked,_Timing_Control_5.Checked,
@@ -1443,7 +1443,7 @@ namespace SYTATOR
 			}
 			else 
 			{
-				device.set_signature(freq,vr,da,_ATE.Checked,DAC_SEL,_RSEL.Checked,_RESEL.Checked,_SESEL.Checked,_DLL.Checked,_CK2S.Checked,INTNP_Delay);
+				device.set_signature(freq,vref,datan,_ATE.Checked,DAC_SEL,_RSEL.Checked,_RESEL.Checked,_SESEL.Checked,_DLL.Checked,_CK2S.Checked,INTNP_Delay);
 			}
 		}
 

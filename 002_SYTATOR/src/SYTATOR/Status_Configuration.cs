@@ -116,11 +116,11 @@ namespace SYTATOR
         private void Slave_Changed(System.Object sender, System.EventArgs e) {
             // Choosing slave unchecks master, and master's handler does nothing when unchecked, so
             // "!slave 1" is the last command sent.
-            bool x = true;
+            bool enabled = true;
             if (_Slave.Checked) { 
                 __SLAVE = true; 
                 _Master.Checked = false;	
-                x = false;
+                enabled = false;
                 Command("!slave 1");
                 _ArmedAutomatic.Checked = true;
                 _SYNCO.Enabled = false;
@@ -128,12 +128,12 @@ namespace SYTATOR
             }
             else { 
                 __SLAVE = false; 
-                x = true; 
+                enabled = true; 
                 Command("!slave 0");
                 // Auto-arm is re-enabled only on this path; the slave path leaves its Enabled
                 // state unchanged.
-                _ArmedAutomatic.Enabled = x;
-                _SYNCO.Enabled = x; 
+                _ArmedAutomatic.Enabled = enabled;
+                _SYNCO.Enabled = enabled; 
             }
         }
         public bool Slave { get { return _Slave.Checked; } set { _Slave.Checked = value; } }

@@ -586,10 +586,10 @@ public class Status_Configuration_FPGA : System.Windows.Forms.UserControl
 		_With_Guard_Page.Checked = _Status_With_Guard_Page.Checked;
 		if((Status & 0x40) != 0) _Status_Inf_Loop.Checked = true; else _Status_Inf_Loop.Checked = false;	
 		_LoopInfinite.Checked = _Status_Inf_Loop.Checked;
-		UInt32 x = device.clock_readback;
+		UInt32 readback = device.clock_readback;
 		// The readback is scaled by 100 and truncated to 16 bits, so a raw value of 655 or more
 		// wraps around.
-		Clock_Readback = (ushort)(x*100);
+		Clock_Readback = (ushort)(readback*100);
 		Freeze = false;
 	}
 
@@ -810,7 +810,7 @@ public class Status_Configuration_FPGA : System.Windows.Forms.UserControl
 		if(Freeze) return;
 		// Auto trigger is switched off while the period changes and restored afterward, so each
 		// toggle also sends the enable state to the device.
-		bool temp = _AutoTrig.Checked;
+		bool auto_trig_state = _AutoTrig.Checked;
 		_AutoTrig.Checked = false;
 		try{ AutoTrigPeriod = Convert.ToDouble(_AutoTrigPeriod.Text); }
 		catch(Exception)
@@ -818,7 +818,7 @@ public class Status_Configuration_FPGA : System.Windows.Forms.UserControl
 			if(_AutoTrigPeriod.Text.Length > 0)
 				MessageBox.Show("Invalid Number " + _AutoTrigPeriod.Text + " for Auto Trigger Period");
 		}
-		_AutoTrig.Checked = temp;
+		_AutoTrig.Checked = auto_trig_state;
 	}
 
 	void Generic_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

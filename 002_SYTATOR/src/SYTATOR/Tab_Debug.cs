@@ -94,28 +94,28 @@ namespace SYTATOR {
         /// called from code.
         /// </summary>
         private void Generic_Leave(object sender, EventArgs e) {
-            TextBox o = (TextBox) sender;
+            TextBox box = (TextBox) sender;
 
             try {
-                if (o.Equals(_uPage)) {
-                    device.asic_ip = Convert.ToUInt32(o.Text);
+                if (box.Equals(_uPage)) {
+                    device.asic_ip = Convert.ToUInt32(box.Text);
                 }
 
-                if (o.Equals(_uPage_Count)) device.upage_count = Convert.ToUInt32(o.Text);
+                if (box.Equals(_uPage_Count)) device.upage_count = Convert.ToUInt32(box.Text);
 
-                if (o.Equals(_INTNP_Width)) device.intnp_width = Convert.ToInt16(o.Text);
+                if (box.Equals(_INTNP_Width)) device.intnp_width = Convert.ToInt16(box.Text);
 
-                if (o.Equals(_VREF_W)) device.VREF_write = Convert.ToUInt16(o.Text);
+                if (box.Equals(_VREF_W)) device.VREF_write = Convert.ToUInt16(box.Text);
 
-                if (o.Equals(_AUX_Length)) device.aux_length = Convert.ToUInt16(o.Text);
+                if (box.Equals(_AUX_Length)) device.aux_length = Convert.ToUInt16(box.Text);
 
                 // For example, "1F" in _RAM_Start becomes 31.
-                if (o.Equals(_RAM_Start)) RAM_Start_Changed(sender, e);
-                if (o.Equals(_ROM_Start)) ROM_Start_Changed(sender, e);
-                if (o.Equals(_RAM_Length)) RAM_Length_Changed(sender, e);
-                if (o.Equals(_ROM_Length)) ROM_Length_Changed(sender, e);
+                if (box.Equals(_RAM_Start)) RAM_Start_Changed(sender, e);
+                if (box.Equals(_ROM_Start)) ROM_Start_Changed(sender, e);
+                if (box.Equals(_RAM_Length)) RAM_Length_Changed(sender, e);
+                if (box.Equals(_ROM_Length)) ROM_Length_Changed(sender, e);
             } catch (Exception) {
-                MessageBox.Show("Invalid " + o.Name.ToString() + " value: " + o.Text);
+                MessageBox.Show("Invalid " + box.Name.ToString() + " value: " + box.Text);
             }
         }
 
@@ -124,20 +124,20 @@ namespace SYTATOR {
         /// same path as typed input.
         /// </summary>
         private void Generic_ValueChanged(object sender, EventArgs e) {
-            TrackBar t = (TrackBar) sender;
+            TrackBar bar = (TrackBar) sender;
 
             try {
-                if (t.Equals(_TrackBar_uPage)) {
-                    _uPage.Text = t.Value.ToString();
+                if (bar.Equals(_TrackBar_uPage)) {
+                    _uPage.Text = bar.Value.ToString();
                     Generic_Leave(_uPage, null);
                 }
 
-                if (t.Equals(_TrackBar_uPage_Count)) {
-                    _uPage_Count.Text = t.Value.ToString();
+                if (bar.Equals(_TrackBar_uPage_Count)) {
+                    _uPage_Count.Text = bar.Value.ToString();
                     Generic_Leave(_uPage_Count, null);
                 }
             } catch (Exception) {
-                MessageBox.Show("Invalid " + t.Name + " Value :" + t.Value);
+                MessageBox.Show("Invalid " + bar.Name + " Value :" + bar.Value);
             }
         }
 

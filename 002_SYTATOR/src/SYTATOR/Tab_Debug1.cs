@@ -247,10 +247,10 @@ namespace SYTATOR
         {
             // The cast holds only because SyncoutSelChanged is hooked solely to my_syncout_sel
             // instances in ini().
-            my_syncout_sel s = (my_syncout_sel)sender;
+            my_syncout_sel selector = (my_syncout_sel)sender;
             // The code goes out as uppercase hex with no padding, so 64 becomes "40" and 15
             // becomes "F".
-            awg.My_Intepreter("s 45 " + s.code.ToString("X") + "\n");
+            awg.My_Intepreter("s 45 " + selector.code.ToString("X") + "\n");
         }
     }
 }

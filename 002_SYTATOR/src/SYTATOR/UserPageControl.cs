@@ -137,7 +137,7 @@ namespace SYTATOR
             #endregion
             #region "Private and public variables"
             Boolean active = false;
-            Thread th;
+            Thread demo_thread;
             #endregion
             #region "constructor"
             public UserPageControl()
@@ -147,9 +147,9 @@ namespace SYTATOR
             public void ini()
             {
               
-                Int16 tup=device.total_upage;
-                _uPage_Available.Maximum = tup;
-                _uPage_Used.Maximum = tup;
+                Int16 total=device.total_upage;
+                _uPage_Available.Maximum = total;
+                _uPage_Used.Maximum = total;
                 groupBox1.Controls.Remove(_Demo);
              
 
@@ -206,9 +206,9 @@ namespace SYTATOR
             {
                     if (_Demo.Checked)
                     {
-                        th = new Thread(Run_Demo);
+                        demo_thread = new Thread(Run_Demo);
                         active = true;
-                        th.Start();
+                        demo_thread.Start();
                     }
                     else
                     {
@@ -217,13 +217,13 @@ namespace SYTATOR
             }
             private void Run_Demo()
             {
-                Int16 bar = this.UserPage;
-                Int16 c = 0;
+                Int16 last_page = this.UserPage;
+                Int16 page = 0;
                 while (active)
                 {
-                    for (c = 0; (c <= bar) && active; c++)
+                    for (page = 0; (page <= last_page) && active; page++)
                     {
-                        UserPage = c;
+                        UserPage = page;
                         device.restart();
                         Thread.Sleep(3000);
                     }
