@@ -109,11 +109,11 @@ namespace SYTATOR
             }
         }
 
-        public void assign(CurrentWaveform c)
+        public void assign(CurrentWaveform waveform)
         {
             int i;
-            int org_page = c.current_page;
-            switch (c.code)
+            int org_page = waveform.current_page;
+            switch (waveform.code)
             {
                 case 0xFD:
                 case 0xFE:
@@ -124,19 +124,19 @@ namespace SYTATOR
 
                         for (i = 0; i < 7; i++)
                         {
-                            c.current_page = (ushort)i;
+                            waveform.current_page = (ushort)i;
 
-                            field[i][(int)wfp.code].Text = c.page[i].code.ToString();
-                            field[i][(int)wfp.delay].Text = c.delay.ToString("X") + "H";
-                            field[i][(int)wfp.data_length].Text = c.data_length.ToString("X") + "H";
-                            field[i][(int)wfp.chirp1].Text = c.chirp1.ToString("X") + "H";
-                            field[i][(int)wfp.chirp2].Text = c.chirp2.ToString("X") + "H";
-                            field[i][(int)wfp.chirp3].Text = c.chirp3.ToString("X") + "H";
-                            field[i][(int)wfp.marker_start].Text = c.marker_start.ToString("X") + "H";
-                            field[i][(int)wfp.marker_width].Text = c.marker_width.ToString("X") + "H";
-                            field[i][(int)wfp.reset_t1].Text = c.reset_t1.ToString("X") + "H";
-                            field[i][(int)wfp.reset_t2].Text = c.reset_t2.ToString("X") + "H";
-                            field[i][(int)wfp.reset_t3].Text = c.reset_t3.ToString("X") + "H";
+                            field[i][(int)wfp.code].Text = waveform.page[i].code.ToString();
+                            field[i][(int)wfp.delay].Text = waveform.delay.ToString("X") + "H";
+                            field[i][(int)wfp.data_length].Text = waveform.data_length.ToString("X") + "H";
+                            field[i][(int)wfp.chirp1].Text = waveform.chirp1.ToString("X") + "H";
+                            field[i][(int)wfp.chirp2].Text = waveform.chirp2.ToString("X") + "H";
+                            field[i][(int)wfp.chirp3].Text = waveform.chirp3.ToString("X") + "H";
+                            field[i][(int)wfp.marker_start].Text = waveform.marker_start.ToString("X") + "H";
+                            field[i][(int)wfp.marker_width].Text = waveform.marker_width.ToString("X") + "H";
+                            field[i][(int)wfp.reset_t1].Text = waveform.reset_t1.ToString("X") + "H";
+                            field[i][(int)wfp.reset_t2].Text = waveform.reset_t2.ToString("X") + "H";
+                            field[i][(int)wfp.reset_t3].Text = waveform.reset_t3.ToString("X") + "H";
 
 
 
@@ -159,27 +159,27 @@ namespace SYTATOR
                         // 正數1, 寬度調整	
                         this.ClientSize = new Size(220, 315);
 
-                        c.current_page = 0;
+                        waveform.current_page = 0;
                         i = 0;
                         
-                        field[i][(int)wfp.code].Text = c.code.ToString();
-                        field[i][(int)wfp.delay].Text = c.delay.ToString("X") + "H";
-                        field[i][(int)wfp.data_length].Text = c.data_length.ToString("X") + "H";
-                        field[i][(int)wfp.chirp1].Text = c.chirp1.ToString("X") + "H";
-                        field[i][(int)wfp.chirp2].Text = c.chirp2.ToString("X") + "H";
-                        field[i][(int)wfp.chirp3].Text = c.chirp3.ToString("X") + "H";
-                        field[i][(int)wfp.marker_start].Text = c.marker_start.ToString("X") + "H";
-                        field[i][(int)wfp.marker_width].Text = c.marker_width.ToString("X") + "H";
-                        field[i][(int)wfp.reset_t1].Text = c.reset_t1.ToString("X") + "H";
-                        field[i][(int)wfp.reset_t2].Text = c.reset_t2.ToString("X") + "H";
-                        field[i][(int)wfp.reset_t3].Text = c.reset_t3.ToString("X") + "H";
+                        field[i][(int)wfp.code].Text = waveform.code.ToString();
+                        field[i][(int)wfp.delay].Text = waveform.delay.ToString("X") + "H";
+                        field[i][(int)wfp.data_length].Text = waveform.data_length.ToString("X") + "H";
+                        field[i][(int)wfp.chirp1].Text = waveform.chirp1.ToString("X") + "H";
+                        field[i][(int)wfp.chirp2].Text = waveform.chirp2.ToString("X") + "H";
+                        field[i][(int)wfp.chirp3].Text = waveform.chirp3.ToString("X") + "H";
+                        field[i][(int)wfp.marker_start].Text = waveform.marker_start.ToString("X") + "H";
+                        field[i][(int)wfp.marker_width].Text = waveform.marker_width.ToString("X") + "H";
+                        field[i][(int)wfp.reset_t1].Text = waveform.reset_t1.ToString("X") + "H";
+                        field[i][(int)wfp.reset_t2].Text = waveform.reset_t2.ToString("X") + "H";
+                        field[i][(int)wfp.reset_t3].Text = waveform.reset_t3.ToString("X") + "H";
 
 
 
                     }
                     break;
             }
-            c.current_page = (ushort)org_page;
+            waveform.current_page = (ushort)org_page;
         }
 
         protected override void Dispose(bool disposing)
