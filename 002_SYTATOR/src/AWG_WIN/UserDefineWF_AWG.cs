@@ -94,7 +94,7 @@ namespace AWG_WIN
             }
             finally
             {
-                if (dlg != null) ((IDisposable)dlg).Dispose();
+                if (dlg != null) dlg.Dispose();
             }
         }
         /// <summary>

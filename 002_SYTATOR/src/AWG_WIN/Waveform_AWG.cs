@@ -381,7 +381,7 @@ namespace AWG_WIN
         {
             get
             {
-                return Convert.ToInt32(awg.code);
+                return awg.code;
             }
             set
             {
@@ -598,7 +598,7 @@ namespace AWG_WIN
                 int i = GetCurrentWF();
                 // Returns the text "NULL" instead of a null reference when nothing is selected.
                 if (i < 0)
-                    return "NULL".ToString();
+                    return "NULL";
                 else
                     return awg.get_filename(i);
             }
@@ -615,7 +615,7 @@ namespace AWG_WIN
             {
                 int i = GetCurrentWF();
                 if (i < 0)
-                    return "NULL".ToString();
+                    return "NULL";
                 else
                     return awg.get_name(i);
             }

@@ -56,11 +56,11 @@ namespace SYTATOR
         {
             uint mask = 0;
 
-            if (_DacMaskEnabled.Checked == false) ((Common_API)awg).My_Intepreter("!mask " +0xffffff.ToString("X"));
+            if (_DacMaskEnabled.Checked == false) awg.My_Intepreter("!mask " +0xffffff.ToString("X"));
             else
             {
                 foreach (mask_bit box in dac_mask) if (box.Checked) mask |= (uint)(1 << box.bit);
-                ((Common_API)awg).My_Intepreter("!mask " + mask.ToString("X"));
+                awg.My_Intepreter("!mask " + mask.ToString("X"));
             }
         }
 
@@ -155,14 +155,14 @@ namespace SYTATOR
         {
             uint mask=0;
 
-            if (_RAMMaskEnabled.Checked == false) ((Common_API)awg).My_Intepreter("!mask_ram_rst ");
+            if (_RAMMaskEnabled.Checked == false) awg.My_Intepreter("!mask_ram_rst ");
             else
             {
                 foreach (my_mask my_msk in ram_mask)
                 {
                     mask = 0;
                     foreach (mask_bit box in my_msk) if (box.Checked) mask |= (uint)(1 << box.bit);
-                    ((Common_API)awg).My_Intepreter("!mask_ram " + my_msk.id.ToString() + " " + mask.ToString("X"));
+                    awg.My_Intepreter("!mask_ram " + my_msk.id.ToString() + " " + mask.ToString("X"));
                 }
             }
         }

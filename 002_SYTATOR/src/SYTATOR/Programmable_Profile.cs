@@ -352,7 +352,7 @@ namespace SYTATOR
                 Freeze = true;
                 try
                 {
-                    ((Common_API)device).user_page_profile_burst_wise = __user_page_profile_burst_wise = value;
+                    device.user_page_profile_burst_wise = __user_page_profile_burst_wise = value;
                     _burst_wise.Checked = value;
                 }
                 finally

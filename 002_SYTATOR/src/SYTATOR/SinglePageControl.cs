@@ -107,7 +107,7 @@ namespace SYTATOR
                 set
                 {
                     Freeze = true;
-                    device.asic_ip =(UInt32)value;
+                    device.asic_ip =value;
                     _Page.Text = value.ToString();
                     _tb_Page.Value = value;
                     Freeze=false; 

@@ -194,7 +194,7 @@ namespace SYTATOR
 
         #region Automatic Armed
        private void ArmedAuto_Changed(System.Object sender, System.EventArgs e) {
-    		if (_ArmedAutomatic.Checked)  Command("!trigger_auto 1".ToString()); else Command("!trigger_auto 0".ToString());
+    		if (_ArmedAutomatic.Checked)  Command("!trigger_auto 1"); else Command("!trigger_auto 0");
         }
        /// <summary>
        /// In slave mode the module is only switched into slave mode here; arm() is called only as

@@ -118,13 +118,13 @@ namespace SYTATOR
             device.trigger = true;
         }
 
-        public double ClockFrequency { get { return ((Double)get_clock_frequency()); } }
+        public double ClockFrequency { get { return get_clock_frequency(); } }
         /// <summary>
         /// For module 0x3900 the sampling rate is twice the clock. All the word-to-frequency
         /// conversions go through this.
         /// </summary>
         public double SamplingFrequency { get { if (device.module_id == 0x3900) return 2 * ClockFrequency; else return ClockFrequency; } }
-        public UInt64 FULL_FREQ_WORD { get { return ((UInt64)get_full_frequency_word()); } }
+        public UInt64 FULL_FREQ_WORD { get { return get_full_frequency_word(); } }
 
         /// <summary>
         /// Download sequence: stop the memory, snapshot the parameters for tracking, start
@@ -182,7 +182,7 @@ namespace SYTATOR
             {
                 case 253:
                 case 254:
-                case 255:
+                case (int)WAVEFORM_STYLE.SINGLE_PAGE:
                     break;
                 default:
                     user_page_control.UserPage = user_page_control.UserPage;
@@ -460,7 +460,7 @@ namespace SYTATOR
                 
                 case 253:
                 case 254:
-                case 255:
+                case (int)WAVEFORM_STYLE.SINGLE_PAGE:
                     page = single_page_control.Page;
                     // The page is stored as page + 1 so that 0 in the upper bits still means "no
                     // page", which is how the WaveformCode setter reads it. Do not call this twice
@@ -974,7 +974,7 @@ namespace SYTATOR
             catch (Exception ex) { if (tb_DataLength.Text.Length != 0) MessageBox.Show("DataLength Invalid Number " + tb_DataLength.Text); }
         }
 
-        public double Clock { get { return ((Double)get_clock_frequency()); } }
+        public double Clock { get { return get_clock_frequency(); } }
         public double Sweep
         {
             get

@@ -8,7 +8,7 @@ namespace SYTATOR
     public class Waveform_DSM_Current : Form
     {
         #region members
-        const UInt16 PAGE_NUMBER = ((ushort)8);
+        const UInt16 PAGE_NUMBER = 8;
         Button button1;
 
         enum origin : ushort
@@ -52,7 +52,7 @@ namespace SYTATOR
             InitializeComponent();
 
             //	正数 2, 產生title_v
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < (int)wfp.LIMIT; i++)
             {
                 title_v[i] = new Label();
                 title_v[i].Text = "";
@@ -78,7 +78,7 @@ namespace SYTATOR
             title_v[(int)wfp.reset_t3].Text = "Reset T3";
 
             //	正數3, 產生title_h
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < PAGE_NUMBER; i++)
             {
                 title_h[i] = new Label();
                 title_h[i].Text = "Page" + i;
