@@ -10,9 +10,8 @@ namespace TalreLio_V2p0
         /// <summary>
         /// The module categories, as module_id reports them: the category in the high byte and the
         /// sub-category in the low byte. The values are the ids the panels test elsewhere (the
-        /// signature layouts of Module1.3.cs, the dual-channel, mux and clock switches of the AWG
-        /// panels, and the DSM panels' ids). The stand-in's settings (stubs/modules.txt) give the two
-        /// AWG modules ASIC19_DDS_BOARD and ASIC13_DDS_BOARD and the DSM module ZOOK_BOARD.
+        /// signature layouts of Module1, the dual-channel, mux and clock switches of the AWG
+        /// panels, and the DSM panels' ids).
         /// </summary>
         public enum cat_id : uint
         {
