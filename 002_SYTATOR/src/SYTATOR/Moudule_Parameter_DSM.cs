@@ -641,7 +641,7 @@ namespace SYTATOR
                 _MemoryData.Text = Buffer.ToString("X");
 				// Frequency = data × clock / FULL_FREQ_WORD. With the 2^32 default, data
 				// 0x40000000 and a 100 MHz clock give 25 MHz.
-				_MemorySignalFrequency.Text = Module_Control_Common_Utilities.FreqFormat((Buffer * (Double) ClockGet()) / FULL_FREQ_WORD);
+				_MemorySignalFrequency.Text = Module_Control_Common_Utilities.FreqFormat((Buffer * ClockGet()) / FULL_FREQ_WORD);
 			}
 		}
 				
@@ -674,7 +674,7 @@ namespace SYTATOR
 			// The address group stays disabled while running, so the address cannot be stepped
 			// during playback.
 			MemoryAddressGroup.Enabled = false;
-			bnt_MemoryRun.Text = "Waveform Running".ToString();
+			bnt_MemoryRun.Text = "Waveform Running";
 			
             dsm.restart();
 
@@ -687,7 +687,7 @@ namespace SYTATOR
 		{
 			MemoryRUN = false;
 			MemoryAddressGroup.Enabled = true;
-			bnt_MemoryRun.Text = "Waveform Stopped".ToString();
+			bnt_MemoryRun.Text = "Waveform Stopped";
 			
             dsm.stop();
 
