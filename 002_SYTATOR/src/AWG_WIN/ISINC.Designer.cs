@@ -64,7 +64,7 @@ namespace AWG_WIN
             this._F_isinc.Name = "_F_isinc";
             this._F_isinc.Size = new System.Drawing.Size(100, 20);
             this._F_isinc.TabIndex = 1;
-            this._F_isinc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyDown);
+            this._F_isinc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Text_KeyDown);
             this._F_isinc.Leave += new System.EventHandler(this.Text_Changed);
             // 
             // _Filter_isinc_on
@@ -84,7 +84,7 @@ namespace AWG_WIN
             this._Full_Scale.Name = "_Full_Scale";
             this._Full_Scale.Size = new System.Drawing.Size(74, 20);
             this._Full_Scale.TabIndex = 0;
-            this._Full_Scale.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyDown);
+            this._Full_Scale.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Text_KeyDown);
             this._Full_Scale.Leave += new System.EventHandler(this.Text_Changed);
             // 
             // _ISINC
@@ -125,7 +125,7 @@ namespace AWG_WIN
             this._G_isinc.Name = "_G_isinc";
             this._G_isinc.Size = new System.Drawing.Size(100, 20);
             this._G_isinc.TabIndex = 2;
-            this._G_isinc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyDown);
+            this._G_isinc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Text_KeyDown);
             this._G_isinc.Leave += new System.EventHandler(this.Text_Changed);
             // 
             // label2
@@ -152,7 +152,7 @@ namespace AWG_WIN
             this._Scaling_Factor.Name = "_Scaling_Factor";
             this._Scaling_Factor.Size = new System.Drawing.Size(74, 20);
             this._Scaling_Factor.TabIndex = 1;
-            this._Scaling_Factor.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyDown);
+            this._Scaling_Factor.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Text_KeyDown);
             this._Scaling_Factor.Leave += new System.EventHandler(this.Text_Changed);
             // 
             // label4
@@ -286,7 +286,7 @@ namespace AWG_WIN
             this._TDT_Start.Name = "_TDT_Start";
             this._TDT_Start.Size = new System.Drawing.Size(68, 20);
             this._TDT_Start.TabIndex = 1;
-            this._TDT_Start.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyDown);
+            this._TDT_Start.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Text_KeyDown);
             this._TDT_Start.Leave += new System.EventHandler(this.Text_Changed);
             // 
             // _TDT_Width
@@ -295,7 +295,7 @@ namespace AWG_WIN
             this._TDT_Width.Name = "_TDT_Width";
             this._TDT_Width.Size = new System.Drawing.Size(68, 20);
             this._TDT_Width.TabIndex = 1;
-            this._TDT_Width.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyDown);
+            this._TDT_Width.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Text_KeyDown);
             this._TDT_Width.Leave += new System.EventHandler(this.Text_Changed);
             // 
             // label7

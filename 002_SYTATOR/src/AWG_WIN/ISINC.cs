@@ -144,7 +144,7 @@ namespace AWG_WIN
         /// Return commits like leaving the field. sender is the edited TextBox, which Text_Changed
         /// casts.
         /// </summary>
-        private void KeyDown(object sender, KeyEventArgs e)
+        private void Text_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
                 Text_Changed(sender, e);

@@ -406,7 +406,7 @@ namespace SYTATOR
             this.btn_Record.TabIndex = 11;
             this.btn_Record.Text = "Record Signature";
             this.btn_Record.UseVisualStyleBackColor = false;
-            this.btn_Record.Click += new System.EventHandler(this.ReportSignature);
+            this.btn_Record.Click += new System.EventHandler(this.RecordSignature);
             // 
             // label176
             // 
@@ -1366,7 +1366,7 @@ namespace SYTATOR
 			catch(Exception ex){ MessageBox.Show("Signature not saved: "+ex.Message); }
 		}
 
-		private void ReportSignature(object sender, System.EventArgs e)
+		private void RecordSignature(object sender, System.EventArgs e)
 		{
 			// Records under the current clock frequency, truncated to whole MHz. A TV box that
 			// holds no sbyte shows a message and records nothing.
@@ -1449,7 +1449,7 @@ namespace SYTATOR
 
 		private void UpdateSignature()
 		{
-			// Frequency key in whole MHz, the same key ReportSignature uses when saving.
+			// Frequency key in whole MHz, the same key RecordSignature uses when saving.
 			ushort freq=(ushort)(ClockFrequency/1E6);
 			short temp;
 			byte ms;

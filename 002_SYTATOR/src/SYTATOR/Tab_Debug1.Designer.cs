@@ -246,7 +246,7 @@ namespace SYTATOR
             this._LADLY.Name = "_LADLY";
             this._LADLY.Size = new System.Drawing.Size(44, 20);
             this._LADLY.TabIndex = 15;
-            this._LADLY.KeyDown += new System.Windows.Forms.KeyEventHandler(this._LADCTL_KeyDown);
+            this._LADLY.KeyDown += new System.Windows.Forms.KeyEventHandler(this._LADLY_KeyDown);
             // 
             // _Syncout
             // 

@@ -238,7 +238,7 @@ namespace SYTATOR
             if ((e.KeyCode == Keys.Return) || (e.KeyCode == Keys.Return)) _LADCC_Leave(sender, e);
         }
 
-        private void _LADCTL_KeyDown(object sender, KeyEventArgs e)
+        private void _LADLY_KeyDown(object sender, KeyEventArgs e)
         {
             if ((e.KeyCode == Keys.Return) || (e.KeyCode == Keys.Return)) _LADLY_Leave(sender, e);
         }
