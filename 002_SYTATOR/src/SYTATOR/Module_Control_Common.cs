@@ -31,14 +31,14 @@ namespace SYTATOR
         {
             // The dialog only displays values; the OK result is ignored and nothing is written
             // back to device.
-            using (API_Info fl = new API_Info())
+            using (API_Info dialog = new API_Info())
             {
-                fl.Version = device.api_version;
-                fl.Subversion = device.api_subversion;
-                fl.AUX = device.api_aux;
-                fl.Description = device.api_description;
+                dialog.Version = device.api_version;
+                dialog.Subversion = device.api_subversion;
+                dialog.AUX = device.api_aux;
+                dialog.Description = device.api_description;
 
-                if (fl.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
 
                 }
@@ -48,16 +48,16 @@ namespace SYTATOR
 
         public void PHY_DeviceInfo(object sender, System.EventArgs e)
         {
-            using (Device_Info fl = new Device_Info())
+            using (Device_Info dialog = new Device_Info())
             {
-                fl.Name = device.device_name;
-                fl.Alias = device.device_alias;
-                fl.Cat = device.device_cat;
-                fl.Subcat = device.device_subcat;
-                fl.Aux = device.device_aux;
-                fl.SN = device.device_sn;
+                dialog.Name = device.device_name;
+                dialog.Alias = device.device_alias;
+                dialog.Cat = device.device_cat;
+                dialog.Subcat = device.device_subcat;
+                dialog.Aux = device.device_aux;
+                dialog.SN = device.device_sn;
 
-                if (fl.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
 
                 }
@@ -66,16 +66,16 @@ namespace SYTATOR
 
         public void PHY_FirmwareInfo(object sender, System.EventArgs e)
         {
-            using (Firmware_Info fl = new Firmware_Info())
+            using (Firmware_Info dialog = new Firmware_Info())
             {
-                fl.Name = device.firmware_name;
-                fl.Alias = device.firmware_alias;
-                fl.Cat = device.firmware_cat;
-                fl.Subversion = device.firmware_subversion;
-                fl.Aux = device.firmware_aux;
-                fl.Version = device.firmware_version;
+                dialog.Name = device.firmware_name;
+                dialog.Alias = device.firmware_alias;
+                dialog.Cat = device.firmware_cat;
+                dialog.Subversion = device.firmware_subversion;
+                dialog.Aux = device.firmware_aux;
+                dialog.Version = device.firmware_version;
 
-                if (fl.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
 
                 }
@@ -92,7 +92,7 @@ namespace SYTATOR
         /// </summary>
         public void FirmwareUpdate(object sender, System.EventArgs e)
         {
-            FirmwareUpdate fl;
+            FirmwareUpdate dialog;
             // The comparison is ordinal-sensitive to case, so only the exact text "Unknown" blocks
             // the update.
             if (FW_FILE.CompareTo("Unknown") == 0)
@@ -103,24 +103,24 @@ namespace SYTATOR
 
             try
             {
-                using (fl = new FirmwareUpdate())
+                using (dialog = new FirmwareUpdate())
                 {
 
-                    fl.NameCurrent = device.firmware_name;
-                    fl.AliasCurrent = device.firmware_alias;
-                    fl.VersionCurrent = device.firmware_version;
-                    fl.SubversionCurrent = device.firmware_subversion;
-                    fl.CatCurrent = device.firmware_cat;
-                    fl.AuxCurrent = device.firmware_aux;
+                    dialog.NameCurrent = device.firmware_name;
+                    dialog.AliasCurrent = device.firmware_alias;
+                    dialog.VersionCurrent = device.firmware_version;
+                    dialog.SubversionCurrent = device.firmware_subversion;
+                    dialog.CatCurrent = device.firmware_cat;
+                    dialog.AuxCurrent = device.firmware_aux;
 
                     // The dialog receives the live device object, so the update acts on the
                     // current connection rather than a copy of its fields.
-                    fl.device = device;
-                    fl.fwname = FW_FILE;
-                    fl.startup_waveform_filename = SW_FILE;
+                    dialog.device = device;
+                    dialog.fwname = FW_FILE;
+                    dialog.startup_waveform_filename = SW_FILE;
                     // Runs before ShowDialog, so a failure here aborts before the dialog appears.
-                    fl.check_generic_usb_device();
-                    if (fl.ShowDialog() == DialogResult.OK)
+                    dialog.check_generic_usb_device();
+                    if (dialog.ShowDialog() == DialogResult.OK)
                     {
 
                     }

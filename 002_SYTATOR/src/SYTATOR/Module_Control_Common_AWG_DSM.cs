@@ -48,23 +48,23 @@ namespace SYTATOR
         {
 
 
-            using (Option fl = new Option())
+            using (Option dialog = new Option())
             {
-                fl.FileDirectory = device.File_Directory;
-                fl.DumpDirectory = device.Dump_Directory;
-                fl.FunctionConsoleResponse = FunctionConsoleResponse;
-                fl.PHY_LayerConsoleResponse = PHY_LayerConsoleResponse;
-                fl.MemoryDump = device.memory_dump;
+                dialog.FileDirectory = device.File_Directory;
+                dialog.DumpDirectory = device.Dump_Directory;
+                dialog.FunctionConsoleResponse = FunctionConsoleResponse;
+                dialog.PHY_LayerConsoleResponse = PHY_LayerConsoleResponse;
+                dialog.MemoryDump = device.memory_dump;
 
                 // Values are copied back and saved only on OK; Cancel leaves every setting
                 // unchanged.
-                if (fl.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    device.memory_dump = fl.MemoryDump;
-                    FunctionConsoleResponse = fl.FunctionConsoleResponse;
-                    PHY_LayerConsoleResponse = fl.PHY_LayerConsoleResponse;
-                    device.Dump_Directory = fl.DumpDirectory;
-                    device.File_Directory = fl.FileDirectory;
+                    device.memory_dump = dialog.MemoryDump;
+                    FunctionConsoleResponse = dialog.FunctionConsoleResponse;
+                    PHY_LayerConsoleResponse = dialog.PHY_LayerConsoleResponse;
+                    device.Dump_Directory = dialog.DumpDirectory;
+                    device.File_Directory = dialog.FileDirectory;
 
                     save_setup(sender, e);
 

@@ -194,7 +194,7 @@ namespace SYTATOR
             }
             try
             {
-                string all;
+                string line;
                 int end;
                 char[] chars = new char[5];
                 chars[0] = ']';
@@ -204,17 +204,17 @@ namespace SYTATOR
                 chars[4] = '\n';                
                 using (StreamReader user_file = File.OpenText(file))
                 {
-                    while ((all = user_file.ReadLine()) != null)
+                    while ((line = user_file.ReadLine()) != null)
                     {
-                        all = all.ToLower();
-                        if (all.Length == 0) continue;
-                        switch (all[0])
+                        line = line.ToLower();
+                        if (line.Length == 0) continue;
+                        switch (line[0])
                         {
                             case ';': // ';CAUTION: for .............' //Comments, don't touch this
                                 break;
                             case '[': // '[4]'   <-- 4 ---- Fn[4]
-                                end = all.IndexOfAny(chars);
-                                string num = all.Substring(1, end - 1);
+                                end = line.IndexOfAny(chars);
+                                string num = line.Substring(1, end - 1);
                                 n = Convert.ToInt32(num);
                                 Talk("Fn[" + n + "]\n");
                                 if (n < 0) n = 0;
@@ -222,8 +222,8 @@ namespace SYTATOR
                             default:
                                 // n is 1-based here. A command line before any header has n = 0,
                                 // so this throws and loading stops.
-                                Fn[n - 1].Add(new My_Event(all));
-                                Talk(all + "\n");
+                                Fn[n - 1].Add(new My_Event(line));
+                                Talk(line + "\n");
                                 break;
                         }
                         
