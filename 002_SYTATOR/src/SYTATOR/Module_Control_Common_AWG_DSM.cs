@@ -48,23 +48,23 @@ namespace SYTATOR
         {
 
 
-            using (Option fl = new Option())
+            using (Option dialog = new Option())
             {
-                fl.FileDirectory = device.File_Directory;
-                fl.DumpDirectory = device.Dump_Directory;
-                fl.FunctionConsoleResponse = FunctionConsoleResponse;
-                fl.PHY_LayerConsoleResponse = PHY_LayerConsoleResponse;
-                fl.MemoryDump = device.memory_dump;
+                dialog.FileDirectory = device.File_Directory;
+                dialog.DumpDirectory = device.Dump_Directory;
+                dialog.FunctionConsoleResponse = FunctionConsoleResponse;
+                dialog.PHY_LayerConsoleResponse = PHY_LayerConsoleResponse;
+                dialog.MemoryDump = device.memory_dump;
 
                 // Values are copied back and saved only on OK; Cancel leaves every setting
                 // unchanged.
-                if (fl.ShowDialog() == DialogResult.OK)
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    device.memory_dump = fl.MemoryDump;
-                    FunctionConsoleResponse = fl.FunctionConsoleResponse;
-                    PHY_LayerConsoleResponse = fl.PHY_LayerConsoleResponse;
-                    device.Dump_Directory = fl.DumpDirectory;
-                    device.File_Directory = fl.FileDirectory;
+                    device.memory_dump = dialog.MemoryDump;
+                    FunctionConsoleResponse = dialog.FunctionConsoleResponse;
+                    PHY_LayerConsoleResponse = dialog.PHY_LayerConsoleResponse;
+                    device.Dump_Directory = dialog.DumpDirectory;
+                    device.File_Directory = dialog.FileDirectory;
 
                     save_setup(sender, e);
 
@@ -179,7 +179,7 @@ namespace SYTATOR
         public void ini_setup(string ini_file)
         {
             string str = "";
-            Boolean temp;
+            Boolean freeze_old;
             StreamReader sr = null;
             String input;
             string inp;
@@ -193,7 +193,7 @@ namespace SYTATOR
 
             // Remembers the previous Freeze state so it is restored on both the success and the
             // error path.
-            temp = Freeze;
+            freeze_old = Freeze;
             IniFile = ini_file;
 
             if (Debug == true)
@@ -424,7 +424,7 @@ namespace SYTATOR
                     MessageBox.Show("module_common.ini_setup - 6");
                 sr.Close();
                 // A failure before this line is closed by the catch, which also restores Freeze.
-                Freeze = temp;
+                Freeze = freeze_old;
 
 
             }
@@ -432,7 +432,7 @@ namespace SYTATOR
             catch (Exception ex1)
             {
                 ex = ex1;
-                Freeze = temp;
+                Freeze = freeze_old;
                 if (sr != null)
                     sr.Close();
 
