@@ -8,19 +8,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HasFlag4(TALRELIO.Module* module)
     {
-        bool result;
-        
-        uint n;
-        n = ReadModuleFlags(module);
-        if ((n & 4u) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return (ReadModuleFlags(module) & 4u) != 0;
     }
     internal static unsafe void ClearPrimaryString(TALRELIO.ModuleStrings* strings)
     {
@@ -381,19 +369,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister17Bit1(TALRELIO.Module_FPGA* fpga)
     {
-        bool result;
-        
-        byte n;
-        n = ((byte)(ReadFpgaRegister(fpga, 17)));
-        if ((n & 0x2) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return (ReadFpgaRegister(fpga, 17) & 0x2) != 0;
     }
     /// <summary>
     /// Multiplies by the factor at offset 8, truncates to a whole number and writes it low byte
@@ -421,16 +397,13 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe double ReadScaledValue(TALRELIO.Module_FPGA* fpga)
     {
-        double result;
-        
         {
             uint i;
             i = ReadFpgaRegister(fpga, 39) & 255u;
             i = i | ((ReadFpgaRegister(fpga, 40) & 255u) << 8);
             i = i | ((ReadFpgaRegister(fpga, 41) & 255u) << 16);
             i = i | ((ReadFpgaRegister(fpga, 42) & 255u) << 24);
-            result = i/ *(double*)((nint)(fpga)+8);
-            return result;
+            return i/ *(double*)((nint)(fpga)+8);
         }
     }
     /// <summary>
@@ -455,19 +428,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister17Bit2(TALRELIO.Module_FPGA* fpga)
     {
-        bool result;
-        
-        byte n;
-        n = ((byte)(ReadFpgaRegister(fpga, 17)));
-        if ((n & 0x4) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return (ReadFpgaRegister(fpga, 17) & 0x4) != 0;
     }
     /// <summary>
     /// Only bits 0..7 reach the register. The chosen bit is cleared before the new state is ORed
@@ -485,19 +446,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister34Bit(TALRELIO.Module_FPGA* fpga, short bit)
     {
-        bool result;
-        
-        byte n;
-        n = ((byte)(ReadFpgaRegister(fpga, 34)));
-        if ((n & (0x1 << bit)) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return ((byte)ReadFpgaRegister(fpga, 34) & (0x1 << bit)) != 0;
     }
     /// <summary>
     /// Bit 2 is cleared first, so false leaves it low and true sets it; the other bits of register
@@ -519,17 +468,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister10Bit2(TALRELIO.Module_FPGA* fpga)
     {
-        bool result;
-        
-        if ((ReadFpgaRegister(fpga, 10) & 0x4) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return (ReadFpgaRegister(fpga, 10) & 0x4) != 0;
     }
     internal static unsafe void SetRegister10Bit7(TALRELIO.Module_FPGA* fpga,
     [MarshalAs(UnmanagedType.U1)] bool state)
@@ -627,19 +566,15 @@ internal partial class Module1 {
     }
     internal static unsafe byte ReadValueMinusOne(TALRELIO.Module_FPGA* fpga, byte address)
     {
-        byte v;
         WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, address);
         SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, 0);
-        v = ((byte)((ReadBackRegister(fpga, REG_INDIRECT_READ) - 1)));
-        return v;
+        return (byte)(ReadBackRegister(fpga, REG_INDIRECT_READ) - 1);
     }
     internal static unsafe byte ReadValuePlusOne(TALRELIO.Module_FPGA* fpga, byte address)
     {
-        byte v;
         WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, address);
         SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, 1);
-        v = ((byte)((ReadBackRegister(fpga, REG_INDIRECT_READ) + 1)));
-        return v;
+        return (byte)(ReadBackRegister(fpga, REG_INDIRECT_READ) + 1);
     }
     /// <summary>
     /// Mirror of WriteAddressAndStrobe. It stores data - 1 after SetFpgaRegisterBit(31, 1, 1), which
@@ -662,11 +597,7 @@ internal partial class Module1 {
     internal static unsafe void SetEnableBit(TALRELIO.Module_FPGA* fpga,
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
-        {
-            int v;
-            v = (state) ? (1) : (0);
-            SetBankedRegisterBit(fpga, 2, 16, 6, (byte)(v));
-        }
+        SetBankedRegisterBit(fpga, 2, 16, 6, (byte)(state ? 1 : 0));
     }
     internal static unsafe void WriteTwoBytes(TALRELIO.Module_FPGA* fpga, uint target, uint first, uint second)
     {
@@ -695,8 +626,7 @@ internal partial class Module1 {
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
         *(byte*)((nint)(fpga)+421) = ((byte)(((state) ? (1) : (0))));
-        byte v2;
-        v2 = ((byte)(ReadFpgaRegister(fpga, 32)));
+        ReadFpgaRegister(fpga, 32);
         SetFpgaRegisterBit(fpga, 32, 0, (byte)(((state) ? (1) : (0))));
     }
     /// <summary>
@@ -736,8 +666,7 @@ internal partial class Module1 {
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
         *(byte*)((nint)(fpga)+422) = ((byte)(((state) ? (1) : (0))));
-        byte v2;
-        v2 = ((byte)(ReadFpgaRegister(fpga, 32)));
+        ReadFpgaRegister(fpga, 32);
         SetFpgaRegisterBit(fpga, 32, 4, (byte)(((state) ? (1) : (0))));
     }
     internal static unsafe void WriteByteAt3(TALRELIO.Module_FPGA* fpga, uint target, uint value)
@@ -792,17 +721,14 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe byte GetSramModeByte(TALRELIO.SRAM_PORT* port)
     {
-        byte result;
-        
         byte v;
-        v = ((byte)(((sbyte)((byte)(((sbyte)(*(int*)((nint)(port)+24) & 3))) << 6))));
+        v = (byte)((*(int*)((nint)(port)+24) & 3) << 6);
         if ((uint)(*(int*)((nint)(port)+24)) >= 4)
         {
-            v = (byte)(v | ((byte)(((sbyte)((byte)(((sbyte)(*(int*)((nint)(port)+24) & 12))) << 2)))));
+            v = (byte)(v | ((*(int*)((nint)(port)+24) & 12) << 2));
         }
         
-        result = v;
-        return result;
+        return v;
     }
     /// <summary>
     /// Resets every field even when no buffer is held, so a repeat call finds null at offset 16 and
