@@ -68,7 +68,7 @@ internal partial class Module1 {
         {
             if (((*(byte*)((nint)(buffer)+i) == 255)))
             {
-                *(sbyte*)((nint)(buffer)+i) = (sbyte)(0);
+                *(sbyte*)((nint)(buffer)+i) = 0;
             }
             else if ((*(byte*)((nint)(buffer)+i) >= 245))
             {
@@ -754,29 +754,29 @@ internal partial class Module1 {
     internal static unsafe TALRELIO.SIGNATURE* InitializeSignature(TALRELIO.SIGNATURE* signature)
     {
         *(short*)((nint)(signature)+14) = 1000;
-        *(sbyte*)((nint)(signature)+16) = (sbyte)(43);
-        *(sbyte*)((nint)(signature)+17) = (sbyte)(58);
-        *(sbyte*)((nint)(signature)+18) = (sbyte)(1);
-        *(sbyte*)((nint)(signature)+19) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+28) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+4) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+20) = (sbyte)(8);
-        *(sbyte*)((nint)(signature)+0) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+1) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+2) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+3) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+23) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+22) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+25) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+24) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+26) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+27) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+21) = (sbyte)(0);
+        *(sbyte*)((nint)(signature)+16) = 43;
+        *(sbyte*)((nint)(signature)+17) = 58;
+        *(sbyte*)((nint)(signature)+18) = 1;
+        *(sbyte*)((nint)(signature)+19) = 0;
+        *(sbyte*)((nint)(signature)+28) = 0;
+        *(sbyte*)((nint)(signature)+4) = 0;
+        *(sbyte*)((nint)(signature)+20) = 8;
+        *(sbyte*)((nint)(signature)+0) = 0;
+        *(sbyte*)((nint)(signature)+1) = 0;
+        *(sbyte*)((nint)(signature)+2) = 0;
+        *(sbyte*)((nint)(signature)+3) = 0;
+        *(sbyte*)((nint)(signature)+23) = 0;
+        *(sbyte*)((nint)(signature)+22) = 0;
+        *(sbyte*)((nint)(signature)+25) = 0;
+        *(sbyte*)((nint)(signature)+24) = 0;
+        *(sbyte*)((nint)(signature)+26) = 0;
+        *(sbyte*)((nint)(signature)+27) = 0;
+        *(sbyte*)((nint)(signature)+21) = 0;
         {
             int i;
             for (i = 0;(i < 8);i = i+1)
             {
-                *(byte*)((nint)(signature)+5+i) = ((byte)(0));
+                *(byte*)((nint)(signature)+5+i) = 0;
             }
         }
 
@@ -785,7 +785,7 @@ internal partial class Module1 {
             int i;
             for (i = 0;(i < 8);i = i+1)
             {
-                *(uint*)((nint)(signature)+44+i * sizeof(uint)) = ((uint)(0));
+                *(uint*)((nint)(signature)+44+i * sizeof(uint)) = 0;
             }
         }
 
