@@ -274,11 +274,11 @@ internal partial class Module1 {
             return;
         }
         
-        byte v;
-        byte nv = (byte)(0x1 << bit);
-        v = ((byte)(ReadFpgaRegister(fpga, register)));
-        v = (byte)((uint)v ^ (uint)nv);
-        WriteFpgaRegister(fpga, register, v);
+        byte value;
+        byte mask = (byte)(0x1 << bit);
+        value = ((byte)(ReadFpgaRegister(fpga, register)));
+        value = (byte)((uint)value ^ (uint)mask);
+        WriteFpgaRegister(fpga, register, value);
     }
     /// <summary>
     /// Each pass flips the bit once. An even count leaves it where it started, an odd count inverts
@@ -306,11 +306,11 @@ internal partial class Module1 {
             return;
         }
         
-        byte v;
-        byte nv = (byte)(0x1 << bit);
-        v = ((byte)(ReadBankedRegister(fpga, bank, register)));
-        v = (byte)((uint)v ^ (uint)nv);
-        WriteBankedRegister(fpga, bank, register, v);
+        byte value;
+        byte mask = (byte)(0x1 << bit);
+        value = ((byte)(ReadBankedRegister(fpga, bank, register)));
+        value = (byte)((uint)value ^ (uint)mask);
+        WriteBankedRegister(fpga, bank, register, value);
     }
     internal static unsafe void ToggleBitInBankRepeated(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte bit, uint count)
     {
@@ -330,11 +330,11 @@ internal partial class Module1 {
             return;
         }
         
-        byte v;
-        byte nv = (byte)(0x1 << bit);
-        v = ((byte)(ReadIndirectRegister(fpga, bank, register)));
-        v = (byte)((uint)v ^ (uint)nv);
-        WriteIndirectRegister(fpga, bank, register, v);
+        byte value;
+        byte mask = (byte)(0x1 << bit);
+        value = ((byte)(ReadIndirectRegister(fpga, bank, register)));
+        value = (byte)((uint)value ^ (uint)mask);
+        WriteIndirectRegister(fpga, bank, register, value);
     }
     internal static unsafe void ToggleBitInRegisterPairRepeated(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte bit, uint count)
     {
@@ -505,27 +505,27 @@ internal partial class Module1 {
         WriteFpgaRegister(fpga, 1, n);
     }
     /// <summary>
-    /// Replaces bits 4..5 of register 1 with the low two bits of x and keeps the rest; 4294967247
-    /// is 0xFFFFFFCF. For example, x = 6 puts 2 in the field, giving 0x20 there.
+    /// Replaces bits 4..5 of register 1 with the low two bits of value and keeps the rest; 4294967247
+    /// is 0xFFFFFFCF. For example, value = 6 puts 2 in the field, giving 0x20 there.
     /// </summary>
-    internal static unsafe void SetRegister1Field(TALRELIO.Module_FPGA* fpga, byte x)
+    internal static unsafe void SetRegister1Field(TALRELIO.Module_FPGA* fpga, byte value)
     {
         byte n;
         n = ((byte)(ReadFpgaRegister(fpga, 1)));
         n = (byte)(n & 4294967247);
-        n = (byte)(n | ((x & 3) << 4));
+        n = (byte)(n | ((value & 3) << 4));
         WriteFpgaRegister(fpga, 1, n);
     }
     /// <summary>
-    /// Replaces bits 0..2 of register 2 with x &amp; 7 (mask 0xFFFFFFF8). For example, x = 9 writes
+    /// Replaces bits 0..2 of register 2 with value &amp; 7 (mask 0xFFFFFFF8). For example, value = 9 writes
     /// 1.
     /// </summary>
-    internal static unsafe void SetRegister2Field(TALRELIO.Module_FPGA* fpga, byte x)
+    internal static unsafe void SetRegister2Field(TALRELIO.Module_FPGA* fpga, byte value)
     {
         byte n;
         n = ((byte)(ReadFpgaRegister(fpga, 2)));
         n = (byte)(n & 4294967288);
-        n = (byte)(n | (x & 7));
+        n = (byte)(n | (value & 7));
         WriteFpgaRegister(fpga, 2, n);
     }
     internal static unsafe uint GetRegister6Value(TALRELIO.Module_FPGA* fpga)
