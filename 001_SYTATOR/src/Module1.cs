@@ -2,34 +2,30 @@ internal partial class Module1
 {
     internal static unsafe std._Exception_ptr* CopyExceptionPtr(std._Exception_ptr* target, std._Exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)target, (void*)_Rhs);
+        __ExceptionPtrCopy(target, _Rhs);
         return target;
     }
 
     internal static unsafe char* wmemcpy(char* _S1, char* _S2, uint _N)
     {
         // _N counts 2-byte characters. The byte count is _N * 2, computed as uint.
-        char* result = (char*)memcpy((void*)_S1, (void*)_S2, _N * 2u);
-        return result;
+        return (char*)memcpy(_S1, _S2, _N * 2u);
     }
 
     internal static unsafe char* wmemmove(char* _S1, char* _S2, uint _N)
     {
         // Use this variant when the source and destination may overlap.
-        char* result = (char*)memmove((void*)_S1, (void*)_S2, _N * 2u);
-        return result;
+        return (char*)memmove(_S1, _S2, _N * 2u);
     }
 
     internal static unsafe char* CopyWideChars(char* _First1, char* _First2, uint _Count)
     {
-        char* result = wmemcpy(_First1, _First2, _Count);
-        return result;
+        return wmemcpy(_First1, _First2, _Count);
     }
 
     internal static unsafe char* MoveWideChars(char* _First1, char* _First2, uint _Count)
     {
-        char* result = wmemmove(_First1, _First2, _Count);
-        return result;
+        return wmemmove(_First1, _First2, _Count);
     }
 
     internal static unsafe void CopyWideChar(char* _Left, char* _Right)
@@ -371,8 +367,7 @@ internal partial class Module1
 
     internal static unsafe char* AllocateBuffer(std.TypedRef* allocator, uint _Count)
     {
-        char* result = AllocateChars(_Count, null);
-        return result;
+        return AllocateChars(_Count, null);
     }
 
     internal static unsafe uint GetAllocatorMaxSize(std.TypedRef* allocator)
@@ -618,8 +613,7 @@ internal partial class Module1
         // through. For example, 0x2ABCD gives 0xABCD | 0x800000 = 0x80ABCD.
         uint highBits = value & 0x30000u;
         highBits = highBits << 6;
-        uint result = value & 0xFFFFu | highBits;
-        return result;
+        return value & 0xFFFFu | highBits;
     }
 
     internal static unsafe void ResetAwg251(TALRELIO.AWG.AWG251* awg)
@@ -717,8 +711,7 @@ internal partial class Module1
 
     internal static unsafe uint GetDsm200Value(TALRELIO.DSM2.DSM200* dsm, uint value)
     {
-        uint result = 0u;
-        return result;
+        return 0u;
     }
 
     internal static unsafe void SetDsm2ClrLabel(TALRELIO.DSM2.DSM2_CLR* clr, sbyte* label)
@@ -746,10 +739,9 @@ internal partial class Module1
         // pointer is returned either way, even after it has been freed.
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)manager);
+            @delete(manager);
         }
-        void* result = (void*)manager;
-        return result;
+        return manager;
     }
 
     internal static unsafe void* DestroyFwInstaller(FW_Installer* installer, uint flags)
@@ -757,10 +749,9 @@ internal partial class Module1
         ReleaseFwInstaller(installer);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)installer);
+            @delete(installer);
         }
-        void* result = (void*)installer;
-        return result;
+        return installer;
     }
 
     internal static unsafe void* DestroyWfManager(TALRELIO.WF_Manager* manager, uint flags)
@@ -768,10 +759,9 @@ internal partial class Module1
         ReleaseWfManager(manager);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)manager);
+            @delete(manager);
         }
-        void* result = (void*)manager;
-        return result;
+        return manager;
     }
 
     internal static unsafe void* DestroyUsbGroup(RALSANIX_USB.USB_Group* group, uint flags)
@@ -779,10 +769,9 @@ internal partial class Module1
         ReleaseUsbGroup(group);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)group);
+            @delete(group);
         }
-        void* result = (void*)group;
-        return result;
+        return group;
     }
 
     internal static unsafe void* DestroyAwgClr(TALRELIO.AWG.AWG_CLR* clr, uint flags)
@@ -790,10 +779,9 @@ internal partial class Module1
         ResetAwgClr(clr);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)clr);
+            @delete(clr);
         }
-        void* result = (void*)clr;
-        return result;
+        return clr;
     }
 
     internal static unsafe void ResetAwgClr(TALRELIO.AWG.AWG_CLR* clr)
@@ -837,10 +825,9 @@ internal partial class Module1
         ResetDsm2ClrParts(clr);
         if ((flags & 1u) != 0u)
         {
-            @delete((void*)clr);
+            @delete(clr);
         }
-        void* result = (void*)clr;
-        return result;
+        return clr;
     }
 
     internal static unsafe void ResetDsm2ClrParts(TALRELIO.DSM2.DSM2_CLR* clr)
@@ -899,8 +886,7 @@ internal partial class Module1
     internal static unsafe uint GetFhmClrValue(TALRELIO.FHM.FHM_CLR* clr, uint value)
     {
         // The input is returned unchanged. The object itself is not read.
-        uint result = value;
-        return result;
+        return value;
     }
 
     internal static unsafe void ResetFhmClrStatus(TALRELIO.FHM.FHM_CLR* clr, uint value)
