@@ -517,8 +517,7 @@ internal partial class Module1
 
     internal unsafe static uint GetSynValue(SynContext* syn, uint mask)
     {
-        uint result = 0U;
-        return result;
+        return 0U;
     }
 
     /// <summary>
@@ -548,7 +547,6 @@ internal partial class Module1
     {
         LoadSynValue(syn, mask);
         FlushSynAll(syn);
-        return;
     }
 
     /// <summary>
@@ -560,14 +558,12 @@ internal partial class Module1
         SetSynLatch(syn, false);
         SetSynClock(syn, true);
         SetSynClock(syn, false);
-        return;
     }
 
     internal unsafe static void SetSynOffset(SynContext* syn, uint mask)
     {
         LoadSynOffset(syn, mask);
         FlushSynAll(syn);
-        return;
     }
 
     /// <summary>
@@ -612,14 +608,13 @@ internal partial class Module1
     internal unsafe static void InitPageManager(uPage_Manager* upageManager)
     {
         *(short*)((byte*)upageManager + 4) = (short)*(int*)((byte*)upageManager + 588);
-        *(short*)((byte*)upageManager + 6) = (short)0;
-        *(short*)((byte*)upageManager + 596) = (short)0;
+        *(short*)((byte*)upageManager + 6) = 0;
+        *(short*)((byte*)upageManager + 596) = 0;
     }
 
     internal unsafe static uint GetPageWidth(uPage_Manager* upageManager)
     {
-        uint num = *(uint*)((byte*)upageManager + 568);
-        return num;
+        return *(uint*)((byte*)upageManager + 568);
     }
 
     internal unsafe static void SetPageWidth(uPage_Manager* upageManager, uint len)
@@ -636,24 +631,18 @@ internal partial class Module1
     {
         *(uint*)((byte*)upageManager + 588) = nuPage;
         *(short*)((byte*)upageManager + 4) = (short)nuPage;
-        uint* numPtr1 = (uint*)((byte*)upageManager + 572);
-        uint num1 = *(uint*)((byte*)upageManager + 568) / nuPage;
-        int nuPage1 = (int)num1;
-        int num2 = nuPage1 - 16;
-        *numPtr1 = (uint)num2;
+        *(uint*)((byte*)upageManager + 572) = *(uint*)((byte*)upageManager + 568) / nuPage - 16;
         SetLastPageIndex(upageManager, (int)nuPage - 1);
     }
 
     internal unsafe static uint GetPageCount(uPage_Manager* upageManager)
     {
-        uint num = *(uint*)((byte*)upageManager + 588);
-        return num;
+        return *(uint*)((byte*)upageManager + 588);
     }
 
     internal unsafe static short GetCurrentPage(uPage_Manager* upageManager)
     {
-        short num = *(short*)((byte*)upageManager + 4);
-        return num;
+        return *(short*)((byte*)upageManager + 4);
     }
 
     internal unsafe static void ReleaseCurrentPage(uPage_Manager* upageManager)
