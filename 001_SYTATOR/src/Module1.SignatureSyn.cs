@@ -16,10 +16,10 @@ internal partial class Module1
         // Word at offset 36 packs, from bit 0 up: 2 bits to byte 19, 1 bit to byte 18, 8 bits to
         // byte 17, 8 bits to byte 16, and the remaining 13 bits to the short at 14. Example:
         // 0x00080A0D gives byte 19 = 1, byte 18 = 1, byte 17 = 0x41, byte 16 = 0, short = 1.
-        uint num = (uint)*(int*)(raw + 36);
-        raw[19] = (byte)(num & 3U);
-        num >>= 2;
-        if ((num & 1U) != 0)
+        uint bits = (uint)*(int*)(raw + 36);
+        raw[19] = (byte)(bits & 3U);
+        bits >>= 2;
+        if ((bits & 1U) != 0)
         {
             raw[18] = 1;
         }
@@ -27,16 +27,16 @@ internal partial class Module1
         {
             raw[18] = 0;
         }
-        num >>= 1;
-        raw[17] = (byte)(num & 255U);
-        num >>= 8;
-        raw[16] = (byte)(num & 255U);
-        num >>= 8;
-        *(short*)(raw + 14) = (short)num;
+        bits >>= 1;
+        raw[17] = (byte)(bits & 255U);
+        bits >>= 8;
+        raw[16] = (byte)(bits & 255U);
+        bits >>= 8;
+        *(short*)(raw + 14) = (short)bits;
 
         // Word at offset 40 is a flag word; every byte it feeds is cleared first so bits that are
         // off leave no stale value.
-        num = (uint)*(int*)(raw + 40);
+        bits = (uint)*(int*)(raw + 40);
         raw[3] = 0;
         raw[2] = 0;
         raw[1] = 0;
@@ -47,26 +47,26 @@ internal partial class Module1
         }
 
         // Bits 0 to 2 each set two bytes, 0 to 2 and 5 to 7, so one bit drives both copies.
-        if ((num & 1U) != 0)
+        if ((bits & 1U) != 0)
         {
             raw[0] = 1;
             raw[5] = 1;
         }
-        if ((num & 2U) != 0)
+        if ((bits & 2U) != 0)
         {
             raw[1] = 1;
             raw[6] = 1;
         }
-        if ((num & 4U) != 0)
+        if ((bits & 4U) != 0)
         {
             raw[2] = 1;
             raw[7] = 1;
         }
-        if ((num & 8U) != 0)
+        if ((bits & 8U) != 0)
         {
             raw[3] = 1;
         }
-        if ((num & 16U) != 0)
+        if ((bits & 16U) != 0)
         {
             raw[4] = 1;
         }
@@ -75,13 +75,13 @@ internal partial class Module1
             raw[4] = 0;
         }
         // Bits 5 to 10 form a 6-bit field, range 0 to 63.
-        raw[20] = (byte)(num >> 5 & 63U);
+        raw[20] = (byte)(bits >> 5 & 63U);
 
-        *(bool*)(raw + 8) = (num & 2048U) != 0;
-        *(bool*)(raw + 9) = (num & 4096U) != 0;
-        *(bool*)(raw + 10) = (num & 8192U) != 0;
-        *(bool*)(raw + 11) = (num & 16384U) != 0;
-        *(bool*)(raw + 12) = (num & 32768U) != 0;
+        *(bool*)(raw + 8) = (bits & 2048U) != 0;
+        *(bool*)(raw + 9) = (bits & 4096U) != 0;
+        *(bool*)(raw + 10) = (bits & 8192U) != 0;
+        *(bool*)(raw + 11) = (bits & 16384U) != 0;
+        *(bool*)(raw + 12) = (bits & 32768U) != 0;
 
         uint trim = (uint)*(int*)(raw + 44);
         // The meaning of bits 16 and up of the flag word and of the trim word at 44 depends on the
@@ -89,15 +89,15 @@ internal partial class Module1
         switch (DeviceTypeId)
         {
             case 5632U:
-                raw[28] = (byte)((num & 196608U) >> 16);
+                raw[28] = (byte)((bits & 196608U) >> 16);
                 break;
             case 6144U:
             case 6400U:
-                *(bool*)(raw + 22) = (num & 262144U) != 0;
+                *(bool*)(raw + 22) = (bits & 262144U) != 0;
                 // Mask 33030144 is 0x01F80000, six bits starting at bit 19; mask 2113929216 is
                 // 0x7E000000, six bits starting at bit 25.
-                raw[24] = (byte)((num & 33030144U) >> 19);
-                raw[25] = (byte)((num & 2113929216U) >> 25);
+                raw[24] = (byte)((bits & 33030144U) >> 19);
+                raw[25] = (byte)((bits & 2113929216U) >> 25);
                 if (DeviceRevision >= 2U || DeviceTypeId == 6400U)
                 {
                     raw[26] = (byte)(trim & 255U);
@@ -112,22 +112,22 @@ internal partial class Module1
                 }
                 else
                 {
-                    level = (byte)((num & 196608U) >> 16);
+                    level = (byte)((bits & 196608U) >> 16);
                     raw[23] = (byte)(level | level << 2 | level << 4 | level << 6);
                 }
                 break;
             case 6656U:
-                raw[28] = (byte)((num & 196608U) >> 16);
-                *(bool*)(raw + 22) = (num & 262144U) != 0;
-                raw[24] = (byte)((num & 33030144U) >> 19);
-                raw[25] = (byte)((num & 2113929216U) >> 25);
+                raw[28] = (byte)((bits & 196608U) >> 16);
+                *(bool*)(raw + 22) = (bits & 262144U) != 0;
+                raw[24] = (byte)((bits & 33030144U) >> 19);
+                raw[25] = (byte)((bits & 2113929216U) >> 25);
                 raw[26] = (byte)(trim & 255U);
                 raw[27] = (byte)(trim >> 8 & 255U);
                 raw[23] = (byte)(trim >> 16 & 255U);
                 break;
             case 13057U:
             case 20481U:
-                raw[21] = (byte)((num & 196608U) >> 16);
+                raw[21] = (byte)((bits & 196608U) >> 16);
                 break;
             case 14592U:
                 raw[26] = (byte)(trim & 255U);
@@ -222,7 +222,7 @@ internal partial class Module1
             extra[index] = 0;
         }
 
-        int num4;
+        int bit;
         switch (DeviceTypeId)
         {
             case 5632U:
@@ -230,8 +230,8 @@ internal partial class Module1
                 break;
             case 6144U:
             case 6400U:
-                num4 = raw[22] != 0 ? 1 : 0;
-                *flags |= num4 << 18;
+                bit = raw[22] != 0 ? 1 : 0;
+                *flags |= bit << 18;
                 *flags |= (raw[24] & 63) << 19;
                 *flags |= (raw[25] & 63) << 25;
                 if (DeviceRevision >= 2U || DeviceTypeId == 6400U)
@@ -248,8 +248,8 @@ internal partial class Module1
                 break;
             case 6656U:
                 *flags |= (raw[28] & 3) << 16;
-                num4 = raw[22] != 0 ? 1 : 0;
-                *flags |= num4 << 18;
+                bit = raw[22] != 0 ? 1 : 0;
+                *flags |= bit << 18;
                 *flags |= (raw[24] & 63) << 19;
                 *flags |= (raw[25] & 63) << 25;
                 extra[0] = raw[26] & 255;
@@ -296,16 +296,16 @@ internal partial class Module1
         byte* raw = (byte*)sig;
         raw[16] = bytes[0];
         raw[17] = bytes[1];
-        byte num1 = bytes[2];
-        raw[19] = (byte)(num1 & 3);
-        *(bool*)(raw + 18) = (num1 & 4) != 0;
-        *(bool*)(raw + 4) = (num1 & 8) != 0;
-        *(bool*)(raw + 3) = (num1 & 16) != 0;
+        byte bits = bytes[2];
+        raw[19] = (byte)(bits & 3);
+        *(bool*)(raw + 18) = (bits & 4) != 0;
+        *(bool*)(raw + 4) = (bits & 8) != 0;
+        *(bool*)(raw + 3) = (bits & 16) != 0;
         raw[20] = bytes[3];
-        num1 = bytes[4];
+        bits = bytes[4];
         for (int index = 0; index < 8; index++)
         {
-            *(bool*)(raw + 5 + index) = (num1 & 1 << index) != 0;
+            *(bool*)(raw + 5 + index) = (bits & 1 << index) != 0;
         }
 
         switch (DeviceTypeId)
@@ -617,22 +617,22 @@ internal partial class Module1
         return *(uint*)((byte*)upageManager + 568);
     }
 
-    internal unsafe static void SetPageWidth(uPage_Manager* upageManager, uint len)
+    internal unsafe static void SetPageWidth(uPage_Manager* upageManager, uint width)
     {
-        *(uint*)((byte*)upageManager + 568) = len;
+        *(uint*)((byte*)upageManager + 568) = width;
     }
 
     /// <summary>
-    /// nuPage must be nonzero, or the width division fails. The per-page size is width / nuPage -
-    /// 16; for example, width 4096 with 4 pages gives 1008. A width smaller than 16 × nuPage wraps
+    /// pageCount must be nonzero, or the width division fails. The per-page size is width / pageCount -
+    /// 16; for example, width 4096 with 4 pages gives 1008. A width smaller than 16 × pageCount wraps
     /// to a large unsigned value.
     /// </summary>
-    internal unsafe static void SetPageCount(uPage_Manager* upageManager, uint nuPage)
+    internal unsafe static void SetPageCount(uPage_Manager* upageManager, uint pageCount)
     {
-        *(uint*)((byte*)upageManager + 588) = nuPage;
-        *(short*)((byte*)upageManager + 4) = (short)nuPage;
-        *(uint*)((byte*)upageManager + 572) = *(uint*)((byte*)upageManager + 568) / nuPage - 16;
-        SetLastPageIndex(upageManager, (int)nuPage - 1);
+        *(uint*)((byte*)upageManager + 588) = pageCount;
+        *(short*)((byte*)upageManager + 4) = (short)pageCount;
+        *(uint*)((byte*)upageManager + 572) = *(uint*)((byte*)upageManager + 568) / pageCount - 16;
+        SetLastPageIndex(upageManager, (int)pageCount - 1);
     }
 
     internal unsafe static uint GetPageCount(uPage_Manager* upageManager)
@@ -649,54 +649,54 @@ internal partial class Module1
     {
         // Slot index at 596 selects a 548-byte User_Page from the array base at offset 12; the
         // waveform array at 564 uses 156-byte records.
-        int num = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
-        ResetUserPageState((User_Page*)num);
+        int page = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
+        ResetUserPageState((User_Page*)page);
     }
 
-    internal unsafe static void LoadCurrentWaveform(uPage_Manager* upageManager, WaveformRecord* wF)
+    internal unsafe static void LoadCurrentWaveform(uPage_Manager* upageManager, WaveformRecord* waveform)
     {
-        int num = *(int*)((byte*)upageManager + 564) + *(short*)((byte*)upageManager + 596) * 156;
-        CopyWaveform((WaveformRecord*)num, wF);
+        int record = *(int*)((byte*)upageManager + 564) + *(short*)((byte*)upageManager + 596) * 156;
+        CopyWaveform((WaveformRecord*)record, waveform);
     }
 
-    internal unsafe static void StoreCurrentWaveform(uPage_Manager* upageManager, WaveformRecord* wF)
+    internal unsafe static void StoreCurrentWaveform(uPage_Manager* upageManager, WaveformRecord* waveform)
     {
-        CopyWaveform(wF, (WaveformRecord*)(*(int*)((byte*)upageManager + 564) + *(short*)((byte*)upageManager + 596) * 156));
+        CopyWaveform(waveform, (WaveformRecord*)(*(int*)((byte*)upageManager + 564) + *(short*)((byte*)upageManager + 596) * 156));
     }
 
     /// <summary>
     /// The value is kept in the manager at 576 and is also pushed to the current page.
     /// </summary>
-    internal unsafe static void SetCurrentPageValue(uPage_Manager* upageManager, short byteval)
+    internal unsafe static void SetCurrentPageValue(uPage_Manager* upageManager, short value)
     {
-        *(short*)((byte*)upageManager + 576) = byteval;
-        int num = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
-        SetUserPageValue((User_Page*)num, byteval);
+        *(short*)((byte*)upageManager + 576) = value;
+        int page = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
+        SetUserPageValue((User_Page*)page, value);
     }
 
-    internal unsafe static void QueryCurrentPage(uPage_Manager* upageManager, uint sz)
+    internal unsafe static void QueryCurrentPage(uPage_Manager* upageManager, uint size)
     {
-        int num1 = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
-        uint* numPtr = (uint*)((byte*)upageManager + 600);
-        QueryUserPage((User_Page*)num1, sz, numPtr);
+        int page = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
+        uint* room = (uint*)((byte*)upageManager + 600);
+        QueryUserPage((User_Page*)page, size, room);
     }
 
     internal unsafe static void ClearCurrentPage(uPage_Manager* upageManager)
     {
-        int num = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
-        ClearUserPage((User_Page*)num);
+        int page = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
+        ClearUserPage((User_Page*)page);
     }
 
-    internal unsafe static void SetCurrentPageFlag(uPage_Manager* upageManager, bool val)
+    internal unsafe static void SetCurrentPageFlag(uPage_Manager* upageManager, bool enabled)
     {
-        int num = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
-        SetUserPageFlag((User_Page*)num, val);
+        int page = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
+        SetUserPageFlag((User_Page*)page, enabled);
     }
 
     internal unsafe static void ApplyPageBounds(uPage_Manager* upageManager)
     {
-        uint num1 = *(uint*)((byte*)upageManager + 604);
-        uint num2 = *(uint*)((byte*)upageManager + 608);
-        SetPageBounds(upageManager, num1, num2);
+        uint first = *(uint*)((byte*)upageManager + 604);
+        uint last = *(uint*)((byte*)upageManager + 608);
+        SetPageBounds(upageManager, first, last);
     }
 }
