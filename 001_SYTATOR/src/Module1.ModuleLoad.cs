@@ -16,7 +16,6 @@ using System.Media;
 
 internal partial class Module1
 {
-	// Methods
 	[SecurityCritical]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
@@ -159,16 +158,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasStateObject()
 	{
-		int result;
-		if (GetStateObject() == null)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return result != 0;
+		return GetStateObject() != null;
 	}
 
 	[SecurityCritical]
