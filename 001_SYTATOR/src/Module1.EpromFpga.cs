@@ -695,10 +695,10 @@ internal partial class Module1 {
     /// Requests a 1023-byte buffer for offset 16 and points offset 12 three bytes into it, leaving
     /// 1020 bytes past that pointer. Offsets 8 and 20 start at zero.
     /// </summary>
-    internal static unsafe void InitializeSramPort(TALRELIO.SRAM_PORT* port, uint ram_number)
+    internal static unsafe void InitializeSramPort(TALRELIO.SRAM_PORT* port, uint ramNumber)
     {
         *(uint*)((nint)(port)+8) = 0;
-        SetSramSize(port, ram_number);
+        SetSramSize(port, ramNumber);
         *(int*)((nint)(port)+4) = 1023;
         WriteSlot((void*)((nint)(port)+16), AllocateBuffer((uint)(*(int*)((nint)(port)+4))));
         WriteSlot((void*)((nint)(port)+12), (byte*)ReadSlot((void*)((nint)(port)+16)) + 3);

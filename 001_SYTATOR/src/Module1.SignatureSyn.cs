@@ -640,7 +640,7 @@ internal partial class Module1
         return *(uint*)((byte*)upageManager + 588);
     }
 
-    internal unsafe static short GetCurrentPage(uPage_Manager* upageManager)
+    internal unsafe static short GetShortPageCount(uPage_Manager* upageManager)
     {
         return *(short*)((byte*)upageManager + 4);
     }

@@ -51,7 +51,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.EmptyObject* AssignBo(std.EmptyObject* target, std.EmptyObject* source)
+    internal static unsafe std.EmptyObject* AssignEmptyObject(std.EmptyObject* target, std.EmptyObject* source)
     {
         return target;
     }
@@ -208,7 +208,7 @@ internal partial class Module1
         SyncRegister(asic, 8u, (byte)value);
     }
 
-    internal static unsafe std.DescriptorRef* AssignDd(std.DescriptorRef* target, std.DescriptorRef* source)
+    internal static unsafe std.DescriptorRef* AssignDescriptorRef(std.DescriptorRef* target, std.DescriptorRef* source)
     {
         return target;
     }

@@ -40,7 +40,7 @@ namespace std
 		[SpecialName]
 		public unsafe static void CopyFrom(DescriptorRef* target, DescriptorRef* source)
 		{
-			Module1.AssignDd(target, source);
+			Module1.AssignDescriptorRef(target, source);
 		}
 	}
 	#endregion
