@@ -8,19 +8,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HasFlag4(TALRELIO.Module* module)
     {
-        bool result;
-        
-        uint n;
-        n = ReadModuleFlags(module);
-        if ((n & 4u) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return (ReadModuleFlags(module) & 4u) != 0;
     }
     internal static unsafe void ClearPrimaryString(TALRELIO.ModuleStrings* strings)
     {
@@ -80,7 +68,7 @@ internal partial class Module1 {
         {
             if (((*(byte*)((nint)(buffer)+i) == 255)))
             {
-                *(sbyte*)((nint)(buffer)+i) = (sbyte)(0);
+                *(sbyte*)((nint)(buffer)+i) = 0;
             }
             else if ((*(byte*)((nint)(buffer)+i) >= 245))
             {
@@ -286,11 +274,11 @@ internal partial class Module1 {
             return;
         }
         
-        byte v;
-        byte nv = (byte)(0x1 << bit);
-        v = ((byte)(ReadFpgaRegister(fpga, register)));
-        v = (byte)((uint)v ^ (uint)nv);
-        WriteFpgaRegister(fpga, register, v);
+        byte value;
+        byte mask = (byte)(0x1 << bit);
+        value = ((byte)(ReadFpgaRegister(fpga, register)));
+        value = (byte)((uint)value ^ (uint)mask);
+        WriteFpgaRegister(fpga, register, value);
     }
     /// <summary>
     /// Each pass flips the bit once. An even count leaves it where it started, an odd count inverts
@@ -318,11 +306,11 @@ internal partial class Module1 {
             return;
         }
         
-        byte v;
-        byte nv = (byte)(0x1 << bit);
-        v = ((byte)(ReadBankedRegister(fpga, bank, register)));
-        v = (byte)((uint)v ^ (uint)nv);
-        WriteBankedRegister(fpga, bank, register, v);
+        byte value;
+        byte mask = (byte)(0x1 << bit);
+        value = ((byte)(ReadBankedRegister(fpga, bank, register)));
+        value = (byte)((uint)value ^ (uint)mask);
+        WriteBankedRegister(fpga, bank, register, value);
     }
     internal static unsafe void ToggleBitInBankRepeated(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte bit, uint count)
     {
@@ -342,11 +330,11 @@ internal partial class Module1 {
             return;
         }
         
-        byte v;
-        byte nv = (byte)(0x1 << bit);
-        v = ((byte)(ReadIndirectRegister(fpga, bank, register)));
-        v = (byte)((uint)v ^ (uint)nv);
-        WriteIndirectRegister(fpga, bank, register, v);
+        byte value;
+        byte mask = (byte)(0x1 << bit);
+        value = ((byte)(ReadIndirectRegister(fpga, bank, register)));
+        value = (byte)((uint)value ^ (uint)mask);
+        WriteIndirectRegister(fpga, bank, register, value);
     }
     internal static unsafe void ToggleBitInRegisterPairRepeated(TALRELIO.Module_FPGA* fpga, byte bank, byte register, byte bit, uint count)
     {
@@ -381,19 +369,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister17Bit1(TALRELIO.Module_FPGA* fpga)
     {
-        bool result;
-        
-        byte n;
-        n = ((byte)(ReadFpgaRegister(fpga, 17)));
-        if ((n & 0x2) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return (ReadFpgaRegister(fpga, 17) & 0x2) != 0;
     }
     /// <summary>
     /// Multiplies by the factor at offset 8, truncates to a whole number and writes it low byte
@@ -421,16 +397,13 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe double ReadScaledValue(TALRELIO.Module_FPGA* fpga)
     {
-        double result;
-        
         {
             uint i;
             i = ReadFpgaRegister(fpga, 39) & 255u;
             i = i | ((ReadFpgaRegister(fpga, 40) & 255u) << 8);
             i = i | ((ReadFpgaRegister(fpga, 41) & 255u) << 16);
             i = i | ((ReadFpgaRegister(fpga, 42) & 255u) << 24);
-            result = i/ *(double*)((nint)(fpga)+8);
-            return result;
+            return i/ *(double*)((nint)(fpga)+8);
         }
     }
     /// <summary>
@@ -455,19 +428,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister17Bit2(TALRELIO.Module_FPGA* fpga)
     {
-        bool result;
-        
-        byte n;
-        n = ((byte)(ReadFpgaRegister(fpga, 17)));
-        if ((n & 0x4) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return (ReadFpgaRegister(fpga, 17) & 0x4) != 0;
     }
     /// <summary>
     /// Only bits 0..7 reach the register. The chosen bit is cleared before the new state is ORed
@@ -485,19 +446,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister34Bit(TALRELIO.Module_FPGA* fpga, short bit)
     {
-        bool result;
-        
-        byte n;
-        n = ((byte)(ReadFpgaRegister(fpga, 34)));
-        if ((n & (0x1 << bit)) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return ((byte)ReadFpgaRegister(fpga, 34) & (0x1 << bit)) != 0;
     }
     /// <summary>
     /// Bit 2 is cleared first, so false leaves it low and true sets it; the other bits of register
@@ -519,17 +468,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetRegister10Bit2(TALRELIO.Module_FPGA* fpga)
     {
-        bool result;
-        
-        if ((ReadFpgaRegister(fpga, 10) & 0x4) != 0)
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return (ReadFpgaRegister(fpga, 10) & 0x4) != 0;
     }
     internal static unsafe void SetRegister10Bit7(TALRELIO.Module_FPGA* fpga,
     [MarshalAs(UnmanagedType.U1)] bool state)
@@ -566,27 +505,27 @@ internal partial class Module1 {
         WriteFpgaRegister(fpga, 1, n);
     }
     /// <summary>
-    /// Replaces bits 4..5 of register 1 with the low two bits of x and keeps the rest; 4294967247
-    /// is 0xFFFFFFCF. For example, x = 6 puts 2 in the field, giving 0x20 there.
+    /// Replaces bits 4..5 of register 1 with the low two bits of value and keeps the rest; 4294967247
+    /// is 0xFFFFFFCF. For example, value = 6 puts 2 in the field, giving 0x20 there.
     /// </summary>
-    internal static unsafe void SetRegister1Field(TALRELIO.Module_FPGA* fpga, byte x)
+    internal static unsafe void SetRegister1Field(TALRELIO.Module_FPGA* fpga, byte value)
     {
         byte n;
         n = ((byte)(ReadFpgaRegister(fpga, 1)));
         n = (byte)(n & 4294967247);
-        n = (byte)(n | ((x & 3) << 4));
+        n = (byte)(n | ((value & 3) << 4));
         WriteFpgaRegister(fpga, 1, n);
     }
     /// <summary>
-    /// Replaces bits 0..2 of register 2 with x &amp; 7 (mask 0xFFFFFFF8). For example, x = 9 writes
+    /// Replaces bits 0..2 of register 2 with value &amp; 7 (mask 0xFFFFFFF8). For example, value = 9 writes
     /// 1.
     /// </summary>
-    internal static unsafe void SetRegister2Field(TALRELIO.Module_FPGA* fpga, byte x)
+    internal static unsafe void SetRegister2Field(TALRELIO.Module_FPGA* fpga, byte value)
     {
         byte n;
         n = ((byte)(ReadFpgaRegister(fpga, 2)));
         n = (byte)(n & 4294967288);
-        n = (byte)(n | (x & 7));
+        n = (byte)(n | (value & 7));
         WriteFpgaRegister(fpga, 2, n);
     }
     internal static unsafe uint GetRegister6Value(TALRELIO.Module_FPGA* fpga)
@@ -627,19 +566,15 @@ internal partial class Module1 {
     }
     internal static unsafe byte ReadValueMinusOne(TALRELIO.Module_FPGA* fpga, byte address)
     {
-        byte v;
         WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, address);
         SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, 0);
-        v = ((byte)((ReadBackRegister(fpga, REG_INDIRECT_READ) - 1)));
-        return v;
+        return (byte)(ReadBackRegister(fpga, REG_INDIRECT_READ) - 1);
     }
     internal static unsafe byte ReadValuePlusOne(TALRELIO.Module_FPGA* fpga, byte address)
     {
-        byte v;
         WriteFpgaRegister(fpga, REG_INDIRECT_ADDRESS, address);
         SetFpgaRegisterBit(fpga, REG_INDIRECT_CONTROL, 1, 1);
-        v = ((byte)((ReadBackRegister(fpga, REG_INDIRECT_READ) + 1)));
-        return v;
+        return (byte)(ReadBackRegister(fpga, REG_INDIRECT_READ) + 1);
     }
     /// <summary>
     /// Mirror of WriteAddressAndStrobe. It stores data - 1 after SetFpgaRegisterBit(31, 1, 1), which
@@ -662,11 +597,7 @@ internal partial class Module1 {
     internal static unsafe void SetEnableBit(TALRELIO.Module_FPGA* fpga,
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
-        {
-            int v;
-            v = (state) ? (1) : (0);
-            SetBankedRegisterBit(fpga, 2, 16, 6, (byte)(v));
-        }
+        SetBankedRegisterBit(fpga, 2, 16, 6, (byte)(state ? 1 : 0));
     }
     internal static unsafe void WriteTwoBytes(TALRELIO.Module_FPGA* fpga, uint target, uint first, uint second)
     {
@@ -695,8 +626,7 @@ internal partial class Module1 {
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
         *(byte*)((nint)(fpga)+421) = ((byte)(((state) ? (1) : (0))));
-        byte v2;
-        v2 = ((byte)(ReadFpgaRegister(fpga, 32)));
+        ReadFpgaRegister(fpga, 32);
         SetFpgaRegisterBit(fpga, 32, 0, (byte)(((state) ? (1) : (0))));
     }
     /// <summary>
@@ -736,8 +666,7 @@ internal partial class Module1 {
     [MarshalAs(UnmanagedType.U1)] bool state)
     {
         *(byte*)((nint)(fpga)+422) = ((byte)(((state) ? (1) : (0))));
-        byte v2;
-        v2 = ((byte)(ReadFpgaRegister(fpga, 32)));
+        ReadFpgaRegister(fpga, 32);
         SetFpgaRegisterBit(fpga, 32, 4, (byte)(((state) ? (1) : (0))));
     }
     internal static unsafe void WriteByteAt3(TALRELIO.Module_FPGA* fpga, uint target, uint value)
@@ -766,10 +695,10 @@ internal partial class Module1 {
     /// Requests a 1023-byte buffer for offset 16 and points offset 12 three bytes into it, leaving
     /// 1020 bytes past that pointer. Offsets 8 and 20 start at zero.
     /// </summary>
-    internal static unsafe void InitializeSramPort(TALRELIO.SRAM_PORT* port, uint ram_number)
+    internal static unsafe void InitializeSramPort(TALRELIO.SRAM_PORT* port, uint ramNumber)
     {
         *(uint*)((nint)(port)+8) = 0;
-        SetSramSize(port, ram_number);
+        SetSramSize(port, ramNumber);
         *(int*)((nint)(port)+4) = 1023;
         WriteSlot((void*)((nint)(port)+16), AllocateBuffer((uint)(*(int*)((nint)(port)+4))));
         WriteSlot((void*)((nint)(port)+12), (byte*)ReadSlot((void*)((nint)(port)+16)) + 3);
@@ -792,17 +721,14 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe byte GetSramModeByte(TALRELIO.SRAM_PORT* port)
     {
-        byte result;
-        
         byte v;
-        v = ((byte)(((sbyte)((byte)(((sbyte)(*(int*)((nint)(port)+24) & 3))) << 6))));
+        v = (byte)((*(int*)((nint)(port)+24) & 3) << 6);
         if ((uint)(*(int*)((nint)(port)+24)) >= 4)
         {
-            v = (byte)(v | ((byte)(((sbyte)((byte)(((sbyte)(*(int*)((nint)(port)+24) & 12))) << 2)))));
+            v = (byte)(v | ((*(int*)((nint)(port)+24) & 12) << 2));
         }
         
-        result = v;
-        return result;
+        return v;
     }
     /// <summary>
     /// Resets every field even when no buffer is held, so a repeat call finds null at offset 16 and
@@ -828,29 +754,29 @@ internal partial class Module1 {
     internal static unsafe TALRELIO.SIGNATURE* InitializeSignature(TALRELIO.SIGNATURE* signature)
     {
         *(short*)((nint)(signature)+14) = 1000;
-        *(sbyte*)((nint)(signature)+16) = (sbyte)(43);
-        *(sbyte*)((nint)(signature)+17) = (sbyte)(58);
-        *(sbyte*)((nint)(signature)+18) = (sbyte)(1);
-        *(sbyte*)((nint)(signature)+19) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+28) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+4) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+20) = (sbyte)(8);
-        *(sbyte*)((nint)(signature)+0) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+1) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+2) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+3) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+23) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+22) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+25) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+24) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+26) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+27) = (sbyte)(0);
-        *(sbyte*)((nint)(signature)+21) = (sbyte)(0);
+        *(sbyte*)((nint)(signature)+16) = 43;
+        *(sbyte*)((nint)(signature)+17) = 58;
+        *(sbyte*)((nint)(signature)+18) = 1;
+        *(sbyte*)((nint)(signature)+19) = 0;
+        *(sbyte*)((nint)(signature)+28) = 0;
+        *(sbyte*)((nint)(signature)+4) = 0;
+        *(sbyte*)((nint)(signature)+20) = 8;
+        *(sbyte*)((nint)(signature)+0) = 0;
+        *(sbyte*)((nint)(signature)+1) = 0;
+        *(sbyte*)((nint)(signature)+2) = 0;
+        *(sbyte*)((nint)(signature)+3) = 0;
+        *(sbyte*)((nint)(signature)+23) = 0;
+        *(sbyte*)((nint)(signature)+22) = 0;
+        *(sbyte*)((nint)(signature)+25) = 0;
+        *(sbyte*)((nint)(signature)+24) = 0;
+        *(sbyte*)((nint)(signature)+26) = 0;
+        *(sbyte*)((nint)(signature)+27) = 0;
+        *(sbyte*)((nint)(signature)+21) = 0;
         {
             int i;
             for (i = 0;(i < 8);i = i+1)
             {
-                *(byte*)((nint)(signature)+5+i) = ((byte)(0));
+                *(byte*)((nint)(signature)+5+i) = 0;
             }
         }
 
@@ -859,7 +785,7 @@ internal partial class Module1 {
             int i;
             for (i = 0;(i < 8);i = i+1)
             {
-                *(uint*)((nint)(signature)+44+i * sizeof(uint)) = ((uint)(0));
+                *(uint*)((nint)(signature)+44+i * sizeof(uint)) = 0;
             }
         }
 
