@@ -6,10 +6,8 @@ internal unsafe partial class Module1
     #region USER_PAGE funcs
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Clears the two counters of a uPage_Manager
     /// </summary>
-    /// <param name="manager">uPage_Manager* manager</param>
     internal static void ResetPageCounters(TALRELIO.uPage_Manager* manager)
     {
         *(Int32*)((Byte*)manager + 580) = 0;
@@ -17,10 +15,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Gets the page index of uPage_Manager
     /// </summary>
-    /// <param name="manager">uPage_Manager* manager</param>
     internal static uint GetPageIndex(TALRELIO.uPage_Manager* manager)
     {
         uint index = (uint)(*(Int32*)((Byte*)manager + 572));
@@ -28,11 +24,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Sets the page index of uPage_Manager
     /// </summary>
-    /// <param name="manager">uPage_Manager* manager</param>
-    /// <param name="index">uint index</param>
     internal static void SetPageIndex(TALRELIO.uPage_Manager* manager, uint index)
     {
         *(Int32*)((Byte*)manager + 572) = (int)index;
@@ -64,10 +57,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Releases the buffer of a User_Page
     /// </summary>
-    /// <param name="page">User_Page* page</param>
     internal static void ReleaseBuffer(TALRELIO.User_Page* page)
     {
         if (*(Int32*)((Byte*)page + 176) != 0)
@@ -171,14 +162,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Writes a header of six bytes: 0xFF, two command bytes and the three low bytes of value
     /// </summary>
-    /// <param name="page">User_Page* page</param>
-    /// <param name="block">TransferBlock* block</param>
-    /// <param name="first">byte first</param>
-    /// <param name="second">byte second</param>
-    /// <param name="value">uint value</param>
     internal static void WriteHeaderBytes(TALRELIO.User_Page* page, TransferBlock* block, byte first, byte second, uint value)
     {
         byte high, middle;
@@ -315,11 +300,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Splits fileName at its last backslash into folder and file name
     /// </summary>
-    /// <param name="unit">WaveformRecord* unit</param>
-    /// <param name="fileName">SByte* fileName</param>
     internal static void SetWaveformPath(WaveformRecord* unit, SByte* fileName)
     {
         if (fileName == null)
@@ -372,8 +354,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of cos for c# code
+    /// The cosine of an angle in radians.
     /// </summary>
     /// <param name="_Left">current value of rad</param>
     /// <returns>cos(x)</returns>
@@ -384,8 +365,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of sin for c# code
+    /// The sine of an angle in radians.
     /// </summary>
     /// <param name="_Left">current value of rad</param>
     /// <returns>sin(x)</returns>
@@ -396,7 +376,7 @@ internal unsafe partial class Module1
     }
     #endregion
 
-    #region STD::DP FUNCS
+    #region STD::COMPLEX FUNCS
     internal static std.Complex* ComplexFromParts(std.Complex* value, double* realPart, double* imagPart)
     {
         AssignComplex((std.ComplexBase*)value, realPart, imagPart);
@@ -549,13 +529,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Returns value * multiplier / divisor
     /// </summary>
-    /// <param name="wave">WAVEFORM* wave</param>
-    /// <param name="value">UINT32 value</param>
-    /// <param name="multiplier">UINT32 multiplier</param>
-    /// <param name="divisor">UINT32 divisor</param>
     internal static UInt32 ScaleRatio(TALRELIO.WAVEFORM* wave, UInt32 value, UInt32 multiplier, UInt32 divisor)
     {
         // The product is done in 32-bit unsigned arithmetic and wraps before the division; a
@@ -659,11 +634,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Window weight: 1 Blackman, 2 Hann, 3 Hamming, else rectangular
     /// </summary>
-    /// <param name="wave">WAVEFORM* wave</param>
-    /// <param name="index">UINT32 index</param>
     internal static double WindowFunction(TALRELIO.WAVEFORM* wave, UInt32 index)
     {
         double weight;
@@ -779,7 +751,7 @@ internal unsafe partial class Module1
     }
     #endregion
 
-    #region STD D_BASIS FUNCS
+    #region STD COMPLEXBASE FUNCS
     internal static std.ComplexBase* AssignComplex(std.ComplexBase* value, double* _Realval, double* _Imagval) 
     {
         *(double*)(value) = *_Realval;
@@ -788,10 +760,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _Realref for c# code
+    /// The real part (_Realref).
     /// </summary>
-    /// <param name="_Left">DB* _Left</param>
     internal static Double GetReal(std.ComplexBase* _Left)
     {
         Double refPart = *(double*)_Left;
@@ -799,10 +769,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _Imagref for c# code
+    /// The imaginary part (_Imagref).
     /// </summary>
-    /// <param name="_Left">DB* _Left</param>
     internal static double GetImaginary(std.ComplexBase* _Left)
     {
         double imgBase = *(double*)((Byte*)_Left + 8);
@@ -810,11 +778,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _operater +=  for c# code
+    /// operator +=: adds _Right to value.
     /// </summary>
-    /// <param name="value">DB* value</param>
-    /// <param name="_Right">DP* _Right</param>
     internal static void AddInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
         *(double*)value = *(double*)value + GetReal((std.ComplexBase*)_Right);
@@ -823,11 +788,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _operater *= for c# code
+    /// operator *=: multiplies value by _Right.
     /// </summary>
-    /// <param name="value">DB* value</param>
-    /// <param name="_Right">DP* _Right</param>
     internal static void MultiplyInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
         double rightImag;
@@ -842,11 +804,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _operater /= for c# code
+    /// operator /=: divides value by _Right.
     /// </summary>
-    /// <param name="value">DB* value</param>
-    /// <param name="_Right">DP* _Right</param>
     internal static void DivideInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
         double res;
@@ -1169,7 +1128,6 @@ internal unsafe partial class Module1
 
     #region Native Dll main
     /// <summary>
-    /// ---------------------------------------------------------
     /// Determines if a DllMain reason has been recorded.
     /// </summary>
     internal static Boolean IsDllMainReasonSet()
@@ -1187,7 +1145,6 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Determines if the DllMain reason is process attach.
     /// </summary>
     internal static Boolean IsDllProcessAttach()
@@ -1205,7 +1162,6 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Determines if the DllMain reason is process detach.
     /// </summary>
     internal static Boolean IsDllProcessDetach()
@@ -1223,7 +1179,6 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Determine if the vcclrit call has been made.
     /// </summary>
     internal static Boolean IsVcclrItReasonSet()
