@@ -19,8 +19,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static uint GetPageIndex(TALRELIO.uPage_Manager* manager)
     {
-        uint index = (uint)(*(Int32*)((Byte*)manager + 572));
-        return index;
+        return (uint)(*(Int32*)((Byte*)manager + 572));
     }
 
     /// <summary>
@@ -158,7 +157,6 @@ internal unsafe partial class Module1
         *(Int32*)((Byte*)page + 164) = 0;
         *(Int32*)((Byte*)page + 168) = 0;
         *(Int16*)((Byte*)page + 144) = 1;
-        return;
     }
 
     /// <summary>
@@ -190,8 +188,7 @@ internal unsafe partial class Module1
     #region WAVEFORM FUNCS
     internal static SByte* GetWaveformBuffer(TALRELIO.WF_Manager* manager)
     {
-        SByte* sByte = (SByte*)(*(Int32*)((Byte*)manager + 0xA0));
-        return sByte;
+        return (SByte*)(*(Int32*)((Byte*)manager + 0xA0));
     }
 
     internal static void ReleaseAllWaveforms(TALRELIO.WF_Manager* manager)
@@ -274,9 +271,7 @@ internal unsafe partial class Module1
 
     internal static int GetWaveformMode(WaveformRecord* record)
     {
-        int res = *(Int32*)((Byte*)record + 4);
-
-        return res;
+        return *(Int32*)((Byte*)record + 4);
     }
     #endregion
 
@@ -349,8 +344,7 @@ internal unsafe partial class Module1
     #region Convert_Util_Func
     internal static short ComputeExponent(double* _Pleft, double _Right, short _Exponent)
     {
-        short res = _Exp(_Pleft, _Right, _Exponent);
-        return res;
+        return _Exp(_Pleft, _Right, _Exponent);
     }
 
     /// <summary>
@@ -360,8 +354,7 @@ internal unsafe partial class Module1
     /// <returns>cos(x)</returns>
     internal static double CosineOf(double _Left)
     {
-        double dub = cos(_Left);
-        return dub;
+        return cos(_Left);
     }
 
     /// <summary>
@@ -371,8 +364,7 @@ internal unsafe partial class Module1
     /// <returns>sin(x)</returns>
     internal static double SineOf(double _Left)
     {
-        double dub = sin(_Left);
-        return dub;
+        return sin(_Left);
     }
     #endregion
 
@@ -387,37 +379,32 @@ internal unsafe partial class Module1
     {
         *(double*)value = *_Right;
         *(double*)((byte*)value + 8) = 0;
-        std.Complex* dP = value;
-        return dP;
+        return value;
     }
 
     internal static std.Complex* DivideByReal(std.Complex* value, double* _Right)
     {
         *(double*)value = *(double*)value / *_Right;
         *(double*)((byte*)value + 8) = *(double*)((byte*)value + 8) / *_Right;
-        std.Complex* dP = value;
-        return dP;
+        return value;
     }
 
     internal static std.Complex* AddComplexInPlace(std.Complex* value, std.Complex* right)
     {
         AddInPlace((std.ComplexBase*)value, right);
-        std.Complex* dP = value;
-        return dP;
+        return value;
     }
 
     internal static std.Complex* MultiplyComplexInPlace(std.Complex* value, std.Complex* _Right)
     {
         MultiplyInPlace((std.ComplexBase*)value, _Right);
-        std.Complex* res = value;
-        return res;
+        return value;
     }
 
     internal static std.Complex* DivideComplexInPlace(std.Complex* value, std.Complex* right)
     {
         DivideInPlace((std.ComplexBase*)value, right);
-        std.Complex* res = value;
-        return res;
+        return value;
     }
     #endregion
 
@@ -425,7 +412,6 @@ internal unsafe partial class Module1
     internal static void ReleaseStyle(TALRELIO.WF_style* style)
     {
         FreeStyleResources(style);
-        return;
     }
 
     internal static void FreeStyleResources(TALRELIO.WF_style* style)
@@ -516,16 +502,14 @@ internal unsafe partial class Module1
 
     internal static void RefreshWaveform(TALRELIO.WAVEFORM* wave)
     {
-        Int32 num = GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252)));
+        GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252)));
     }
 
     internal static UInt32 ShiftToNibble(TALRELIO.WAVEFORM* wave, UInt32 value)
     {
         // Moves the value up one nibble and keeps 12 bits. Example: 0x0AB becomes 0xAB0 and 0x1234
         // becomes 0x340.
-        var shifted = (value << 4) & 0xFFF;
-
-        return shifted;
+        return (value << 4) & 0xFFF;
     }
 
     /// <summary>
@@ -537,34 +521,28 @@ internal unsafe partial class Module1
         // divisor of zero throws DivideByZeroException.
         value = value * multiplier;
         value = value / divisor;
-        
-        var result = value;
-        return result;
+        return value;
     }
 
     internal static double SineAtPhase(TALRELIO.WAVEFORM* wave, double sngl)
     {
-        double z = sin(sngl * 2.0 * 3.1415926);
-        return z;
+        return sin(sngl * 2.0 * 3.1415926);
     }
 
     internal static double CosineAtPhase(TALRELIO.WAVEFORM* wave, double sngl)
     {
-        double z = cos(sngl * 2.0 * 3.1415926);
-        return z;
+        return cos(sngl * 2.0 * 3.1415926);
     }
 
     internal static double SampleSine(TALRELIO.WAVEFORM* wave, UInt32 index, double frequency)
     {
         // The cycle fraction is index*frequency divided by the rate held at offset 576.
-        double v = SineAtPhase(wave, ((double)index) * frequency / *(double*)((Byte*)wave + 576));
-        return v;
+        return SineAtPhase(wave, ((double)index) * frequency / *(double*)((Byte*)wave + 576));
     }
 
     internal static double SampleWithPhase(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 cycles, UInt32 length)
     {
-        double z = SampleWithPhaseOffset(wave, index, cycles, length, *(double*)((Byte*)wave + 1144));
-        return z;
+        return SampleWithPhaseOffset(wave, index, cycles, length, *(double*)((Byte*)wave + 1144));
     }
 
     internal static double SampleWithPhaseOffset(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 cycles, UInt32 length, double ini_phase)
@@ -575,9 +553,7 @@ internal unsafe partial class Module1
         // sample is -1.
         position = position * cycles;
         position = position + ini_phase / 360.0;
-        double sample = SineAtPhase(wave, position);
-
-        return sample;
+        return SineAtPhase(wave, position);
     }
 
     internal static void SetWaveformFlag(TALRELIO.WAVEFORM* wave, UInt32 enable)
@@ -601,9 +577,7 @@ internal unsafe partial class Module1
         value += 1;
 
         value *= (UInt32)(*(Int32*)((Byte*)wave + 1116));
-
-        var result = value;
-        return result;
+        return value;
     }
 
     internal static UInt32 RoundToUint(TALRELIO.WAVEFORM* wave, double value)
@@ -616,9 +590,7 @@ internal unsafe partial class Module1
         {
             truncated += 1;
         }
-
-        var result = truncated;
-        return result;
+        return truncated;
     }
 
     internal static double HanningWindow(TALRELIO.WAVEFORM* wave, UInt32 index)
@@ -629,8 +601,7 @@ internal unsafe partial class Module1
         // and 0 at half the length; a length of zero divides by zero.
         weight = 1.0 + cos(6.2831852 * weight / (uint)(*(Int32*)((Byte*)wave + 1140)));
         weight /= 2.0;
-        var result = weight;
-        return result;
+        return weight;
     }
 
     /// <summary>
@@ -663,8 +634,7 @@ internal unsafe partial class Module1
 
     internal static double WindowedSample(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 count)
     {
-        double result = WindowFunction(wave, index) * WaveformSample(wave, index, count);
-        return result;
+        return WindowFunction(wave, index) * WaveformSample(wave, index, count);
     }
 
     internal static double DotProduct(TALRELIO.WAVEFORM* wave, double* first, double* second, Int32 count)
@@ -677,8 +647,7 @@ internal unsafe partial class Module1
             sum += *(double*)((Byte*)first + j * 8) * *(double*)((Byte*)second + j * 8);
             j += 1;
         }
-        double result = sum;
-        return result;
+        return sum;
     }
 
     internal static UInt32 ComputeSampleIndex(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 count)
@@ -713,10 +682,7 @@ internal unsafe partial class Module1
 
     internal static UInt32 GetSampleWithMode(TALRELIO.WAVEFORM* wave, UInt32 index)
     {
-        UInt32 sample;
-        UInt32 result = SampleCodeForMode(wave, index, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
-        sample = result;
-        return sample;
+        return SampleCodeForMode(wave, index, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
     }
 
     internal static UInt32 InterleaveBits(TALRELIO.WAVEFORM* wave, UInt32 value, UInt32 shift)
@@ -733,21 +699,17 @@ internal unsafe partial class Module1
             bitIndex += 1;
         }
 
-        var result = bits << (Int32)shift;
-        return result;
+        return bits << (Int32)shift;
     }
 
     internal static UInt32 GetSampleBits(TALRELIO.WAVEFORM* wave, UInt32 value, UInt32 shift)
     {
-        UInt32 result = PlaceSampleBits(wave, value, shift, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
-        return result;
+        return PlaceSampleBits(wave, value, shift, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
     }
 
     internal static UInt32 ZeroValue(TALRELIO.WAVEFORM* wave, UInt32 value)
     {
-        UInt32 result = 0;
-
-        return result;
+        return 0;
     }
     #endregion
 
@@ -764,8 +726,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Double GetReal(std.ComplexBase* _Left)
     {
-        Double refPart = *(double*)_Left;
-        return refPart;
+        return *(double*)_Left;
     }
 
     /// <summary>
@@ -773,8 +734,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static double GetImaginary(std.ComplexBase* _Left)
     {
-        double imgBase = *(double*)((Byte*)_Left + 8);
-        return imgBase;
+        return *(double*)((Byte*)_Left + 8);
     }
 
     /// <summary>
@@ -784,7 +744,6 @@ internal unsafe partial class Module1
     {
         *(double*)value = *(double*)value + GetReal((std.ComplexBase*)_Right);
         *(double*)((Byte*)value + 8) = *(double*)((Byte*)value + 8) + GetImaginary((std.ComplexBase*)_Right);
-        return;
     }
 
     /// <summary>
@@ -800,7 +759,6 @@ internal unsafe partial class Module1
         double real = (*(double*)value * rightReal - *(double*)((byte*)value + 8) * rightImag);
         *(double*)((byte*)value + 8) = (*(double*)value * rightImag + *(double*)((byte*)value + 8) * rightReal);
         *(double*)value = real;
-        return;
     }
 
     /// <summary>
@@ -895,57 +853,46 @@ internal unsafe partial class Module1
     #region STD I_BASIS
     internal static double RealPartOf(std.Complex* _Left)
     {
-        double real = GetReal((std.ComplexBase*)_Left);
-        return real;
+        return GetReal((std.ComplexBase*)_Left);
     }
 
     internal static double SetReal(std.ComplexBase* value, double* _Right)
     {
-        double* _Pright = _Right;
-        *(double*)value = *_Pright;
-        double res = *(double*)value;
-        return res;
+        *(double*)value = *_Right;
+        return *(double*)value;
     }
 
     internal static double SetImaginary(std.ComplexBase* value, double* _Right)
     {
-        double* _Pright = _Right;
-        *(double*)((Byte*)value + 8) = *_Pright;
-        double res = *(double*)((Byte*)value + 8);
-        return res;
+        *(double*)((Byte*)value + 8) = *_Right;
+        return *(double*)((Byte*)value + 8);
     }
 
     internal static double ImaginaryPartOf(std.Complex* _Left)
     {
-        double imaginary = GetImaginary((std.ComplexBase*)_Left);
-        return imaginary;
+        return GetImaginary((std.ComplexBase*)_Left);
     }
     #endregion
 
     #region SYTATOR WM FUNCS
     internal static void ResetColorDisplay(ColorDisplay* display)
     {
-        return;
     }
 
     internal static void SetColorCoordinates(ColorDisplay* display, UInt32 x, UInt32 y)
     {
-        return;
     }
 
     internal static void ResetColorPoint(ColorDisplay* display)
     {
-        return;
     }
 
     internal static void SetColorLabel(ColorDisplay* display, SByte* x)
     {
-        return;
     }
 
     internal static void SetColorLevel(ColorDisplay* display, UInt32 level)
     {
-        return;
     }
 
     internal static void ComputeColorSlope()
@@ -1102,7 +1049,6 @@ internal unsafe partial class Module1
         SetWmLoad(display, true);
         SetWmLoad(display, false);
         SendWmSettings(display);
-        return;
     }
 
     internal static void SetColorEnabled(ColorDisplay* display, bool enabled)
@@ -1275,8 +1221,7 @@ internal unsafe partial class Module1
     {
         // Reads the native GUID field by field: a 32-bit value at offset 0, two 16-bit values at
         // offsets 4 and 6, then eight single bytes at offsets 8 to 15.
-        Guid g = new Guid((UInt32)(*(Int32*)guid), *(UInt16*)((Byte*)guid + 0x4), *(UInt16*)((Byte*)guid + 0x6), *(Byte*)((Byte*)guid + 0x8), *(Byte*)((Byte*)guid + 0x9), *(Byte*)((Byte*)guid + 0xA), *(Byte*)((Byte*)guid + 0xB), *(Byte*)((Byte*)guid + 0xC), *(Byte*)((Byte*)guid + 0xD), *(Byte*)((Byte*)guid + 0xE), *(Byte*)((Byte*)guid + 0xF));
-        return g;
+        return new Guid((UInt32)(*(Int32*)guid), *(UInt16*)((Byte*)guid + 0x4), *(UInt16*)((Byte*)guid + 0x6), *(Byte*)((Byte*)guid + 0x8), *(Byte*)((Byte*)guid + 0x9), *(Byte*)((Byte*)guid + 0xA), *(Byte*)((Byte*)guid + 0xB), *(Byte*)((Byte*)guid + 0xC), *(Byte*)((Byte*)guid + 0xD), *(Byte*)((Byte*)guid + 0xE), *(Byte*)((Byte*)guid + 0xF));
     }
 
     [System.Security.SecuritySafeCritical]
