@@ -47,7 +47,7 @@ internal unsafe partial class Module1
         *(Int16*)((Byte*)manager + 576) = (short)code;
         // The code is stored both at offset 576 of the manager and inside the embedded page at
         // offset 16.
-        SetUserPageValue((TALRELIO.User_Page*)((Byte*)manager + 16), (short)code);
+        SetUserPageNumber((TALRELIO.User_Page*)((Byte*)manager + 16), (short)code);
     }
 
     internal static void WritePageData(TALRELIO.uPage_Manager* manager, TransferBlock* block)
@@ -130,9 +130,9 @@ internal unsafe partial class Module1
         return bl;
     }
 
-    internal static void SetUserPageValue(TALRELIO.User_Page* page, short value)
+    internal static void SetUserPageNumber(TALRELIO.User_Page* page, short number)
     {
-        *(Int16*)((Byte*)page + 184) = value;
+        *(Int16*)((Byte*)page + 184) = number;
         SetRamNumber((TALRELIO.SRAM_PORT*)page, (uint)(*(Int16*)((Byte*)page + 184)));
     }
 
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
     #endregion
 
     #region WAVEFORM FUNCS
-    internal static SByte* GetWaveformBuffer(TALRELIO.WF_Manager* manager)
+    internal static SByte* GetWaveformDirectory(TALRELIO.WF_Manager* manager)
     {
         return (SByte*)(*(Int32*)((Byte*)manager + 0xA0));
     }
@@ -216,11 +216,11 @@ internal unsafe partial class Module1
     #endregion
 
     #region WAVEFORM::WF FUNCS
-    internal static void ProcessWaveformStub(WaveformRecord* record, SByte* data, int length)
+    internal static void ProcessWaveformData(WaveformRecord* record, SByte* data, int length)
     {
     }
 
-    internal static bool IsBufferEmpty(WaveformRecord* record)
+    internal static bool HasNoName(WaveformRecord* record)
     {
         bool bl;
         if ((*(Int32*)((Byte*)record + 8)) == 0)
@@ -234,7 +234,7 @@ internal unsafe partial class Module1
         return bl;
     }
 
-    internal static bool HasNoSegments(WaveformRecord* record)
+    internal static bool HasNoFileName(WaveformRecord* record)
     {
         bool bl;
         if ((*(Int32*)((Byte*)record + 12)) == 0)
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
         string_delete((SByte**)((Byte*)unit + 12));
 
         var ix = 0;
-        var i = 0;
+        var lastBackslash = 0;
 
         // Scans to the terminating zero and remembers the last backslash. A backslash at index 0
         // cannot be told apart from none, so the whole string is then used as the file name.
@@ -315,20 +315,20 @@ internal unsafe partial class Module1
         {
             if ((*(SByte*)((Byte*)fileName + ix)) == '\\')
             {
-                i = ix;
+                lastBackslash = ix;
             }
             ix += 1;
         }
 
         // Without a folder part the stored folder at offset 16 is left as it was.
-        if (i == 0)
+        if (lastBackslash == 0)
         {
             strasgn((SByte**)((Byte*)unit + 12), fileName);
         }
         else
         {
-            *(SByte*)((Byte*)fileName + i) = 0;
-            strasgn((SByte**)((Byte*)unit + 12), (SByte*)((Byte*)fileName + i + 1));
+            *(SByte*)((Byte*)fileName + lastBackslash) = 0;
+            strasgn((SByte**)((Byte*)unit + 12), (SByte*)((Byte*)fileName + lastBackslash + 1));
             string_delete((SByte**)((Byte*)unit + 16));
             strasgn((SByte**)((Byte*)unit + 16), fileName);
         }
@@ -524,14 +524,14 @@ internal unsafe partial class Module1
         return value;
     }
 
-    internal static double SineAtPhase(TALRELIO.WAVEFORM* wave, double sngl)
+    internal static double SineAtPhase(TALRELIO.WAVEFORM* wave, double phase)
     {
-        return sin(sngl * 2.0 * 3.1415926);
+        return sin(phase * 2.0 * 3.1415926);
     }
 
-    internal static double CosineAtPhase(TALRELIO.WAVEFORM* wave, double sngl)
+    internal static double CosineAtPhase(TALRELIO.WAVEFORM* wave, double phase)
     {
-        return cos(sngl * 2.0 * 3.1415926);
+        return cos(phase * 2.0 * 3.1415926);
     }
 
     internal static double SampleSine(TALRELIO.WAVEFORM* wave, UInt32 index, double frequency)
@@ -650,16 +650,16 @@ internal unsafe partial class Module1
         return sum;
     }
 
-    internal static UInt32 ComputeSampleIndex(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 count)
+    internal static UInt32 ComputeSampleCode(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 count)
     {
-        UInt32 sq;
+        UInt32 code;
 
         // With the flag at offset 1184 set, an index below the start at 1188 or at or past the end
         // at 1196 returns the fixed value at offset 92 instead of a sample.
         if (*(Byte*)((Byte*)wave + 1184) != 0
             && (index < (uint)(*(Int32*)((Byte*)wave + 1188)) || index >= (uint)(*(Int32*)((Byte*)wave + 1196))))
         {
-            sq = (uint)(*(Int32*)((Byte*)wave + 92));
+            code = (uint)(*(Int32*)((Byte*)wave + 92));
         }
         else
         {
@@ -675,9 +675,9 @@ internal unsafe partial class Module1
             {
                 sample = DacCode(wave, index, count) & 0xFFF & (uint)(*(Int32*)((Byte*)wave + 584));
             }
-            sq = sample;
+            code = sample;
         }
-        return sq;
+        return code;
     }
 
     internal static UInt32 GetSampleWithMode(TALRELIO.WAVEFORM* wave, UInt32 index)
@@ -766,7 +766,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void DivideInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
-        double res;
+        double real;
         double denominator;
         double ratioRealByImag;
         double ratioImagByReal;
@@ -813,9 +813,9 @@ internal unsafe partial class Module1
                 // dividing.
                 if (!((IsNotANumber(denominator))) && denominator != 0.0)
                 {
-                    res = (*(double*)value + *(double*)((byte*)value + 8) * ratioImagByReal) / denominator;
+                    real = (*(double*)value + *(double*)((byte*)value + 8) * ratioImagByReal) / denominator;
                     *(double*)((Byte*)value + 8) = (*(double*)((Byte*)value + 8) - *(double*)value * ratioImagByReal) / denominator;
-                    *(double*)value = res;
+                    *(double*)value = real;
                 }
                 else
                 {
@@ -836,9 +836,9 @@ internal unsafe partial class Module1
                 denominator = (rightImag + ratioRealByImag * rightReal);
                 if ((!((IsNotANumber(denominator))) && denominator != 0.0))
                 {
-                    res = (*(double*)value * ratioRealByImag + *(double*)((Byte*)value + 8)) / denominator;
+                    real = (*(double*)value * ratioRealByImag + *(double*)((Byte*)value + 8)) / denominator;
                     *(double*)((Byte*)value + 8) = (*(double*)((Byte*)value + 8) * ratioRealByImag - *(double*)value) / denominator;
-                    *(double*)value = res;
+                    *(double*)value = real;
                 }
                 else
                 {
@@ -887,7 +887,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void SetColorLabel(ColorDisplay* display, SByte* x)
+    internal static void SetColorLabel(ColorDisplay* display, SByte* label)
     {
     }
 
@@ -895,7 +895,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void ComputeColorSlope()
+    internal static void ComputeChirpSlope()
     {
         // Spreads the rise from ChirpStart to ChirpEnd over 131072 steps.
         ChirpSlope = (ChirpEnd - ChirpStart) / 131072.0;
@@ -994,29 +994,29 @@ internal unsafe partial class Module1
 
     internal static byte MapColorCode(ColorDisplay* display, byte code)
     {
-        Byte res = 0;
+        Byte mapped = 0;
         // Codes above 3 give 0, which MapColorIndex turns into 2 instead of a round trip.
         switch (code)
         {
             case 0:
-                res = 3;
+                mapped = 3;
                 break;
             case 1:
-                res = 6;
+                mapped = 6;
                 break;
             case 2:
-                res = 9;
+                mapped = 9;
                 break;
             case 3:
-                res = 12;
+                mapped = 12;
                 break;
         }
-        return res;
+        return mapped;
     }
 
     internal static Byte MapColorIndex(ColorDisplay* display, Byte code)
     {
-        Byte ret;
+        Byte index;
         var offset = code;
         // Inverse of MapColorCode: 3, 6, 9 and 12 map to 0 to 3. Any other code, including those
         // below 3 that wrap the byte, maps to 2.
@@ -1025,23 +1025,23 @@ internal unsafe partial class Module1
         switch (offset)
         {
             case 0:
-                ret = 0;
+                index = 0;
                 break;
             case 3:
-                ret = 1;
+                index = 1;
                 break;
             case 6:
-                ret = 2;
+                index = 2;
                 break;
             case 9:
-                ret = 3;
+                index = 3;
                 break;
             default:
-                ret = 2;
+                index = 2;
                 break;
         }
 
-        return ret;
+        return index;
     }
 
     internal static void ApplyColorSettings(ColorDisplay* display)
@@ -1056,17 +1056,17 @@ internal unsafe partial class Module1
         *(bool*)((Byte*)display + 1060) = enabled;
     }
 
-    internal static void my_delay(uint x)
+    internal static void my_delay(uint milliseconds)
     {
         uint start = (uint)Environment.TickCount;
 
         // A zero delay returns at once without reading the clock again.
-        if (0 < x)
+        if (0 < milliseconds)
         {
             // The subtraction is done on the raw tick values and then cast to uint, so the elapsed
             // time stays right when TickCount wraps past Int32.MaxValue. This loop spins on the
-            // CPU and blocks the calling thread for x milliseconds.
-            while ((uint)(Environment.TickCount - (int)start) < x)
+            // CPU and blocks the calling thread for that many milliseconds.
+            while ((uint)(Environment.TickCount - (int)start) < milliseconds)
             {}
         }
     }
@@ -1078,16 +1078,16 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Boolean IsDllMainReasonSet()
     {
-        int num;
+        int reasonSet;
         if (__native_dllmain_reason == uint.MaxValue)
         {
-            num = 0;
+            reasonSet = 0;
         }
         else
         {
-            num = 1;
+            reasonSet = 1;
         }
-        return num != 0;
+        return reasonSet != 0;
     }
 
     /// <summary>
@@ -1095,16 +1095,16 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Boolean IsDllProcessAttach()
     {
-        int num;
+        int attach;
         if ((UInt32)__native_dllmain_reason == 1u)
         {
-            num = 1;
+            attach = 1;
         }
         else
         {
-            num = 0;
+            attach = 0;
         }
-        return num != 0;
+        return attach != 0;
     }
 
     /// <summary>
@@ -1112,16 +1112,16 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Boolean IsDllProcessDetach()
     {
-        int num;
+        int detach;
         if ((UInt32)__native_dllmain_reason == 0u)
         {
-            num = 1;
+            detach = 1;
         }
         else
         {
-            num = 0;
+            detach = 0;
         }
-        return num != 0;
+        return detach != 0;
     }
 
     /// <summary>
@@ -1129,64 +1129,62 @@ internal unsafe partial class Module1
     /// </summary>
     internal static Boolean IsVcclrItReasonSet()
     {
-        int num;
+        int reasonSet;
         if (__native_vcclrit_reason == uint.MaxValue)
         {
-            num = 0;
+            reasonSet = 0;
         }
         else
         {
-            num = 1;
+            reasonSet = 1;
         }
-        return num != 0;
+        return reasonSet != 0;
     }
 
     internal static Boolean IsRuntimeShutdownPending()
     {
-        Int32 num;
-        Int32 num2;
-        Int32 num3;
-        Int32 num4;
+        Int32 dllMainReasonSet;
+        Int32 vcclrItReasonSet;
+        Int32 otherReason;
 
         // Returns true when no DllMain reason has been recorded (uint.MaxValue), or when the
         // vcclrit reason has been recorded, or when the recorded DllMain reason is neither 1
         // (process attach) nor 0 (process detach).
         if (__native_dllmain_reason == uint.MaxValue)
         {
-            num = 0;
+            dllMainReasonSet = 0;
         }
         else
         {
-            num = 1;
+            dllMainReasonSet = 1;
         }
-        if (num == 0)
+        if (dllMainReasonSet == 0)
         {
             return true;
         }
 
         if (__native_vcclrit_reason == uint.MaxValue)
         {
-            num2 = 0;
+            vcclrItReasonSet = 0;
         }
         else
         {
-            num2 = 1;
+            vcclrItReasonSet = 1;
         }
-        if (num2 != 0)
+        if (vcclrItReasonSet != 0)
         {
             return true;
         }
 
         if ((UInt32)__native_dllmain_reason != 1u && (UInt32)__native_dllmain_reason != 0u)
         {
-            num3 = 1;
+            otherReason = 1;
         }
         else
         {
-            num3 = 0;
+            otherReason = 0;
         }
-        num4 = num3;
-        return num4 != 0;
+        return otherReason != 0;
     }
     #endregion
 
@@ -1346,7 +1344,7 @@ internal unsafe partial class Module1
         // nothing.
         if (ExitCounter != 0)
         {
-            Boolean flag;
+            Boolean lastLoad;
             // Only the first caller to swap ExitStarted from 0 to 1 runs the exit work; later or
             // concurrent uninitialize events see 1 and do nothing, so the callback never runs
             // twice.
@@ -1354,11 +1352,11 @@ internal unsafe partial class Module1
             {
                 // The decrement happens before the app exit callback so the count is settled
                 // first; TearDownModule runs only for the caller that brought ModuleLoadCount down to zero.
-                flag = Interlocked.Decrement(ref ModuleLoadCount) == 0;
+                lastLoad = Interlocked.Decrement(ref ModuleLoadCount) == 0;
 
                 _app_exit_callback();
 
-                if (flag)
+                if (lastLoad)
                 {
                     TearDownModule();
                 }

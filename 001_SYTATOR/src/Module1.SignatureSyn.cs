@@ -682,7 +682,7 @@ internal partial class Module1
     {
         *(short*)((byte*)upageManager + 576) = byteval;
         int num = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
-        SetUserPageValue((User_Page*)num, byteval);
+        SetUserPageNumber((User_Page*)num, byteval);
     }
 
     internal unsafe static void QueryCurrentPage(uPage_Manager* upageManager, uint sz)

@@ -332,7 +332,7 @@ internal unsafe partial class Module1
     internal static void SaveWaveformFile(TALRELIO.WFU* record, TALRELIO.WF_Manager* manager)
     {
         if (ReadSlot((byte*)record + 16) == null && manager != null && ReadSlot((byte*)manager + 0xA0) != null)
-            strasgn((sbyte**)((byte*)record + 16), GetWaveformBuffer(manager));
+            strasgn((sbyte**)((byte*)record + 16), GetWaveformDirectory(manager));
         StringBuilder s = new StringBuilder();
         s.Append("name=").Append(Text((sbyte*)ReadSlot((byte*)record + 8))).Append("\r\n");
         s.AppendFormat("code={0:X}\r\n", *(int*)((byte*)record + 4));
@@ -392,7 +392,7 @@ internal unsafe partial class Module1
         WriteSlot((byte*)manager + 0xAC, null);
         *(int*)((byte*)manager + 0xA8) = 0;
 
-        string directory = Text(GetWaveformBuffer(manager));
+        string directory = Text(GetWaveformDirectory(manager));
         string local = directory.Replace('\\', Path.DirectorySeparatorChar);
         string[] files = Directory.Exists(local) ? Directory.GetFiles(local, "*" + Text((sbyte*)ReadSlot((byte*)manager + 0xA4))) : new string[0];
         Array.Sort(files, StringComparer.OrdinalIgnoreCase);
@@ -562,7 +562,7 @@ internal unsafe partial class Module1
                 return 0;
             return (uint)((double*)ReadSlot(data))[i] & 0xFFF & (uint)*(int*)((byte*)wave + 584);
         }
-        return ComputeSampleIndex(wave, i, (uint)*(int*)((byte*)wave + 84));
+        return ComputeSampleCode(wave, i, (uint)*(int*)((byte*)wave + 84));
     }
 
     internal static uint PlaceSampleBits(TALRELIO.WAVEFORM* wave, uint value, uint shift, uint mode)

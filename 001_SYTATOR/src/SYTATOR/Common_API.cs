@@ -287,7 +287,7 @@ namespace SYTATOR
 		/// <summary>
 		/// The directory is a single space, not an empty string, when bit 0 of Options is clear.
 		/// </summary>
-		internal unsafe string File_Directory { get { string value; if ((Options & 1) == 0) value = " "; else value = new string(Module1.GetWaveformBuffer(manager)); return value; } set { if ((Options & 1) == 0) return; sbyte* s = Module1.NewString(value); Module1.SetWfDirectory(manager, s); Module1.@delete(s); } }
+		internal unsafe string File_Directory { get { string value; if ((Options & 1) == 0) value = " "; else value = new string(Module1.GetWaveformDirectory(manager)); return value; } set { if ((Options & 1) == 0) return; sbyte* s = Module1.NewString(value); Module1.SetWfDirectory(manager, s); Module1.@delete(s); } }
 
 		internal unsafe void analyze_WF(int i)
 		{
