@@ -118,16 +118,7 @@ internal unsafe partial class Module1
 
     internal static bool HasUserPageData(TALRELIO.User_Page* page)
     {
-        bool bl;
-        if (*(Int16*)((Byte*)page + 144) != 0)
-        {
-            bl = true;
-        }
-        else 
-        {
-            bl = false;
-        }
-        return bl;
+        return *(Int16*)((Byte*)page + 144) != 0;
     }
 
     internal static void SetUserPageNumber(TALRELIO.User_Page* page, short number)
@@ -222,30 +213,12 @@ internal unsafe partial class Module1
 
     internal static bool HasNoName(WaveformRecord* record)
     {
-        bool bl;
-        if ((*(Int32*)((Byte*)record + 8)) == 0)
-        {
-            bl = true;
-        }
-        else
-        {
-            bl = false;
-        }
-        return bl;
+        return (*(Int32*)((Byte*)record + 8)) == 0;
     }
 
     internal static bool HasNoFileName(WaveformRecord* record)
     {
-        bool bl;
-        if ((*(Int32*)((Byte*)record + 12)) == 0)
-        {
-            bl = true;
-        }
-        else
-        {
-            bl = false;
-        }
-        return bl;
+        return (*(Int32*)((Byte*)record + 12)) == 0;
     }
 
     internal static void SetWaveformMode(WaveformRecord* record, int mode)
@@ -695,7 +668,7 @@ internal unsafe partial class Module1
         {
             // Bit 3-k of the low nibble is placed at bit 4k, so each input bit becomes its own
             // nibble in reversed order. Example: 0b0001 becomes 0x1000 before the shift.
-            bits = bits | (uint)(bit(value, (uint)(3 - bitIndex)) << bitIndex * 4);
+            bits = bits | (bit(value, (uint)(3 - bitIndex)) << bitIndex * 4);
             bitIndex += 1;
         }
 
@@ -1096,7 +1069,7 @@ internal unsafe partial class Module1
     internal static Boolean IsDllProcessAttach()
     {
         int attach;
-        if ((UInt32)__native_dllmain_reason == 1u)
+        if (__native_dllmain_reason == 1u)
         {
             attach = 1;
         }
@@ -1113,7 +1086,7 @@ internal unsafe partial class Module1
     internal static Boolean IsDllProcessDetach()
     {
         int detach;
-        if ((UInt32)__native_dllmain_reason == 0u)
+        if (__native_dllmain_reason == 0u)
         {
             detach = 1;
         }
@@ -1176,7 +1149,7 @@ internal unsafe partial class Module1
             return true;
         }
 
-        if ((UInt32)__native_dllmain_reason != 1u && (UInt32)__native_dllmain_reason != 0u)
+        if (__native_dllmain_reason != 1u && __native_dllmain_reason != 0u)
         {
             otherReason = 1;
         }
@@ -1227,7 +1200,7 @@ internal unsafe partial class Module1
     {
         // Keeps a boxed constant alive, which has no effect on cookie; the method always returns
         // 0.
-        System.GC.KeepAlive((int)Int32.MaxValue);
+        System.GC.KeepAlive(Int32.MaxValue);
         return 0;
     }
 
