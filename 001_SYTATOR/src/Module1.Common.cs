@@ -61,8 +61,8 @@ internal unsafe partial class Module1
 
 	internal static void SetCommonBit(TALRELIO.SYTATOR_Common_Parser* device, byte register, uint mask, bool state)
 	{
-		uint n = ReadCommonRegister(device, register, 1);
-		WriteCommonRegister(device, register, 1, state ? (n | mask) : (n & ~mask));
+		uint current = ReadCommonRegister(device, register, 1);
+		WriteCommonRegister(device, register, 1, state ? (current | mask) : (current & ~mask));
 	}
 
 	/// <summary>
@@ -99,26 +99,26 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void ReadEpromIdentity(TALRELIO.Module_EPROM* eprom)
 	{
-		byte* b = stackalloc byte[(int)EPROM_IDENTITY_LENGTH + 1];
-		UsbControlBlock.ReadEprom((UsbControlBlock*)ReadSlot(eprom), EPROM_IDENTITY, b, EPROM_IDENTITY_LENGTH);
+		byte* block = stackalloc byte[(int)EPROM_IDENTITY_LENGTH + 1];
+		UsbControlBlock.ReadEprom((UsbControlBlock*)ReadSlot(eprom), EPROM_IDENTITY, block, EPROM_IDENTITY_LENGTH);
 		bool blank = true;
 		for (int i = 0; i < EPROM_IDENTITY_LENGTH; i++)
-			blank &= b[i] == 255;
+			blank &= block[i] == 255;
 		SetEpromFlag(eprom, !blank);
-		DecodeBuffer(eprom, b, (byte)EPROM_IDENTITY_LENGTH);
+		DecodeBuffer(eprom, block, (byte)EPROM_IDENTITY_LENGTH);
 		sbyte* text = stackalloc sbyte[17];
 		for (int field = 0; field < 4; field++)
 		{
 			for (int i = 0; i < 16; i++)
-				text[i] = (sbyte)b[field * 16 + i];
+				text[i] = (sbyte)block[field * 16 + i];
 			text[16] = 0;
 			string_delete((sbyte**)((byte*)eprom + 8 + field * 4));
 			strasgn((sbyte**)((byte*)eprom + 8 + field * 4), text);
 		}
 		for (int i = 0; i < 8; i++)
-			*(short*)((byte*)eprom + 28 + i * 2) = (short)(b[64 + i * 2] | b[65 + i * 2] << 8);
-		ReadWordFromBytes(eprom, b + 80);
-		SetCountValue(eprom, (uint)(b[82] | b[83] << 8 | b[84] << 16 | b[85] << 24));
+			*(short*)((byte*)eprom + 28 + i * 2) = (short)(block[64 + i * 2] | block[65 + i * 2] << 8);
+		ReadWordFromBytes(eprom, block + 80);
+		SetCountValue(eprom, (uint)(block[82] | block[83] << 8 | block[84] << 16 | block[85] << 24));
 	}
 
 	/// <summary>
@@ -127,28 +127,28 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void WriteEpromIdentity(TALRELIO.Module_EPROM* eprom)
 	{
-		byte* b = stackalloc byte[(int)EPROM_IDENTITY_LENGTH];
+		byte* block = stackalloc byte[(int)EPROM_IDENTITY_LENGTH];
 		for (int i = 0; i < EPROM_IDENTITY_LENGTH; i++)
-			b[i] = 0;
+			block[i] = 0;
 		for (int field = 0; field < 4; field++)
 		{
 			sbyte* text = (sbyte*)ReadSlot((byte*)eprom + 8 + field * 4);
 			for (int i = 0; text != null && i < 16 && text[i] != 0; i++)
-				b[field * 16 + i] = (byte)text[i];
+				block[field * 16 + i] = (byte)text[i];
 		}
 		for (int i = 0; i < 8; i++)
 		{
-			short n = *(short*)((byte*)eprom + 28 + i * 2);
-			b[64 + i * 2] = (byte)n;
-			b[65 + i * 2] = (byte)(n >> 8);
+			short number = *(short*)((byte*)eprom + 28 + i * 2);
+			block[64 + i * 2] = (byte)number;
+			block[65 + i * 2] = (byte)(number >> 8);
 		}
 		uint word = GetWordFromBytes(eprom), count = GetCountValue(eprom);
-		b[80] = (byte)word;
-		b[81] = (byte)(word >> 8);
+		block[80] = (byte)word;
+		block[81] = (byte)(word >> 8);
 		for (int i = 0; i < 4; i++)
-			b[82 + i] = (byte)(count >> (i * 8));
-		EncodeBuffer(eprom, b, (byte)EPROM_IDENTITY_LENGTH);
-		UsbControlBlock.WriteEprom((UsbControlBlock*)ReadSlot(eprom), EPROM_IDENTITY, b, EPROM_IDENTITY_LENGTH);
+			block[82 + i] = (byte)(count >> (i * 8));
+		EncodeBuffer(eprom, block, (byte)EPROM_IDENTITY_LENGTH);
+		UsbControlBlock.WriteEprom((UsbControlBlock*)ReadSlot(eprom), EPROM_IDENTITY, block, EPROM_IDENTITY_LENGTH);
 		SetEpromFlag(eprom, true);
 	}
 
@@ -243,9 +243,9 @@ internal unsafe partial class Module1
 	{
 		TALRELIO.Module_EPROM* eprom = (TALRELIO.Module_EPROM*)ReadSlot(manager);
 		TALRELIO.SIGNATURE* records = (TALRELIO.SIGNATURE*)(*(int*)((byte*)manager + 240));
-		byte n;
-		ReadEpromBytes(eprom, EPROM_SIGNATURES, &n, 1);
-		int count = n > SIGNATURE_CAPACITY ? 0 : n;
+		byte stored;
+		ReadEpromBytes(eprom, EPROM_SIGNATURES, &stored, 1);
+		int count = stored > SIGNATURE_CAPACITY ? 0 : stored;
 		for (int i = 0; i < count; i++)
 		{
 			InitializeSignature(records + i);
@@ -260,9 +260,9 @@ internal unsafe partial class Module1
 	{
 		TALRELIO.Module_EPROM* eprom = (TALRELIO.Module_EPROM*)ReadSlot(manager);
 		TALRELIO.SIGNATURE* records = (TALRELIO.SIGNATURE*)(*(int*)((byte*)manager + 240));
-		byte n = (byte)*(int*)((byte*)manager + 404);
-		WriteEpromBytes(eprom, EPROM_SIGNATURES, &n, 1);
-		for (int i = 0; i < n; i++)
+		byte count = (byte)*(int*)((byte*)manager + 404);
+		WriteEpromBytes(eprom, EPROM_SIGNATURES, &count, 1);
+		for (int i = 0; i < count; i++)
 		{
 			PackSignature(records + i);
 			WriteEpromBytes(eprom, EPROM_SIGNATURES + 1 + (uint)i * 16, (byte*)(records + i) + 36, 16);
@@ -277,8 +277,8 @@ internal unsafe partial class Module1
 			for (int i = 0; i < *(int*)((byte*)manager + 404); i++)
 			{
 				PackSignature(records + i);
-				uint* w = (uint*)((byte*)(records + i) + 36);
-				file.WriteLine(w[0].ToString("X8") + " " + w[1].ToString("X8") + " " + w[2].ToString("X8") + " " + w[3].ToString("X8"));
+				uint* words = (uint*)((byte*)(records + i) + 36);
+				file.WriteLine(words[0].ToString("X8") + " " + words[1].ToString("X8") + " " + words[2].ToString("X8") + " " + words[3].ToString("X8"));
 			}
 		*((byte*)manager + 414) = 1;
 	}
@@ -289,12 +289,12 @@ internal unsafe partial class Module1
 		int count = 0;
 		foreach (string line in File.ReadAllLines(path))
 		{
-			string[] w = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-			if (w.Length < 4 || count >= SIGNATURE_CAPACITY)
+			string[] words = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+			if (words.Length < 4 || count >= SIGNATURE_CAPACITY)
 				continue;
 			InitializeSignature(records + count);
 			for (int i = 0; i < 4; i++)
-				*(uint*)((byte*)(records + count) + 36 + i * 4) = uint.Parse(w[i], NumberStyles.HexNumber);
+				*(uint*)((byte*)(records + count) + 36 + i * 4) = uint.Parse(words[i], NumberStyles.HexNumber);
 			UnpackSignature(records + count);
 			count++;
 		}
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Fills a transfer block with count bytes of the page's module memory from start; out gets
+	/// Fills a transfer block with count bytes of the page's module memory from start; placed gets
 	/// the number of bytes placed.
 	/// </summary>
 	internal static void ReadUserPageBlock(TALRELIO.User_Page* page, TransferBlock* block, uint start, uint* placed, uint count)
@@ -365,7 +365,7 @@ internal unsafe partial class Module1
 		*placed = count;
 	}
 
-	/// <summary>How many blocks of size bytes the page still has room for, into out.</summary>
+	/// <summary>How many blocks of size bytes the page still has room for, into room.</summary>
 	internal static void QueryUserPage(TALRELIO.User_Page* page, uint size, uint* room)
 	{
 		uint used = *(uint*)((byte*)page + 164) + *(uint*)((byte*)page + 160);

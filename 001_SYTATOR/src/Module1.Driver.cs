@@ -54,21 +54,21 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static uint ReadBackRegister(TALRELIO.Module_FPGA* fpga, byte register)
 	{
-		UsbControlBlock* u = LinkOf(fpga);
+		UsbControlBlock* link = LinkOf(fpga);
 		if (register == REG_INDIRECT_READ)
 		{
-			return UsbControlBlock.ReadRegister(u, IndirectBank(u), UsbControlBlock.ReadRegister(u, 0, REG_INDIRECT_ADDRESS));
+			return UsbControlBlock.ReadRegister(link, IndirectBank(link), UsbControlBlock.ReadRegister(link, 0, REG_INDIRECT_ADDRESS));
 		}
 		if (register == REG_READBACK_BLOCK)
 		{
-			return UsbControlBlock.ReadRegister(u, BANK_READBACK_BLOCK, UsbControlBlock.ReadRegister(u, 0, REG_READBACK_INDEX) & 7);
+			return UsbControlBlock.ReadRegister(link, BANK_READBACK_BLOCK, UsbControlBlock.ReadRegister(link, 0, REG_READBACK_INDEX) & 7);
 		}
-		return UsbControlBlock.ReadRegister(u, 0, register);
+		return UsbControlBlock.ReadRegister(link, 0, register);
 	}
 
-	static int IndirectBank(UsbControlBlock* u)
+	static int IndirectBank(UsbControlBlock* link)
 	{
-		return BANK_INDIRECT + ((UsbControlBlock.ReadRegister(u, 0, REG_INDIRECT_CONTROL) >> 1) & 1);
+		return BANK_INDIRECT + ((UsbControlBlock.ReadRegister(link, 0, REG_INDIRECT_CONTROL) >> 1) & 1);
 	}
 
 	/// <summary>
@@ -78,15 +78,15 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void SetFpgaRegisterBit(TALRELIO.Module_FPGA* fpga, byte register, byte bit, byte value)
 	{
-		UsbControlBlock* u = LinkOf(fpga);
-		byte old = UsbControlBlock.ReadRegister(u, 0, register);
+		UsbControlBlock* link = LinkOf(fpga);
+		byte old = UsbControlBlock.ReadRegister(link, 0, register);
 		byte mask = (byte)(1 << bit);
 		byte now = value != 0 ? (byte)(old | mask) : (byte)(old & ~mask);
-		UsbControlBlock.WriteRegister(u, 0, register, now);
+		UsbControlBlock.WriteRegister(link, 0, register, now);
 		if (register == REG_INDIRECT_CONTROL && bit == 2 && (old & mask) == 0 && (now & mask) != 0)
 		{
-			UsbControlBlock.WriteRegister(u, IndirectBank(u), UsbControlBlock.ReadRegister(u, 0, REG_INDIRECT_ADDRESS),
-				UsbControlBlock.ReadRegister(u, 0, REG_INDIRECT_WRITE));
+			UsbControlBlock.WriteRegister(link, IndirectBank(link), UsbControlBlock.ReadRegister(link, 0, REG_INDIRECT_ADDRESS),
+				UsbControlBlock.ReadRegister(link, 0, REG_INDIRECT_WRITE));
 		}
 	}
 
@@ -176,25 +176,25 @@ internal unsafe partial class Module1
 		uint size = kind == 1 ? (uint)sizeof(TALRELIO.AWG.AWG_CLR) : (uint)sizeof(TALRELIO.DSM2.DSM2_CLR);
 		byte* clr = (byte*)@new(size);
 		int[] parts = kind == 1 ? awgParts : dsmParts;
-		UsbControlBlock* u = (UsbControlBlock*)(clr + parts[(int)Part.Uidc]);
-		if (!OpenLink(u, kind, sn))
+		UsbControlBlock* link = (UsbControlBlock*)(clr + parts[(int)Part.Uidc]);
+		if (!OpenLink(link, kind, sn))
 		{
 			@delete(clr);
 			return null;
 		}
 		// Every part that talks to the module gets the link in its +0 slot; the environment, the log
 		// and the message centre do not talk to it.
-		for (int p = 0; p < parts.Length; p++)
+		for (int part = 0; part < parts.Length; part++)
 		{
-			if (parts[p] < 0 || p == (int)Part.Uidc || p == (int)Part.Env || p == (int)Part.Log || p == (int)Part.MessageCenter)
+			if (parts[part] < 0 || part == (int)Part.Uidc || part == (int)Part.Env || part == (int)Part.Log || part == (int)Part.MessageCenter)
 			{
 				continue;
 			}
-			WriteSlot(clr + parts[p], u);
+			WriteSlot(clr + parts[part], link);
 		}
 		if (kind == 1)
 		{
-			WriteSlot(clr + 920, u);	// the AWG's 4MUX part
+			WriteSlot(clr + 920, link);	// the AWG's 4MUX part
 		}
 		InitCommonEnv((Common_ENV*)(clr + parts[(int)Part.Env]));
 		TALRELIO.Module_FPGA* fpga = (TALRELIO.Module_FPGA*)(clr + parts[(int)Part.Fpga]);
@@ -213,11 +213,11 @@ internal unsafe partial class Module1
 	/// Opens the link on module sn for an object of the kind: an AWG object on an AWG; a DSM object on
 	/// any module the DSM group lists, DSM or DSM2; a DSM2 object on a DSM2.
 	/// </summary>
-	internal static bool OpenLink(UsbControlBlock* u, int kind, uint sn)
+	internal static bool OpenLink(UsbControlBlock* link, int kind, uint sn)
 	{
 		if (kind == 1)
-			return UsbControlBlock.Open(u, "AWG", sn);
-		return (kind == 2 && UsbControlBlock.Open(u, "DSM", sn)) || UsbControlBlock.Open(u, "DSM2", sn);
+			return UsbControlBlock.Open(link, "AWG", sn);
+		return (kind == 2 && UsbControlBlock.Open(link, "DSM", sn)) || UsbControlBlock.Open(link, "DSM2", sn);
 	}
 	#endregion
 
@@ -271,10 +271,10 @@ internal unsafe partial class Module1
 		*(int*)((nint)flash + 12) = 0;
 	}
 
-	static void SetLinkBit(UsbControlBlock* u, int bank, int register, byte mask, bool state)
+	static void SetLinkBit(UsbControlBlock* link, int bank, int register, byte mask, bool state)
 	{
-		byte v = UsbControlBlock.ReadRegister(u, bank, register);
-		UsbControlBlock.WriteRegister(u, bank, register, state ? (byte)(v | mask) : (byte)(v & ~mask));
+		byte current = UsbControlBlock.ReadRegister(link, bank, register);
+		UsbControlBlock.WriteRegister(link, bank, register, state ? (byte)(current | mask) : (byte)(current & ~mask));
 	}
 	#endregion
 
@@ -295,14 +295,14 @@ internal unsafe partial class Module1
 		string_delete((sbyte**)((nint)common + 12));
 	}
 
-	internal static void SetUserDefinedCode(TALRELIO.Module_UD* module, byte udc)
+	internal static void SetUserDefinedCode(TALRELIO.Module_UD* module, byte code)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(module), 0, REG_UD_CODE, udc);
+		UsbControlBlock.WriteRegister(LinkOf(module), 0, REG_UD_CODE, code);
 	}
 
-	internal static void SetUserDefinedCode(TALRELIO.Module_UD* module, byte g, byte udc)
+	internal static void SetUserDefinedCode(TALRELIO.Module_UD* module, byte group, byte code)
 	{
-		UsbControlBlock.WriteRegister(LinkOf(module), BANK_USER_DEFINED + g, REG_UD_CODE, udc);
+		UsbControlBlock.WriteRegister(LinkOf(module), BANK_USER_DEFINED + group, REG_UD_CODE, code);
 	}
 
 	internal static uint GetUserDefinedValue(TALRELIO.Module_UD* module)
@@ -310,16 +310,16 @@ internal unsafe partial class Module1
 		return ReadLinkValue(LinkOf(module), 0, REG_UD_VALUE);
 	}
 
-	internal static uint GetUserDefinedValue(TALRELIO.Module_UD* module, byte g)
+	internal static uint GetUserDefinedValue(TALRELIO.Module_UD* module, byte group)
 	{
-		return ReadLinkValue(LinkOf(module), BANK_USER_DEFINED + g, REG_UD_VALUE);
+		return ReadLinkValue(LinkOf(module), BANK_USER_DEFINED + group, REG_UD_VALUE);
 	}
 
-	static uint ReadLinkValue(UsbControlBlock* u, int bank, int register)
+	static uint ReadLinkValue(UsbControlBlock* link, int bank, int register)
 	{
 		uint value = 0;
 		for (int i = 3; i >= 0; i--)
-			value = (value << 8) | UsbControlBlock.ReadRegister(u, bank, register + i);
+			value = (value << 8) | UsbControlBlock.ReadRegister(link, bank, register + i);
 		return value;
 	}
 
@@ -329,9 +329,9 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void SyncRegister(TALRELIO.FW_ASIC* asic, uint register, uint value)
 	{
-		UsbControlBlock* u = LinkOf(asic);
+		UsbControlBlock* link = LinkOf(asic);
 		for (int i = 0; i < 4; i++)
-			UsbControlBlock.WriteRegister(u, BANK_FW_ASIC, (int)(register * 4 + i), (byte)(value >> (8 * i)));
+			UsbControlBlock.WriteRegister(link, BANK_FW_ASIC, (int)(register * 4 + i), (byte)(value >> (8 * i)));
 	}
 	#endregion
 

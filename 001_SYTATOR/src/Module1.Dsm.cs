@@ -62,16 +62,16 @@ internal unsafe partial class Module1
 		for (uint n = 0; n < count; n++)
 		{
 			uint i = first + n;
-			uint k;
+			uint position;
 			if (i < t2 || sweep == 0u)
-				k = 0u;
+				position = 0u;
 			else if (i - t2 < sweep)
-				k = i - t2;
+				position = i - t2;
 			else
-				k = sweep - 1u;
-			if (triangle && k >= sweep / 2u)
-				k = sweep - 1u - k;
-			words[n] = start + k * step;
+				position = sweep - 1u;
+			if (triangle && position >= sweep / 2u)
+				position = sweep - 1u - position;
+			words[n] = start + position * step;
 		}
 	}
 
@@ -98,16 +98,16 @@ internal unsafe partial class Module1
 	/// <summary>Writes the module's current waveform to path under name.</summary>
 	internal static void dsm_save_WF(TALRELIO.DSM.DSM301* dsm, string path, string name, string user_filename)
 	{
-		StringBuilder s = new StringBuilder();
-		s.Append("name=").Append(name).Append("\r\n");
-		s.Append("code=").Append((int)DsmValue(dsm, DSM_CODE)).Append("\r\n");
+		StringBuilder text = new StringBuilder();
+		text.Append("name=").Append(name).Append("\r\n");
+		text.Append("code=").Append((int)DsmValue(dsm, DSM_CODE)).Append("\r\n");
 		for (int i = 0; i < dsmFileKeys.Length; i++)
-			s.AppendFormat("{0}={1:X}\r\n", dsmFileKeys[i], DsmValue(dsm, dsmFileRegisters[i]));
-		s.AppendFormat("marker2={0:X} {1:X} {2} {3}\r\n", DsmValue(dsm, DSM_MARKER_START), DsmValue(dsm, DSM_MARKER_WIDTH),
+			text.AppendFormat("{0}={1:X}\r\n", dsmFileKeys[i], DsmValue(dsm, dsmFileRegisters[i]));
+		text.AppendFormat("marker2={0:X} {1:X} {2} {3}\r\n", DsmValue(dsm, DSM_MARKER_START), DsmValue(dsm, DSM_MARKER_WIDTH),
 			DsmBit(dsm, DSM_MARKER, 0) ? 1 : 0, DsmBit(dsm, DSM_MARKER, 1) ? 1 : 0);
-		s.AppendFormat("memory_depth={0:X}\r\n", ReadCommonRegister(dsm_parser(dsm), REG_MEMORY_DEPTH, 4));
-		s.Append("user_file=").Append(user_filename).Append("\r\n");
-		File.WriteAllText(path, s.ToString());
+		text.AppendFormat("memory_depth={0:X}\r\n", ReadCommonRegister(dsm_parser(dsm), REG_MEMORY_DEPTH, 4));
+		text.Append("user_file=").Append(user_filename).Append("\r\n");
+		File.WriteAllText(path, text.ToString());
 	}
 
 	/// <summary>
@@ -124,7 +124,7 @@ internal unsafe partial class Module1
 				continue;
 			string key = line.Substring(0, eq).Trim().ToLowerInvariant();
 			string value = line.Substring(eq + 1).Trim();
-			string[] w = value.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+			string[] fields = value.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 			int i = Array.IndexOf(dsmFileKeys, key);
 			if (i >= 0)
 				DsmValue(dsm, dsmFileRegisters[i], Convert.ToUInt32(value, 16));
@@ -132,10 +132,10 @@ internal unsafe partial class Module1
 				DsmValue(dsm, DSM_CODE, (uint)int.Parse(value, CultureInfo.InvariantCulture));
 			else if (key == "marker2")
 			{
-				DsmValue(dsm, DSM_MARKER_START, Convert.ToUInt32(w[0], 16));
-				DsmValue(dsm, DSM_MARKER_WIDTH, Convert.ToUInt32(w[1], 16));
-				DsmBit(dsm, DSM_MARKER, 0, w[2] != "0");
-				DsmBit(dsm, DSM_MARKER, 1, w[3] != "0");
+				DsmValue(dsm, DSM_MARKER_START, Convert.ToUInt32(fields[0], 16));
+				DsmValue(dsm, DSM_MARKER_WIDTH, Convert.ToUInt32(fields[1], 16));
+				DsmBit(dsm, DSM_MARKER, 0, fields[2] != "0");
+				DsmBit(dsm, DSM_MARKER, 1, fields[3] != "0");
 			}
 			else if (key == "memory_depth")
 				WriteCommonRegister(dsm_parser(dsm), REG_MEMORY_DEPTH, 4, Convert.ToUInt32(value, 16));

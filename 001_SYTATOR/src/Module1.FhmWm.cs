@@ -36,14 +36,14 @@ internal unsafe partial class Module1
 		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_CONTROL, 2, value);
 	}
 
-	internal static void frequency_hop_dds_iq(TALRELIO.FHM.FHM_CLR* fhm, byte ch, bool value)
+	internal static void frequency_hop_dds_iq(TALRELIO.FHM.FHM_CLR* fhm, byte channel, bool value)
 	{
-		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_IQ, (byte)(1 << ch), value);
+		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_IQ, (byte)(1 << channel), value);
 	}
 
-	internal static void frequency_hop_dds_rz(TALRELIO.FHM.FHM_CLR* fhm, byte ch, bool value)
+	internal static void frequency_hop_dds_rz(TALRELIO.FHM.FHM_CLR* fhm, byte channel, bool value)
 	{
-		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_RZ, (byte)(1 << ch), value);
+		SetLinkBit(LinkOf(fhm), 0, FHM_DDS_RZ, (byte)(1 << channel), value);
 	}
 	#endregion
 
@@ -180,17 +180,17 @@ internal unsafe partial class Module1
 	/// <summary>Sends the display's settings: the two frequencies, the depth (+0x420) and enable (+0x424).</summary>
 	internal static void SendWmSettings(ColorDisplay* display)
 	{
-		UsbControlBlock* u = LinkOf(display);
-		WriteLinkValue(u, 0, WM_FREQ_A, display->freq_A);
-		WriteLinkValue(u, 0, WM_FREQ_B, display->freq_B);
-		WriteLinkValue(u, 0, WM_DEPTH, *(uint*)((byte*)display + 0x420));
-		UsbControlBlock.WriteRegister(u, 0, WM_ENABLE, *((byte*)display + 0x424));
+		UsbControlBlock* link = LinkOf(display);
+		WriteLinkValue(link, 0, WM_FREQ_A, display->freq_A);
+		WriteLinkValue(link, 0, WM_FREQ_B, display->freq_B);
+		WriteLinkValue(link, 0, WM_DEPTH, *(uint*)((byte*)display + 0x420));
+		UsbControlBlock.WriteRegister(link, 0, WM_ENABLE, *((byte*)display + 0x424));
 	}
 
-	static void WriteLinkValue(UsbControlBlock* u, int bank, int register, uint value)
+	static void WriteLinkValue(UsbControlBlock* link, int bank, int register, uint value)
 	{
 		for (int i = 0; i < 4; i++)
-			UsbControlBlock.WriteRegister(u, bank, register + i, (byte)(value >> (8 * i)));
+			UsbControlBlock.WriteRegister(link, bank, register + i, (byte)(value >> (8 * i)));
 	}
 	#endregion
 
@@ -217,10 +217,10 @@ internal unsafe partial class Module1
 
 	static void SendSyn(SynContext* syn, byte line, bool value)
 	{
-		UsbControlBlock* u = LinkOf(syn);
-		for (int w = 0; w < 4; w++)
-			WriteLinkValue(u, 0, SYN_DATA + 4 * w, *(uint*)((byte*)syn + 20 + 4 * w));
-		SetLinkBit(u, 0, SYN_LINES, line, value);
+		UsbControlBlock* link = LinkOf(syn);
+		for (int word = 0; word < 4; word++)
+			WriteLinkValue(link, 0, SYN_DATA + 4 * word, *(uint*)((byte*)syn + 20 + 4 * word));
+		SetLinkBit(link, 0, SYN_LINES, line, value);
 	}
 	#endregion
 }

@@ -24,28 +24,28 @@ internal unsafe partial class Module1
 	internal static void ReadFirmwareInfo(FW_Info* info, sbyte* file)
 	{
 		List<KeyValuePair<uint, byte[]>> image = FW_Installer_API.Hex_File.Read(Text(file));
-		byte* b = stackalloc byte[(int)EPROM_IDENTITY_LENGTH];
+		byte* block = stackalloc byte[(int)EPROM_IDENTITY_LENGTH];
 		for (int i = 0; i < EPROM_IDENTITY_LENGTH; i++)
-			b[i] = 0;
-		EncodeBuffer(null, b, (byte)EPROM_IDENTITY_LENGTH);
+			block[i] = 0;
+		EncodeBuffer(null, block, (byte)EPROM_IDENTITY_LENGTH);
 		uint size = 0;
 		foreach (KeyValuePair<uint, byte[]> record in image)
 		{
 			size += (uint)record.Value.Length;
 			for (uint i = 0; i < record.Value.Length; i++)
 				if (record.Key + i < EPROM_IDENTITY_LENGTH)
-					b[record.Key + i] = record.Value[i];
+					block[record.Key + i] = record.Value[i];
 		}
-		DecodeBuffer(null, b, (byte)EPROM_IDENTITY_LENGTH);
+		DecodeBuffer(null, block, (byte)EPROM_IDENTITY_LENGTH);
 		for (int i = 0; i < 16; i++)
 		{
-			*((byte*)info + FW_INFO_NAME + i) = b[EPROM_FIRMWARE_NAME + i];
-			*((byte*)info + FW_INFO_ALIAS + i) = b[EPROM_FIRMWARE_NAME + 16 + i];
+			*((byte*)info + FW_INFO_NAME + i) = block[EPROM_FIRMWARE_NAME + i];
+			*((byte*)info + FW_INFO_ALIAS + i) = block[EPROM_FIRMWARE_NAME + 16 + i];
 		}
 		*((byte*)info + FW_INFO_NAME + 16) = 0;
 		*((byte*)info + FW_INFO_ALIAS + 16) = 0;
 		for (int i = 0; i < 4; i++)
-			*(ushort*)((byte*)info + FW_INFO_NUMBERS + i * 2) = (ushort)(b[EPROM_FIRMWARE_NUMBERS + i * 2] | b[EPROM_FIRMWARE_NUMBERS + 1 + i * 2] << 8);
+			*(ushort*)((byte*)info + FW_INFO_NUMBERS + i * 2) = (ushort)(block[EPROM_FIRMWARE_NUMBERS + i * 2] | block[EPROM_FIRMWARE_NUMBERS + 1 + i * 2] << 8);
 		*(uint*)((byte*)info + FW_INFO_SIZE) = size;
 	}
 

@@ -45,10 +45,10 @@ internal partial class Module1
     internal static unsafe void InterpretCommand(TALRELIO.SYTATOR_Common_Parser* parser, sbyte* command)
     {
         string line = Text(command).Trim();
-        string[] w = line.Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        string[] words = line.Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
         string answer = "";
         int code;
-        if (w.Length == 0)
+        if (words.Length == 0)
         {
             code = UnknownCommand;
             answer = "empty command";
@@ -57,7 +57,7 @@ internal partial class Module1
         {
             try
             {
-                code = RunCommand(parser, line, w, ref answer);
+                code = RunCommand(parser, line, words, ref answer);
             }
             catch (IOException e)
             {
@@ -106,13 +106,13 @@ internal partial class Module1
     }
 
     // Carries one command to the module. Returns 0 and the answer, or an error code and its text.
-    private static unsafe int RunCommand(TALRELIO.SYTATOR_Common_Parser* parser, string line, string[] w, ref string answer)
+    private static unsafe int RunCommand(TALRELIO.SYTATOR_Common_Parser* parser, string line, string[] words, ref string answer)
     {
         TALRELIO.Module_FPGA* fpga = (TALRELIO.Module_FPGA*)PartOf(parser, Part.Fpga);
         TALRELIO.DSM.DSM301* dsm = (TALRELIO.DSM.DSM301*)ReadSlot(parser);
         int kind = *(int*)((byte*)parser + 4);
         // The command word is matched without regard to case (function-key macros come lowercased).
-        string word = w[0].ToLowerInvariant();
+        string word = words[0].ToLowerInvariant();
         uint a, b;
         int s;
 
@@ -126,35 +126,35 @@ internal partial class Module1
             case "@dac_reset":
             case "!la_oe":
             case "!mux_rst":
-                if (!Flag(w, out a)) return Bad(word, ref answer);
+                if (!Flag(words, out a)) return Bad(word, ref answer);
                 SetRegister34Bit(fpga, (short)Array.IndexOf(Register34Lines, word), a != 0);
                 break;
             case "!slave":
             case "!trigger_auto":
-                if (!Flag(w, out a)) return Bad(word, ref answer);
+                if (!Flag(words, out a)) return Bad(word, ref answer);
                 SetCommonBit(parser, REG_STATUS, word == "!slave" ? 0x10u : 0x08u, a != 0);
                 break;
             case "!ckrst":
-                if (!Flag(w, out a)) return Bad(word, ref answer);
+                if (!Flag(words, out a)) return Bad(word, ref answer);
                 SetCommonBit(parser, REG_ASIC + 2, 0x08u, a != 0);
                 break;
             case "!synco":
-                if (!Flag(w, out a)) return Bad(word, ref answer);
+                if (!Flag(words, out a)) return Bad(word, ref answer);
                 SetStoredFlag421(fpga, a != 0);
                 break;
             case "!synci":
-                if (!Flag(w, out a)) return Bad(word, ref answer);
+                if (!Flag(words, out a)) return Bad(word, ref answer);
                 SetStoredFlag422(fpga, a != 0);
                 break;
             case "$blackbox_run":
             case "$auto_trig_manager_run":
-                if (!Flag(w, out a)) return Bad(word, ref answer);
+                if (!Flag(words, out a)) return Bad(word, ref answer);
                 SetFpgaRegisterBit(fpga, 33, (byte)(word == "$blackbox_run" ? 0 : 1), (byte)a);
                 break;
             case "!iqsela":
             case "!iqselb":
             case "!iqsync":
-                if (!Flag(w, out a)) return Bad(word, ref answer);
+                if (!Flag(words, out a)) return Bad(word, ref answer);
                 if (kind != 2) return NotForModule(word, ref answer);
                 if (word == "!iqsync")
                     DsmBit(dsm, DSM_STROBE, 0, a != 0);
@@ -164,7 +164,7 @@ internal partial class Module1
             case "r0":
             case "r1":
                 // The DDS reset of a DSM module; the DDS part sits at the start of its object.
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 if (kind == 1) return NotForModule(word, ref answer);
                 dsm_dds_reset((TALRELIO.DDS*)dsm, word == "r1" ? 1u : 0u);
                 break;
@@ -172,7 +172,7 @@ internal partial class Module1
             case "kk":
                 // "k n" clocks the memory address forward by n, "kk" by one.
                 a = 1;
-                if (word == "k" ? w.Length != 2 || !Hex(w[1], out a) : w.Length != 1) return Bad(word, ref answer);
+                if (word == "k" ? words.Length != 2 || !Hex(words[1], out a) : words.Length != 1) return Bad(word, ref answer);
                 if (kind != 2) return NotForModule(word, ref answer);
                 for (b = 0; b < a; b++)
                 {
@@ -181,7 +181,7 @@ internal partial class Module1
                 }
                 break;
             case "!flush":
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 if (kind == 2)
                 {
                     DsmBit(dsm, DSM_STROBE, 1, true);
@@ -191,59 +191,59 @@ internal partial class Module1
                     PulseControlBit5(fpga);
                 break;
             case "@div":
-                if (w.Length != 2 || !Decimal(w[1], out s) || s < 0 || s > 3) return Bad(word, ref answer);
+                if (words.Length != 2 || !Decimal(words[1], out s) || s < 0 || s > 3) return Bad(word, ref answer);
                 SetRegister2Field(fpga, (byte)s);
                 break;
             case "!mux_selx":
-                if (w.Length != 3 || !Decimal(w[1], out s) || s < 0 || s > 3) return Bad(word, ref answer);
+                if (words.Length != 3 || !Decimal(words[1], out s) || s < 0 || s > 3) return Bad(word, ref answer);
                 int lane = s;
-                if (!Decimal(w[2], out s) || s < 0 || s > 3) return Bad(word, ref answer);
+                if (!Decimal(words[2], out s) || s < 0 || s > 3) return Bad(word, ref answer);
                 a = ReadFpgaRegister(fpga, 35) & 255u;
                 a = a & ~(3u << (2 * lane)) | (uint)s << (2 * lane);
                 WriteFpgaRegister(fpga, 35, (byte)a);
                 break;
             case "#tv":
-                if (w.Length != 3 || !Decimal(w[1], out s) || s < 0 || s > 3) return Bad(word, ref answer);
+                if (words.Length != 3 || !Decimal(words[1], out s) || s < 0 || s > 3) return Bad(word, ref answer);
                 int tv = s;
-                if (!Decimal(w[2], out s) || s < sbyte.MinValue || s > sbyte.MaxValue) return Bad(word, ref answer);
+                if (!Decimal(words[2], out s) || s < sbyte.MinValue || s > sbyte.MaxValue) return Bad(word, ref answer);
                 WriteFpgaRegister(fpga, (byte)(44 + tv), (byte)(sbyte)s);
                 break;
             case "!synci_delay":
-                if (w.Length != 2 || !Decimal(w[1], out s) || s < 0 || s > 255) return Bad(word, ref answer);
+                if (words.Length != 2 || !Decimal(words[1], out s) || s < 0 || s > 255) return Bad(word, ref answer);
                 WriteFpgaRegister(fpga, 43, (byte)s);
                 break;
             case "s":
-                if (w.Length != 3 || !Hex(w[1], out a) || a > 255 || !Hex(w[2], out b) || b > 255) return Bad(word, ref answer);
+                if (words.Length != 3 || !Hex(words[1], out a) || a > 255 || !Hex(words[2], out b) || b > 255) return Bad(word, ref answer);
                 WriteFpgaRegister(fpga, (byte)a, (byte)b);
                 break;
             case "!mask":
-                if (w.Length != 2 || !Hex(w[1], out a) || a > 0xFFFFFF) return Bad(word, ref answer);
+                if (words.Length != 2 || !Hex(words[1], out a) || a > 0xFFFFFF) return Bad(word, ref answer);
                 *(int*)(PartOf(parser, Part.Waveform) + 584) = (int)a;
                 break;
             case "!mask_ram":
-                if (w.Length != 3 || !Decimal(w[1], out s) || s < 0 || s > 5 || !Hex(w[2], out a) || a > 0xFFFFF) return Bad(word, ref answer);
+                if (words.Length != 3 || !Decimal(words[1], out s) || s < 0 || s > 5 || !Hex(words[2], out a) || a > 0xFFFFF) return Bad(word, ref answer);
                 WriteBankedValue(fpga, 3, (byte)(4 * s), 3, a);
                 break;
             case "!mask_ram_rst":
                 // Every RAM mask back to all bits passing.
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 for (s = 0; s < 6; s++)
                     WriteBankedValue(fpga, 3, (byte)(4 * s), 3, 0xFFFFF);
                 break;
             case "!download":
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 if (kind != 1) return NotForModule(word, ref answer);
                 DownloadWaveform(parser);
                 answer = "waveform downloaded";
                 break;
             case "!debug_dump_ram":
             case "!debug_dump_rom":
-                if (w.Length != 3 || !Hex(w[1], out a) || !Hex(w[2], out b) || b == 0 || b > 0x100000) return Bad(word, ref answer);
+                if (words.Length != 3 || !Hex(words[1], out a) || !Hex(words[2], out b) || b == 0 || b > 0x100000) return Bad(word, ref answer);
                 answer = DumpToFile(parser, word == "!debug_dump_ram", a, b);
                 break;
             case "%eprom_id_file":
                 // The file name is the rest of the line, as the debug tab's box holds it.
-                if (w.Length < 2) return Bad(word, ref answer);
+                if (words.Length < 2) return Bad(word, ref answer);
                 sbyte* name = NewString(line.Substring(word.Length).Trim());
                 string_delete((sbyte**)((byte*)parser + 12));
                 strasgn((sbyte**)((byte*)parser + 12), name);
@@ -251,7 +251,7 @@ internal partial class Module1
                 break;
             case "%eprom_id_set":
             case "%eprom_id_get":
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 string file = Text((sbyte*)ReadSlot((byte*)parser + 12));
                 if (file.Length == 0)
                 {
@@ -265,35 +265,35 @@ internal partial class Module1
                 break;
             case "!logon":
             case "!logoff":
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 *((byte*)PartOf(parser, Part.Log) + 4) = (byte)(word == "!logon" ? 0 : 1);
                 break;
             case "!logpurge":
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 File.WriteAllText(LogFile((MY_LOG*)PartOf(parser, Part.Log)), "");
                 break;
             case "!debug":
                 // The firmware ASIC's registers as the module holds them.
-                if (w.Length != 1) return Bad(word, ref answer);
-                RALSANIX_USB.UsbControlBlock* u = LinkOf(PartOf(parser, Part.FwAsic));
+                if (words.Length != 1) return Bad(word, ref answer);
+                RALSANIX_USB.UsbControlBlock* link = LinkOf(PartOf(parser, Part.FwAsic));
                 answer = string.Format(CultureInfo.InvariantCulture, "FW ASIC: flag={0:X} enable={1:X} counter={2:X5} channel={3:X3} command={4:X2}",
-                    ReadLinkValue(u, BANK_FW_ASIC, 4), ReadLinkValue(u, BANK_FW_ASIC, 8), ReadLinkValue(u, BANK_FW_ASIC, 12),
-                    ReadLinkValue(u, BANK_FW_ASIC, 16), ReadLinkValue(u, BANK_FW_ASIC, 32));
+                    ReadLinkValue(link, BANK_FW_ASIC, 4), ReadLinkValue(link, BANK_FW_ASIC, 8), ReadLinkValue(link, BANK_FW_ASIC, 12),
+                    ReadLinkValue(link, BANK_FW_ASIC, 16), ReadLinkValue(link, BANK_FW_ASIC, 32));
                 break;
             case "!!":
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 answer = RegisterLines(fpga, "FPGA", 0, 256);
                 break;
             case "$blackbox_log":
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 answer = "blackbox: run=" + (ReadFpgaRegister(fpga, 33) & 1u) + RegisterLines(fpga, " lines", 32, 4);
                 break;
             case "$atmlog":
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 answer = "auto trigger manager: run=" + (ReadFpgaRegister(fpga, 33) >> 1 & 1u) + RegisterLines(fpga, " status", REG_STATUS, 1);
                 break;
             case "$evmlog":
-                if (w.Length != 1) return Bad(word, ref answer);
+                if (words.Length != 1) return Bad(word, ref answer);
                 answer = RegisterLines(fpga, "events", REG_STATUS, 1) + RegisterLines(fpga, " ASIC", REG_ASIC, 4);
                 break;
             default:
@@ -316,14 +316,14 @@ internal partial class Module1
     }
 
     // One argument, 0 or 1.
-    private static bool Flag(string[] w, out uint value)
+    private static bool Flag(string[] words, out uint value)
     {
         value = 0;
-        if (w.Length != 2 || (w[1] != "0" && w[1] != "1"))
+        if (words.Length != 2 || (words[1] != "0" && words[1] != "1"))
         {
             return false;
         }
-        value = w[1] == "1" ? 1u : 0u;
+        value = words[1] == "1" ? 1u : 0u;
         return true;
     }
 
@@ -442,10 +442,10 @@ internal partial class Module1
                 int eq = line.IndexOf('=');
                 string key = eq < 0 ? line : line.Substring(0, eq).Trim().ToLowerInvariant();
                 string value = eq < 0 ? "" : line.Substring(eq + 1).Trim();
-                int t = Array.IndexOf(IdentityTexts, key), n = Array.IndexOf(IdentityShorts, key);
+                int textIndex = Array.IndexOf(IdentityTexts, key), shortIndex = Array.IndexOf(IdentityShorts, key);
                 uint number = 0;
-                bool good = eq >= 0 && (t >= 0 ? value.Length <= 16 : (n >= 0 || key == "total_upage")
-                    && uint.TryParse(value, NumberStyles.None, CultureInfo.InvariantCulture, out number) && (n < 0 || number <= 0xFFFF));
+                bool good = eq >= 0 && (textIndex >= 0 ? value.Length <= 16 : (shortIndex >= 0 || key == "total_upage")
+                    && uint.TryParse(value, NumberStyles.None, CultureInfo.InvariantCulture, out number) && (shortIndex < 0 || number <= 0xFFFF));
                 if (!good)
                 {
                     answer = "bad line in EPROM ID file " + file + ": " + line;
@@ -453,10 +453,10 @@ internal partial class Module1
                 }
                 if (pass == 0)
                     continue;
-                if (t >= 0)
+                if (textIndex >= 0)
                 {
                     sbyte* text = NewString(value);
-                    switch (t)
+                    switch (textIndex)
                     {
                         case 0: SetPrimaryText(eprom, text); break;
                         case 1: SetSecondaryText(eprom, text); break;
@@ -467,7 +467,7 @@ internal partial class Module1
                 }
                 else
                 {
-                    switch (n)
+                    switch (shortIndex)
                     {
                         case 0: SetShort28(eprom, (short)number); break;
                         case 1: SetShort30(eprom, (short)number); break;

@@ -105,10 +105,10 @@ internal unsafe partial class Module1
 
 	internal static uint strlen(sbyte* text)
 	{
-		uint n = 0;
-		while (text[n] != 0)
-			n++;
-		return n;
+		uint length = 0;
+		while (text[length] != 0)
+			length++;
+		return length;
 	}
 
 	internal static sbyte* strcpy(sbyte* target, sbyte* source)
@@ -126,10 +126,10 @@ internal unsafe partial class Module1
 	/// <summary>Assigns a copy of text (in a buffer of at least 1024 bytes) to the 4-byte string slot.</summary>
 	internal static void strasgn(sbyte** slot, sbyte* text)
 	{
-		uint n = text == null ? 0 : strlen(text);
-		sbyte* copy = (sbyte*)@new(Math.Max(n + 1, 1024u));
+		uint length = text == null ? 0 : strlen(text);
+		sbyte* copy = (sbyte*)@new(Math.Max(length + 1, 1024u));
 		if (text != null)
-			memcpy(copy, text, n);
+			memcpy(copy, text, length);
 		WriteSlot(slot, copy);
 	}
 

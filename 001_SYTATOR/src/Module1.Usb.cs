@@ -42,9 +42,9 @@ internal partial class Module1
         RALSANIX_USB.UsbControlBlock.Close(uidc);
     }
 
-    internal static unsafe bool LOG_FOLDER_set(sbyte* x)
+    internal static unsafe bool LOG_FOLDER_set(sbyte* path)
     {
-        string folder = Text(x);
+        string folder = Text(path);
         if (!Directory.Exists(folder))
         {
             return false;

@@ -85,11 +85,11 @@ internal unsafe partial class Module1
         return AwgReadByte(awg, reg) | (uint)AwgReadByte(awg, reg + 1) << 8;
     }
 
-    internal static void AwgWriteBit(TALRELIO.AWG.AWG251* awg, int reg, int n, bool state)
+    internal static void AwgWriteBit(TALRELIO.AWG.AWG251* awg, int reg, int bit, bool state)
     {
-        byte v = AwgReadByte(awg, reg);
-        v = state ? (byte)(v | 1 << n) : (byte)(v & ~(1 << n));
-        AwgWriteByte(awg, reg, v);
+        byte current = AwgReadByte(awg, reg);
+        current = state ? (byte)(current | 1 << bit) : (byte)(current & ~(1 << bit));
+        AwgWriteByte(awg, reg, current);
     }
 
     /// <summary>
@@ -116,19 +116,19 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void aprintf_AWG251_param(TALRELIO.AWG.AWG251* awg)
     {
-        StringBuilder s = new StringBuilder();
-        s.AppendFormat("delay={0:X}\r\ndata_length={1:X}\r\n", AwgReadParam(awg, AWG251_DELAY), AwgReadParam(awg, AWG251_DATA_LENGTH));
+        StringBuilder text = new StringBuilder();
+        text.AppendFormat("delay={0:X}\r\ndata_length={1:X}\r\n", AwgReadParam(awg, AWG251_DELAY), AwgReadParam(awg, AWG251_DATA_LENGTH));
         for (int n = 0; n < 4; n++)
         {
             byte control = AwgReadByte(awg, AWG251_MARKER + 8 * n + 6);
-            s.AppendFormat("marker{0}: start={1:X} width={2:X} enabled={3} polarity={4}\r\n", n + 1,
+            text.AppendFormat("marker{0}: start={1:X} width={2:X} enabled={3} polarity={4}\r\n", n + 1,
                 AwgReadParam(awg, AWG251_MARKER + 8 * n), AwgReadParam(awg, AWG251_MARKER + 8 * n + 3), control & 1, control >> 1 & 1);
         }
-        s.AppendFormat("channel={0}\r\navc_a={1:X}\r\navc_b={2:X}\r\ncontrol={3:X}\r\n", AwgReadByte(awg, AWG251_CHANNEL),
+        text.AppendFormat("channel={0}\r\navc_a={1:X}\r\navc_b={2:X}\r\ncontrol={3:X}\r\n", AwgReadByte(awg, AWG251_CHANNEL),
             AwgReadWord(awg, AWG251_AVC_A), AwgReadWord(awg, AWG251_AVC_B), AwgReadByte(awg, AWG251_CONTROL));
-        sbyte* text = NewString(s.ToString());
-        SetMessageText((TALRELIO.Message_Center*)((byte*)awg + 3404), text);
-        @delete(text);
+        sbyte* message = NewString(text.ToString());
+        SetMessageText((TALRELIO.Message_Center*)((byte*)awg + 3404), message);
+        @delete(message);
     }
     #endregion
 
@@ -268,7 +268,7 @@ internal unsafe partial class Module1
                 continue;
             string key = lines[k].Substring(0, eq).Trim().ToLower();
             string value = lines[k].Substring(eq + 1).Trim();
-            string[] w = value.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] fields = value.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             switch (key)
             {
                 case "name":
@@ -293,10 +293,10 @@ internal unsafe partial class Module1
                 case "marker4":
                     {
                         byte* marker = MarkerOf(record, key[6] - '1');
-                        *(uint*)marker = Convert.ToUInt32(w[0], 16);
-                        *(uint*)(marker + 4) = Convert.ToUInt32(w[1], 16);
-                        marker[8] = (byte)(w[2] == "0" ? 0 : 1);
-                        marker[9] = (byte)(w[3] == "0" ? 0 : 1);
+                        *(uint*)marker = Convert.ToUInt32(fields[0], 16);
+                        *(uint*)(marker + 4) = Convert.ToUInt32(fields[1], 16);
+                        marker[8] = (byte)(fields[2] == "0" ? 0 : 1);
+                        marker[9] = (byte)(fields[3] == "0" ? 0 : 1);
                     }
                     break;
                 case "user_filename":
@@ -308,8 +308,8 @@ internal unsafe partial class Module1
                     break;
                 case "grid":
                     {
-                        uint nx = uint.Parse(w[0], CultureInfo.InvariantCulture);
-                        uint ny = uint.Parse(w[1], CultureInfo.InvariantCulture);
+                        uint nx = uint.Parse(fields[0], CultureInfo.InvariantCulture);
+                        uint ny = uint.Parse(fields[1], CultureInfo.InvariantCulture);
                         InitGrid(record, nx, ny);
                         for (uint i = 0; i < nx && k + 1 < lines.Length; i++)
                         {
@@ -333,26 +333,26 @@ internal unsafe partial class Module1
     {
         if (ReadSlot((byte*)record + 16) == null && manager != null && ReadSlot((byte*)manager + 0xA0) != null)
             strasgn((sbyte**)((byte*)record + 16), GetWaveformDirectory(manager));
-        StringBuilder s = new StringBuilder();
-        s.Append("name=").Append(Text((sbyte*)ReadSlot((byte*)record + 8))).Append("\r\n");
-        s.AppendFormat("code={0:X}\r\n", *(int*)((byte*)record + 4));
-        s.AppendFormat("data_length={0:X}\r\ndelay={1:X}\r\n", *(uint*)((byte*)record + 24), *(uint*)((byte*)record + 28));
+        StringBuilder text = new StringBuilder();
+        text.Append("name=").Append(Text((sbyte*)ReadSlot((byte*)record + 8))).Append("\r\n");
+        text.AppendFormat("code={0:X}\r\n", *(int*)((byte*)record + 4));
+        text.AppendFormat("data_length={0:X}\r\ndelay={1:X}\r\n", *(uint*)((byte*)record + 24), *(uint*)((byte*)record + 28));
         for (int n = 0; n < 4; n++)
         {
             byte* marker = MarkerOf(record, n);
-            s.AppendFormat("marker{0}={1:X} {2:X} {3} {4}\r\n", n + 1, *(uint*)marker, *(uint*)(marker + 4), marker[8] != 0 ? 1 : 0, marker[9] != 0 ? 1 : 0);
+            text.AppendFormat("marker{0}={1:X} {2:X} {3} {4}\r\n", n + 1, *(uint*)marker, *(uint*)(marker + 4), marker[8] != 0 ? 1 : 0, marker[9] != 0 ? 1 : 0);
         }
-        s.Append("user_filename=").Append(Text((sbyte*)ReadSlot((byte*)record + 20))).Append("\r\n");
+        text.Append("user_filename=").Append(Text((sbyte*)ReadSlot((byte*)record + 20))).Append("\r\n");
         uint nx = (uint)*(int*)((byte*)record + 116), ny = (uint)*(int*)((byte*)record + 120);
-        s.AppendFormat("grid={0} {1}\r\n", nx, ny);
+        text.AppendFormat("grid={0} {1}\r\n", nx, ny);
         for (uint i = 0; i < nx; i++)
         {
             for (uint j = 0; j < ny; j++)
-                s.Append(j == 0 ? "" : " ").Append(GridValue(record, i, j).ToString("R", CultureInfo.InvariantCulture));
-            s.Append("\r\n");
+                text.Append(j == 0 ? "" : " ").Append(GridValue(record, i, j).ToString("R", CultureInfo.InvariantCulture));
+            text.Append("\r\n");
         }
         sbyte* path = WaveformFilePath(record);
-        File.WriteAllText(Text(path), s.ToString());
+        File.WriteAllText(Text(path), text.ToString());
         @delete(path);
     }
     #endregion
@@ -503,8 +503,8 @@ internal unsafe partial class Module1
                 return Fraction(position) < third / 100.0 ? amplitude : -amplitude;
             case 2:
                 {
-                    double f = Fraction(position + third / 360.0);
-                    return amplitude * (f < 0.5 ? 4.0 * f - 1.0 : 3.0 - 4.0 * f);
+                    double phase = Fraction(position + third / 360.0);
+                    return amplitude * (phase < 0.5 ? 4.0 * phase - 1.0 : 3.0 - 4.0 * phase);
                 }
             case 3:
                 return amplitude * (2.0 * Fraction(position + third / 360.0) - 1.0);
@@ -613,11 +613,11 @@ internal unsafe partial class Module1
         List<double> times = new List<double>(), values = new List<double>();
         foreach (string line in File.Exists(file) ? File.ReadAllLines(file) : new string[0])
         {
-            string[] w = line.Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length < 2)
+            string[] fields = line.Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
+            if (fields.Length < 2)
                 continue;
-            times.Add(double.Parse(w[0], CultureInfo.InvariantCulture));
-            values.Add(double.Parse(w[1], CultureInfo.InvariantCulture));
+            times.Add(double.Parse(fields[0], CultureInfo.InvariantCulture));
+            values.Add(double.Parse(fields[1], CultureInfo.InvariantCulture));
         }
         List<double> samples = new List<double>();
         if (times.Count > 0)
@@ -647,8 +647,8 @@ internal unsafe partial class Module1
     {
         List<double> codes = new List<double>();
         foreach (string line in File.Exists(file) ? File.ReadAllLines(file) : new string[0])
-            foreach (string w in line.Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries))
-                codes.Add(Convert.ToUInt32(w, 16));
+            foreach (string word in line.Split(new char[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                codes.Add(Convert.ToUInt32(word, 16));
         SetUserData(wave, codes, true);
         return (uint)codes.Count;
     }
