@@ -206,7 +206,7 @@ internal partial class Module1
                 if (words.Length != 3 || !Decimal(words[1], out s) || s < 0 || s > 3) return Bad(word, ref answer);
                 int tv = s;
                 if (!Decimal(words[2], out s) || s < sbyte.MinValue || s > sbyte.MaxValue) return Bad(word, ref answer);
-                WriteFpgaRegister(fpga, (byte)(44 + tv), (byte)(sbyte)s);
+                WriteFpgaRegister(fpga, (byte)(44 + tv), (byte)s);
                 break;
             case "!synci_delay":
                 if (words.Length != 2 || !Decimal(words[1], out s) || s < 0 || s > 255) return Bad(word, ref answer);

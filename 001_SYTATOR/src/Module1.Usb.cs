@@ -55,7 +55,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseLog(MY_LOG* log)
     {
-        string_delete((sbyte**)((nint)log + 0));
+        string_delete((sbyte**)log);
     }
 
     internal static unsafe void WriteLog(MY_LOG* log, int value, sbyte* note)
@@ -112,7 +112,7 @@ internal partial class Module1
     // The path of the log's file in the log folder.
     internal static unsafe string LogFile(MY_LOG* log)
     {
-        string name = Text((sbyte*)ReadSlot((void*)((nint)log + 0)));
+        string name = Text((sbyte*)ReadSlot(log));
         if (name.Length == 0)
         {
             name = DefaultLogName;
