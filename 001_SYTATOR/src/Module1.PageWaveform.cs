@@ -279,18 +279,18 @@ internal unsafe partial class Module1
 
         string_delete((SByte**)((Byte*)unit + 12));
 
-        var ix = 0;
+        var index = 0;
         var lastBackslash = 0;
 
         // Scans to the terminating zero and remembers the last backslash. A backslash at index 0
         // cannot be told apart from none, so the whole string is then used as the file name.
-        while (*(SByte*)((Byte*)fileName + ix) != 0)
+        while (*(SByte*)((Byte*)fileName + index) != 0)
         {
-            if ((*(SByte*)((Byte*)fileName + ix)) == '\\')
+            if ((*(SByte*)((Byte*)fileName + index)) == '\\')
             {
-                lastBackslash = ix;
+                lastBackslash = index;
             }
-            ix += 1;
+            index += 1;
         }
 
         // Without a folder part the stored folder at offset 16 is left as it was.
