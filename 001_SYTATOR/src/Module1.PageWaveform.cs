@@ -6,10 +6,8 @@ internal unsafe partial class Module1
     #region USER_PAGE funcs
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Clears the two counters of a uPage_Manager
     /// </summary>
-    /// <param name="manager">uPage_Manager* manager</param>
     internal static void ResetPageCounters(TALRELIO.uPage_Manager* manager)
     {
         *(Int32*)((Byte*)manager + 580) = 0;
@@ -17,22 +15,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Gets the page index of uPage_Manager
     /// </summary>
-    /// <param name="manager">uPage_Manager* manager</param>
     internal static uint GetPageIndex(TALRELIO.uPage_Manager* manager)
     {
-        uint index = (uint)(*(Int32*)((Byte*)manager + 572));
-        return index;
+        return (uint)(*(Int32*)((Byte*)manager + 572));
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Sets the page index of uPage_Manager
     /// </summary>
-    /// <param name="manager">uPage_Manager* manager</param>
-    /// <param name="index">uint index</param>
     internal static void SetPageIndex(TALRELIO.uPage_Manager* manager, uint index)
     {
         *(Int32*)((Byte*)manager + 572) = (int)index;
@@ -55,7 +47,7 @@ internal unsafe partial class Module1
         *(Int16*)((Byte*)manager + 576) = (short)code;
         // The code is stored both at offset 576 of the manager and inside the embedded page at
         // offset 16.
-        SetUserPageValue((TALRELIO.User_Page*)((Byte*)manager + 16), (short)code);
+        SetUserPageNumber((TALRELIO.User_Page*)((Byte*)manager + 16), (short)code);
     }
 
     internal static void WritePageData(TALRELIO.uPage_Manager* manager, TransferBlock* block)
@@ -64,10 +56,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Releases the buffer of a User_Page
     /// </summary>
-    /// <param name="page">User_Page* page</param>
     internal static void ReleaseBuffer(TALRELIO.User_Page* page)
     {
         if (*(Int32*)((Byte*)page + 176) != 0)
@@ -128,21 +118,12 @@ internal unsafe partial class Module1
 
     internal static bool HasUserPageData(TALRELIO.User_Page* page)
     {
-        bool bl;
-        if (*(Int16*)((Byte*)page + 144) != 0)
-        {
-            bl = true;
-        }
-        else 
-        {
-            bl = false;
-        }
-        return bl;
+        return *(Int16*)((Byte*)page + 144) != 0;
     }
 
-    internal static void SetUserPageValue(TALRELIO.User_Page* page, short value)
+    internal static void SetUserPageNumber(TALRELIO.User_Page* page, short number)
     {
-        *(Int16*)((Byte*)page + 184) = value;
+        *(Int16*)((Byte*)page + 184) = number;
         SetRamNumber((TALRELIO.SRAM_PORT*)page, (uint)(*(Int16*)((Byte*)page + 184)));
     }
 
@@ -167,18 +148,11 @@ internal unsafe partial class Module1
         *(Int32*)((Byte*)page + 164) = 0;
         *(Int32*)((Byte*)page + 168) = 0;
         *(Int16*)((Byte*)page + 144) = 1;
-        return;
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Writes a header of six bytes: 0xFF, two command bytes and the three low bytes of value
     /// </summary>
-    /// <param name="page">User_Page* page</param>
-    /// <param name="block">TransferBlock* block</param>
-    /// <param name="first">byte first</param>
-    /// <param name="second">byte second</param>
-    /// <param name="value">uint value</param>
     internal static void WriteHeaderBytes(TALRELIO.User_Page* page, TransferBlock* block, byte first, byte second, uint value)
     {
         byte high, middle;
@@ -203,10 +177,9 @@ internal unsafe partial class Module1
     #endregion
 
     #region WAVEFORM FUNCS
-    internal static SByte* GetWaveformBuffer(TALRELIO.WF_Manager* manager)
+    internal static SByte* GetWaveformDirectory(TALRELIO.WF_Manager* manager)
     {
-        SByte* sByte = (SByte*)(*(Int32*)((Byte*)manager + 0xA0));
-        return sByte;
+        return (SByte*)(*(Int32*)((Byte*)manager + 0xA0));
     }
 
     internal static void ReleaseAllWaveforms(TALRELIO.WF_Manager* manager)
@@ -234,36 +207,18 @@ internal unsafe partial class Module1
     #endregion
 
     #region WAVEFORM::WF FUNCS
-    internal static void ProcessWaveformStub(WaveformRecord* record, SByte* data, int length)
+    internal static void ProcessWaveformData(WaveformRecord* record, SByte* data, int length)
     {
     }
 
-    internal static bool IsBufferEmpty(WaveformRecord* record)
+    internal static bool HasNoName(WaveformRecord* record)
     {
-        bool bl;
-        if ((*(Int32*)((Byte*)record + 8)) == 0)
-        {
-            bl = true;
-        }
-        else
-        {
-            bl = false;
-        }
-        return bl;
+        return (*(Int32*)((Byte*)record + 8)) == 0;
     }
 
-    internal static bool HasNoSegments(WaveformRecord* record)
+    internal static bool HasNoFileName(WaveformRecord* record)
     {
-        bool bl;
-        if ((*(Int32*)((Byte*)record + 12)) == 0)
-        {
-            bl = true;
-        }
-        else
-        {
-            bl = false;
-        }
-        return bl;
+        return (*(Int32*)((Byte*)record + 12)) == 0;
     }
 
     internal static void SetWaveformMode(WaveformRecord* record, int mode)
@@ -289,9 +244,7 @@ internal unsafe partial class Module1
 
     internal static int GetWaveformMode(WaveformRecord* record)
     {
-        int res = *(Int32*)((Byte*)record + 4);
-
-        return res;
+        return *(Int32*)((Byte*)record + 4);
     }
     #endregion
 
@@ -315,11 +268,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Splits fileName at its last backslash into folder and file name
     /// </summary>
-    /// <param name="unit">WaveformRecord* unit</param>
-    /// <param name="fileName">SByte* fileName</param>
     internal static void SetWaveformPath(WaveformRecord* unit, SByte* fileName)
     {
         if (fileName == null)
@@ -329,29 +279,29 @@ internal unsafe partial class Module1
 
         string_delete((SByte**)((Byte*)unit + 12));
 
-        var ix = 0;
-        var i = 0;
+        var index = 0;
+        var lastBackslash = 0;
 
         // Scans to the terminating zero and remembers the last backslash. A backslash at index 0
         // cannot be told apart from none, so the whole string is then used as the file name.
-        while (*(SByte*)((Byte*)fileName + ix) != 0)
+        while (*(SByte*)((Byte*)fileName + index) != 0)
         {
-            if ((*(SByte*)((Byte*)fileName + ix)) == '\\')
+            if ((*(SByte*)((Byte*)fileName + index)) == '\\')
             {
-                i = ix;
+                lastBackslash = index;
             }
-            ix += 1;
+            index += 1;
         }
 
         // Without a folder part the stored folder at offset 16 is left as it was.
-        if (i == 0)
+        if (lastBackslash == 0)
         {
             strasgn((SByte**)((Byte*)unit + 12), fileName);
         }
         else
         {
-            *(SByte*)((Byte*)fileName + i) = 0;
-            strasgn((SByte**)((Byte*)unit + 12), (SByte*)((Byte*)fileName + i + 1));
+            *(SByte*)((Byte*)fileName + lastBackslash) = 0;
+            strasgn((SByte**)((Byte*)unit + 12), (SByte*)((Byte*)fileName + lastBackslash + 1));
             string_delete((SByte**)((Byte*)unit + 16));
             strasgn((SByte**)((Byte*)unit + 16), fileName);
         }
@@ -367,36 +317,31 @@ internal unsafe partial class Module1
     #region Convert_Util_Func
     internal static short ComputeExponent(double* _Pleft, double _Right, short _Exponent)
     {
-        short res = _Exp(_Pleft, _Right, _Exponent);
-        return res;
+        return _Exp(_Pleft, _Right, _Exponent);
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of cos for c# code
+    /// The cosine of an angle in radians.
     /// </summary>
     /// <param name="_Left">current value of rad</param>
     /// <returns>cos(x)</returns>
     internal static double CosineOf(double _Left)
     {
-        double dub = cos(_Left);
-        return dub;
+        return cos(_Left);
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of sin for c# code
+    /// The sine of an angle in radians.
     /// </summary>
     /// <param name="_Left">current value of rad</param>
     /// <returns>sin(x)</returns>
     internal static double SineOf(double _Left)
     {
-        double dub = sin(_Left);
-        return dub;
+        return sin(_Left);
     }
     #endregion
 
-    #region STD::DP FUNCS
+    #region STD::COMPLEX FUNCS
     internal static std.Complex* ComplexFromParts(std.Complex* value, double* realPart, double* imagPart)
     {
         AssignComplex((std.ComplexBase*)value, realPart, imagPart);
@@ -407,37 +352,32 @@ internal unsafe partial class Module1
     {
         *(double*)value = *_Right;
         *(double*)((byte*)value + 8) = 0;
-        std.Complex* dP = value;
-        return dP;
+        return value;
     }
 
     internal static std.Complex* DivideByReal(std.Complex* value, double* _Right)
     {
         *(double*)value = *(double*)value / *_Right;
         *(double*)((byte*)value + 8) = *(double*)((byte*)value + 8) / *_Right;
-        std.Complex* dP = value;
-        return dP;
+        return value;
     }
 
     internal static std.Complex* AddComplexInPlace(std.Complex* value, std.Complex* right)
     {
         AddInPlace((std.ComplexBase*)value, right);
-        std.Complex* dP = value;
-        return dP;
+        return value;
     }
 
     internal static std.Complex* MultiplyComplexInPlace(std.Complex* value, std.Complex* _Right)
     {
         MultiplyInPlace((std.ComplexBase*)value, _Right);
-        std.Complex* res = value;
-        return res;
+        return value;
     }
 
     internal static std.Complex* DivideComplexInPlace(std.Complex* value, std.Complex* right)
     {
         DivideInPlace((std.ComplexBase*)value, right);
-        std.Complex* res = value;
-        return res;
+        return value;
     }
     #endregion
 
@@ -445,7 +385,6 @@ internal unsafe partial class Module1
     internal static void ReleaseStyle(TALRELIO.WF_style* style)
     {
         FreeStyleResources(style);
-        return;
     }
 
     internal static void FreeStyleResources(TALRELIO.WF_style* style)
@@ -536,60 +475,47 @@ internal unsafe partial class Module1
 
     internal static void RefreshWaveform(TALRELIO.WAVEFORM* wave)
     {
-        Int32 num = GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252)));
+        GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252)));
     }
 
     internal static UInt32 ShiftToNibble(TALRELIO.WAVEFORM* wave, UInt32 value)
     {
         // Moves the value up one nibble and keeps 12 bits. Example: 0x0AB becomes 0xAB0 and 0x1234
         // becomes 0x340.
-        var shifted = (value << 4) & 0xFFF;
-
-        return shifted;
+        return (value << 4) & 0xFFF;
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Returns value * multiplier / divisor
     /// </summary>
-    /// <param name="wave">WAVEFORM* wave</param>
-    /// <param name="value">UINT32 value</param>
-    /// <param name="multiplier">UINT32 multiplier</param>
-    /// <param name="divisor">UINT32 divisor</param>
     internal static UInt32 ScaleRatio(TALRELIO.WAVEFORM* wave, UInt32 value, UInt32 multiplier, UInt32 divisor)
     {
         // The product is done in 32-bit unsigned arithmetic and wraps before the division; a
         // divisor of zero throws DivideByZeroException.
         value = value * multiplier;
         value = value / divisor;
-        
-        var result = value;
-        return result;
+        return value;
     }
 
-    internal static double SineAtPhase(TALRELIO.WAVEFORM* wave, double sngl)
+    internal static double SineAtPhase(TALRELIO.WAVEFORM* wave, double phase)
     {
-        double z = sin(sngl * 2.0 * 3.1415926);
-        return z;
+        return sin(phase * 2.0 * 3.1415926);
     }
 
-    internal static double CosineAtPhase(TALRELIO.WAVEFORM* wave, double sngl)
+    internal static double CosineAtPhase(TALRELIO.WAVEFORM* wave, double phase)
     {
-        double z = cos(sngl * 2.0 * 3.1415926);
-        return z;
+        return cos(phase * 2.0 * 3.1415926);
     }
 
     internal static double SampleSine(TALRELIO.WAVEFORM* wave, UInt32 index, double frequency)
     {
         // The cycle fraction is index*frequency divided by the rate held at offset 576.
-        double v = SineAtPhase(wave, ((double)index) * frequency / *(double*)((Byte*)wave + 576));
-        return v;
+        return SineAtPhase(wave, ((double)index) * frequency / *(double*)((Byte*)wave + 576));
     }
 
     internal static double SampleWithPhase(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 cycles, UInt32 length)
     {
-        double z = SampleWithPhaseOffset(wave, index, cycles, length, *(double*)((Byte*)wave + 1144));
-        return z;
+        return SampleWithPhaseOffset(wave, index, cycles, length, *(double*)((Byte*)wave + 1144));
     }
 
     internal static double SampleWithPhaseOffset(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 cycles, UInt32 length, double ini_phase)
@@ -600,9 +526,7 @@ internal unsafe partial class Module1
         // sample is -1.
         position = position * cycles;
         position = position + ini_phase / 360.0;
-        double sample = SineAtPhase(wave, position);
-
-        return sample;
+        return SineAtPhase(wave, position);
     }
 
     internal static void SetWaveformFlag(TALRELIO.WAVEFORM* wave, UInt32 enable)
@@ -626,9 +550,7 @@ internal unsafe partial class Module1
         value += 1;
 
         value *= (UInt32)(*(Int32*)((Byte*)wave + 1116));
-
-        var result = value;
-        return result;
+        return value;
     }
 
     internal static UInt32 RoundToUint(TALRELIO.WAVEFORM* wave, double value)
@@ -641,9 +563,7 @@ internal unsafe partial class Module1
         {
             truncated += 1;
         }
-
-        var result = truncated;
-        return result;
+        return truncated;
     }
 
     internal static double HanningWindow(TALRELIO.WAVEFORM* wave, UInt32 index)
@@ -654,16 +574,12 @@ internal unsafe partial class Module1
         // and 0 at half the length; a length of zero divides by zero.
         weight = 1.0 + cos(6.2831852 * weight / (uint)(*(Int32*)((Byte*)wave + 1140)));
         weight /= 2.0;
-        var result = weight;
-        return result;
+        return weight;
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Window weight: 1 Blackman, 2 Hann, 3 Hamming, else rectangular
     /// </summary>
-    /// <param name="wave">WAVEFORM* wave</param>
-    /// <param name="index">UINT32 index</param>
     internal static double WindowFunction(TALRELIO.WAVEFORM* wave, UInt32 index)
     {
         double weight;
@@ -691,8 +607,7 @@ internal unsafe partial class Module1
 
     internal static double WindowedSample(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 count)
     {
-        double result = WindowFunction(wave, index) * WaveformSample(wave, index, count);
-        return result;
+        return WindowFunction(wave, index) * WaveformSample(wave, index, count);
     }
 
     internal static double DotProduct(TALRELIO.WAVEFORM* wave, double* first, double* second, Int32 count)
@@ -705,20 +620,19 @@ internal unsafe partial class Module1
             sum += *(double*)((Byte*)first + j * 8) * *(double*)((Byte*)second + j * 8);
             j += 1;
         }
-        double result = sum;
-        return result;
+        return sum;
     }
 
-    internal static UInt32 ComputeSampleIndex(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 count)
+    internal static UInt32 ComputeSampleCode(TALRELIO.WAVEFORM* wave, UInt32 index, UInt32 count)
     {
-        UInt32 sq;
+        UInt32 code;
 
         // With the flag at offset 1184 set, an index below the start at 1188 or at or past the end
         // at 1196 returns the fixed value at offset 92 instead of a sample.
         if (*(Byte*)((Byte*)wave + 1184) != 0
             && (index < (uint)(*(Int32*)((Byte*)wave + 1188)) || index >= (uint)(*(Int32*)((Byte*)wave + 1196))))
         {
-            sq = (uint)(*(Int32*)((Byte*)wave + 92));
+            code = (uint)(*(Int32*)((Byte*)wave + 92));
         }
         else
         {
@@ -734,17 +648,14 @@ internal unsafe partial class Module1
             {
                 sample = DacCode(wave, index, count) & 0xFFF & (uint)(*(Int32*)((Byte*)wave + 584));
             }
-            sq = sample;
+            code = sample;
         }
-        return sq;
+        return code;
     }
 
     internal static UInt32 GetSampleWithMode(TALRELIO.WAVEFORM* wave, UInt32 index)
     {
-        UInt32 sample;
-        UInt32 result = SampleCodeForMode(wave, index, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
-        sample = result;
-        return sample;
+        return SampleCodeForMode(wave, index, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
     }
 
     internal static UInt32 InterleaveBits(TALRELIO.WAVEFORM* wave, UInt32 value, UInt32 shift)
@@ -757,29 +668,25 @@ internal unsafe partial class Module1
         {
             // Bit 3-k of the low nibble is placed at bit 4k, so each input bit becomes its own
             // nibble in reversed order. Example: 0b0001 becomes 0x1000 before the shift.
-            bits = bits | (uint)(bit(value, (uint)(3 - bitIndex)) << bitIndex * 4);
+            bits = bits | (bit(value, (uint)(3 - bitIndex)) << bitIndex * 4);
             bitIndex += 1;
         }
 
-        var result = bits << (Int32)shift;
-        return result;
+        return bits << (Int32)shift;
     }
 
     internal static UInt32 GetSampleBits(TALRELIO.WAVEFORM* wave, UInt32 value, UInt32 shift)
     {
-        UInt32 result = PlaceSampleBits(wave, value, shift, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
-        return result;
+        return PlaceSampleBits(wave, value, shift, (uint)GetWaveformMode((WaveformRecord*)(*(Int32*)((Byte*)wave + 252))));
     }
 
     internal static UInt32 ZeroValue(TALRELIO.WAVEFORM* wave, UInt32 value)
     {
-        UInt32 result = 0;
-
-        return result;
+        return 0;
     }
     #endregion
 
-    #region STD D_BASIS FUNCS
+    #region STD COMPLEXBASE FUNCS
     internal static std.ComplexBase* AssignComplex(std.ComplexBase* value, double* _Realval, double* _Imagval) 
     {
         *(double*)(value) = *_Realval;
@@ -788,46 +695,33 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _Realref for c# code
+    /// The real part (_Realref).
     /// </summary>
-    /// <param name="_Left">DB* _Left</param>
     internal static Double GetReal(std.ComplexBase* _Left)
     {
-        Double refPart = *(double*)_Left;
-        return refPart;
+        return *(double*)_Left;
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _Imagref for c# code
+    /// The imaginary part (_Imagref).
     /// </summary>
-    /// <param name="_Left">DB* _Left</param>
     internal static double GetImaginary(std.ComplexBase* _Left)
     {
-        double imgBase = *(double*)((Byte*)_Left + 8);
-        return imgBase;
+        return *(double*)((Byte*)_Left + 8);
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _operater +=  for c# code
+    /// operator +=: adds _Right to value.
     /// </summary>
-    /// <param name="value">DB* value</param>
-    /// <param name="_Right">DP* _Right</param>
     internal static void AddInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
         *(double*)value = *(double*)value + GetReal((std.ComplexBase*)_Right);
         *(double*)((Byte*)value + 8) = *(double*)((Byte*)value + 8) + GetImaginary((std.ComplexBase*)_Right);
-        return;
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _operater *= for c# code
+    /// operator *=: multiplies value by _Right.
     /// </summary>
-    /// <param name="value">DB* value</param>
-    /// <param name="_Right">DP* _Right</param>
     internal static void MultiplyInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
         double rightImag;
@@ -838,18 +732,14 @@ internal unsafe partial class Module1
         double real = (*(double*)value * rightReal - *(double*)((byte*)value + 8) * rightImag);
         *(double*)((byte*)value + 8) = (*(double*)value * rightImag + *(double*)((byte*)value + 8) * rightReal);
         *(double*)value = real;
-        return;
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
-    /// Implementation of _operater /= for c# code
+    /// operator /=: divides value by _Right.
     /// </summary>
-    /// <param name="value">DB* value</param>
-    /// <param name="_Right">DP* _Right</param>
     internal static void DivideInPlace(std.ComplexBase* value, std.Complex* _Right)
     {
-        double res;
+        double real;
         double denominator;
         double ratioRealByImag;
         double ratioImagByReal;
@@ -896,9 +786,9 @@ internal unsafe partial class Module1
                 // dividing.
                 if (!((IsNotANumber(denominator))) && denominator != 0.0)
                 {
-                    res = (*(double*)value + *(double*)((byte*)value + 8) * ratioImagByReal) / denominator;
+                    real = (*(double*)value + *(double*)((byte*)value + 8) * ratioImagByReal) / denominator;
                     *(double*)((Byte*)value + 8) = (*(double*)((Byte*)value + 8) - *(double*)value * ratioImagByReal) / denominator;
-                    *(double*)value = res;
+                    *(double*)value = real;
                 }
                 else
                 {
@@ -919,9 +809,9 @@ internal unsafe partial class Module1
                 denominator = (rightImag + ratioRealByImag * rightReal);
                 if ((!((IsNotANumber(denominator))) && denominator != 0.0))
                 {
-                    res = (*(double*)value * ratioRealByImag + *(double*)((Byte*)value + 8)) / denominator;
+                    real = (*(double*)value * ratioRealByImag + *(double*)((Byte*)value + 8)) / denominator;
                     *(double*)((Byte*)value + 8) = (*(double*)((Byte*)value + 8) * ratioRealByImag - *(double*)value) / denominator;
-                    *(double*)value = res;
+                    *(double*)value = real;
                 }
                 else
                 {
@@ -936,60 +826,49 @@ internal unsafe partial class Module1
     #region STD I_BASIS
     internal static double RealPartOf(std.Complex* _Left)
     {
-        double real = GetReal((std.ComplexBase*)_Left);
-        return real;
+        return GetReal((std.ComplexBase*)_Left);
     }
 
     internal static double SetReal(std.ComplexBase* value, double* _Right)
     {
-        double* _Pright = _Right;
-        *(double*)value = *_Pright;
-        double res = *(double*)value;
-        return res;
+        *(double*)value = *_Right;
+        return *(double*)value;
     }
 
     internal static double SetImaginary(std.ComplexBase* value, double* _Right)
     {
-        double* _Pright = _Right;
-        *(double*)((Byte*)value + 8) = *_Pright;
-        double res = *(double*)((Byte*)value + 8);
-        return res;
+        *(double*)((Byte*)value + 8) = *_Right;
+        return *(double*)((Byte*)value + 8);
     }
 
     internal static double ImaginaryPartOf(std.Complex* _Left)
     {
-        double imaginary = GetImaginary((std.ComplexBase*)_Left);
-        return imaginary;
+        return GetImaginary((std.ComplexBase*)_Left);
     }
     #endregion
 
     #region SYTATOR WM FUNCS
     internal static void ResetColorDisplay(ColorDisplay* display)
     {
-        return;
     }
 
     internal static void SetColorCoordinates(ColorDisplay* display, UInt32 x, UInt32 y)
     {
-        return;
     }
 
     internal static void ResetColorPoint(ColorDisplay* display)
     {
-        return;
     }
 
-    internal static void SetColorLabel(ColorDisplay* display, SByte* x)
+    internal static void SetColorLabel(ColorDisplay* display, SByte* label)
     {
-        return;
     }
 
     internal static void SetColorLevel(ColorDisplay* display, UInt32 level)
     {
-        return;
     }
 
-    internal static void ComputeColorSlope()
+    internal static void ComputeChirpSlope()
     {
         // Spreads the rise from ChirpStart to ChirpEnd over 131072 steps.
         ChirpSlope = (ChirpEnd - ChirpStart) / 131072.0;
@@ -1088,29 +967,29 @@ internal unsafe partial class Module1
 
     internal static byte MapColorCode(ColorDisplay* display, byte code)
     {
-        Byte res = 0;
+        Byte mapped = 0;
         // Codes above 3 give 0, which MapColorIndex turns into 2 instead of a round trip.
         switch (code)
         {
             case 0:
-                res = 3;
+                mapped = 3;
                 break;
             case 1:
-                res = 6;
+                mapped = 6;
                 break;
             case 2:
-                res = 9;
+                mapped = 9;
                 break;
             case 3:
-                res = 12;
+                mapped = 12;
                 break;
         }
-        return res;
+        return mapped;
     }
 
     internal static Byte MapColorIndex(ColorDisplay* display, Byte code)
     {
-        Byte ret;
+        Byte index;
         var offset = code;
         // Inverse of MapColorCode: 3, 6, 9 and 12 map to 0 to 3. Any other code, including those
         // below 3 that wrap the byte, maps to 2.
@@ -1119,23 +998,23 @@ internal unsafe partial class Module1
         switch (offset)
         {
             case 0:
-                ret = 0;
+                index = 0;
                 break;
             case 3:
-                ret = 1;
+                index = 1;
                 break;
             case 6:
-                ret = 2;
+                index = 2;
                 break;
             case 9:
-                ret = 3;
+                index = 3;
                 break;
             default:
-                ret = 2;
+                index = 2;
                 break;
         }
 
-        return ret;
+        return index;
     }
 
     internal static void ApplyColorSettings(ColorDisplay* display)
@@ -1143,7 +1022,6 @@ internal unsafe partial class Module1
         SetWmLoad(display, true);
         SetWmLoad(display, false);
         SendWmSettings(display);
-        return;
     }
 
     internal static void SetColorEnabled(ColorDisplay* display, bool enabled)
@@ -1151,17 +1029,17 @@ internal unsafe partial class Module1
         *(bool*)((Byte*)display + 1060) = enabled;
     }
 
-    internal static void my_delay(uint x)
+    internal static void my_delay(uint milliseconds)
     {
         uint start = (uint)Environment.TickCount;
 
         // A zero delay returns at once without reading the clock again.
-        if (0 < x)
+        if (0 < milliseconds)
         {
             // The subtraction is done on the raw tick values and then cast to uint, so the elapsed
             // time stays right when TickCount wraps past Int32.MaxValue. This loop spins on the
-            // CPU and blocks the calling thread for x milliseconds.
-            while ((uint)(Environment.TickCount - (int)start) < x)
+            // CPU and blocks the calling thread for that many milliseconds.
+            while ((uint)(Environment.TickCount - (int)start) < milliseconds)
             {}
         }
     }
@@ -1169,123 +1047,117 @@ internal unsafe partial class Module1
 
     #region Native Dll main
     /// <summary>
-    /// ---------------------------------------------------------
     /// Determines if a DllMain reason has been recorded.
     /// </summary>
     internal static Boolean IsDllMainReasonSet()
     {
-        int num;
+        int reasonSet;
         if (__native_dllmain_reason == uint.MaxValue)
         {
-            num = 0;
+            reasonSet = 0;
         }
         else
         {
-            num = 1;
+            reasonSet = 1;
         }
-        return num != 0;
+        return reasonSet != 0;
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Determines if the DllMain reason is process attach.
     /// </summary>
     internal static Boolean IsDllProcessAttach()
     {
-        int num;
-        if ((UInt32)__native_dllmain_reason == 1u)
+        int attach;
+        if (__native_dllmain_reason == 1u)
         {
-            num = 1;
+            attach = 1;
         }
         else
         {
-            num = 0;
+            attach = 0;
         }
-        return num != 0;
+        return attach != 0;
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Determines if the DllMain reason is process detach.
     /// </summary>
     internal static Boolean IsDllProcessDetach()
     {
-        int num;
-        if ((UInt32)__native_dllmain_reason == 0u)
+        int detach;
+        if (__native_dllmain_reason == 0u)
         {
-            num = 1;
+            detach = 1;
         }
         else
         {
-            num = 0;
+            detach = 0;
         }
-        return num != 0;
+        return detach != 0;
     }
 
     /// <summary>
-    /// ---------------------------------------------------------
     /// Determine if the vcclrit call has been made.
     /// </summary>
     internal static Boolean IsVcclrItReasonSet()
     {
-        int num;
+        int reasonSet;
         if (__native_vcclrit_reason == uint.MaxValue)
         {
-            num = 0;
+            reasonSet = 0;
         }
         else
         {
-            num = 1;
+            reasonSet = 1;
         }
-        return num != 0;
+        return reasonSet != 0;
     }
 
     internal static Boolean IsRuntimeShutdownPending()
     {
-        Int32 num;
-        Int32 num2;
-        Int32 num3;
-        Int32 num4;
+        Int32 dllMainReasonSet;
+        Int32 vcclrItReasonSet;
+        Int32 otherReason;
 
         // Returns true when no DllMain reason has been recorded (uint.MaxValue), or when the
         // vcclrit reason has been recorded, or when the recorded DllMain reason is neither 1
         // (process attach) nor 0 (process detach).
         if (__native_dllmain_reason == uint.MaxValue)
         {
-            num = 0;
+            dllMainReasonSet = 0;
         }
         else
         {
-            num = 1;
+            dllMainReasonSet = 1;
         }
-        if (num == 0)
+        if (dllMainReasonSet == 0)
         {
             return true;
         }
 
         if (__native_vcclrit_reason == uint.MaxValue)
         {
-            num2 = 0;
+            vcclrItReasonSet = 0;
         }
         else
         {
-            num2 = 1;
+            vcclrItReasonSet = 1;
         }
-        if (num2 != 0)
+        if (vcclrItReasonSet != 0)
         {
             return true;
         }
 
-        if ((UInt32)__native_dllmain_reason != 1u && (UInt32)__native_dllmain_reason != 0u)
+        if (__native_dllmain_reason != 1u && __native_dllmain_reason != 0u)
         {
-            num3 = 1;
+            otherReason = 1;
         }
         else
         {
-            num3 = 0;
+            otherReason = 0;
         }
-        num4 = num3;
-        return num4 != 0;
+        return otherReason != 0;
     }
     #endregion
 
@@ -1320,8 +1192,7 @@ internal unsafe partial class Module1
     {
         // Reads the native GUID field by field: a 32-bit value at offset 0, two 16-bit values at
         // offsets 4 and 6, then eight single bytes at offsets 8 to 15.
-        Guid g = new Guid((UInt32)(*(Int32*)guid), *(UInt16*)((Byte*)guid + 0x4), *(UInt16*)((Byte*)guid + 0x6), *(Byte*)((Byte*)guid + 0x8), *(Byte*)((Byte*)guid + 0x9), *(Byte*)((Byte*)guid + 0xA), *(Byte*)((Byte*)guid + 0xB), *(Byte*)((Byte*)guid + 0xC), *(Byte*)((Byte*)guid + 0xD), *(Byte*)((Byte*)guid + 0xE), *(Byte*)((Byte*)guid + 0xF));
-        return g;
+        return new Guid((UInt32)(*(Int32*)guid), *(UInt16*)((Byte*)guid + 0x4), *(UInt16*)((Byte*)guid + 0x6), *(Byte*)((Byte*)guid + 0x8), *(Byte*)((Byte*)guid + 0x9), *(Byte*)((Byte*)guid + 0xA), *(Byte*)((Byte*)guid + 0xB), *(Byte*)((Byte*)guid + 0xC), *(Byte*)((Byte*)guid + 0xD), *(Byte*)((Byte*)guid + 0xE), *(Byte*)((Byte*)guid + 0xF));
     }
 
     [System.Security.SecuritySafeCritical]
@@ -1329,7 +1200,7 @@ internal unsafe partial class Module1
     {
         // Keeps a boxed constant alive, which has no effect on cookie; the method always returns
         // 0.
-        System.GC.KeepAlive((int)Int32.MaxValue);
+        System.GC.KeepAlive(Int32.MaxValue);
         return 0;
     }
 
@@ -1446,7 +1317,7 @@ internal unsafe partial class Module1
         // nothing.
         if (ExitCounter != 0)
         {
-            Boolean flag;
+            Boolean lastLoad;
             // Only the first caller to swap ExitStarted from 0 to 1 runs the exit work; later or
             // concurrent uninitialize events see 1 and do nothing, so the callback never runs
             // twice.
@@ -1454,11 +1325,11 @@ internal unsafe partial class Module1
             {
                 // The decrement happens before the app exit callback so the count is settled
                 // first; TearDownModule runs only for the caller that brought ModuleLoadCount down to zero.
-                flag = Interlocked.Decrement(ref ModuleLoadCount) == 0;
+                lastLoad = Interlocked.Decrement(ref ModuleLoadCount) == 0;
 
                 _app_exit_callback();
 
-                if (flag)
+                if (lastLoad)
                 {
                     TearDownModule();
                 }

@@ -671,7 +671,7 @@ internal partial class Module1
     {
         *(short*)((byte*)upageManager + 576) = value;
         int page = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
-        SetUserPageValue((User_Page*)page, value);
+        SetUserPageNumber((User_Page*)page, value);
     }
 
     internal unsafe static void QueryCurrentPage(uPage_Manager* upageManager, uint size)
