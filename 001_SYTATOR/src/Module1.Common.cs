@@ -303,11 +303,6 @@ internal unsafe partial class Module1
 	#endregion
 
 	#region USER PAGES
-	internal static void SetRamNumber(TALRELIO.SRAM_PORT* port, uint ramNumber)
-	{
-		SetSramSize(port, ramNumber);
-	}
-
 	/// <summary>The page's own clear, as the manager's ClearUserPage does for its embedded page.</summary>
 	internal static void ClearUserPage(TALRELIO.User_Page* page)
 	{

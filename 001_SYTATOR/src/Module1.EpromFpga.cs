@@ -698,7 +698,7 @@ internal partial class Module1 {
     internal static unsafe void InitializeSramPort(TALRELIO.SRAM_PORT* port, uint ramNumber)
     {
         *(uint*)((nint)(port)+8) = 0;
-        SetSramSize(port, ramNumber);
+        SetRamNumber(port, ramNumber);
         *(int*)((nint)(port)+4) = 1023;
         WriteSlot((void*)((nint)(port)+16), AllocateBuffer((uint)(*(int*)((nint)(port)+4))));
         WriteSlot((void*)((nint)(port)+12), (byte*)ReadSlot((void*)((nint)(port)+16)) + 3);
@@ -708,7 +708,7 @@ internal partial class Module1 {
     {
         FreeSramBuffer(port);
     }
-    internal static unsafe void SetSramSize(TALRELIO.SRAM_PORT* port, uint ramNumber)
+    internal static unsafe void SetRamNumber(TALRELIO.SRAM_PORT* port, uint ramNumber)
     {
         *(int*)((nint)(port)+24) = (int)(ramNumber);
         *(uint*)((nint)(port)+8) = 0;
