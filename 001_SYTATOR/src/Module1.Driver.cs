@@ -336,14 +336,6 @@ internal unsafe partial class Module1
 	#endregion
 
 	#region TEARING DOWN
-	// The parts whose reset is an existing function under another name.
-	internal static void ResetDebugModule(TALRELIO.Module_Debug* debug) { InitializeDebug(debug); }
-	internal static void ResetUsbCpuModule(TALRELIO.Module_USB_CPU* usbCpu) { InitializeUsbCpu(usbCpu); }
-	internal static void ResetMux4Module(TALRELIO.Module_4MUX* mux) { InitializeMux4(mux); }
-	internal static void ResetFpgaModule(TALRELIO.Module_FPGA* fpga) { InitializeFpga(fpga); }
-	internal static void ResetFpgaUsbModule(TALRELIO.Module_FPGA_USB* usb) { ResetUsbHandle(usb); }
-	internal static void ResetEpromModule(TALRELIO.Module_EPROM* eprom) { ReleaseEpromResources(eprom); }
-	internal static void ResetSramPort(TALRELIO.SRAM_PORT* port) { ReleaseSramPort(port); }
 	internal static void ReleaseSignatureManager(TALRELIO.SIGNATURE_MANAGER* manager) { ClearSignature(manager); }
 
 	/// <summary>Frees the records and what NewWfManager allocated: the record array (+0xAC), the directory (+0xA0) and the extension (+0xA4).</summary>

@@ -245,13 +245,13 @@ internal partial class Module1 {
     {
         *(int*)((nint)(eprom)+60) = 0;
     }
-    internal static unsafe void InitializeDebug(TALRELIO.Module_Debug* debug)
+    internal static unsafe void ResetDebugModule(TALRELIO.Module_Debug* debug)
     {
     }
-    internal static unsafe void InitializeUsbCpu(TALRELIO.Module_USB_CPU* usbCpu)
+    internal static unsafe void ResetUsbCpuModule(TALRELIO.Module_USB_CPU* usbCpu)
     {
     }
-    internal static unsafe void InitializeMux4(TALRELIO.Module_4MUX* mux)
+    internal static unsafe void ResetMux4Module(TALRELIO.Module_4MUX* mux)
     {
     }
     internal static unsafe void ClearReadyFlag(TALRELIO.Module_FPGA* fpga)
@@ -295,7 +295,7 @@ internal partial class Module1 {
         for (i = 0;((uint)(i) < count);i = (int)((uint)(i+1)))
             ToggleRegisterBit(fpga, register, bit);
     }
-    internal static unsafe void InitializeFpga(TALRELIO.Module_FPGA* fpga)
+    internal static unsafe void ResetFpgaModule(TALRELIO.Module_FPGA* fpga)
     {
         
     }
