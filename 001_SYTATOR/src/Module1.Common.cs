@@ -224,11 +224,6 @@ internal unsafe partial class Module1
 		return record;
 	}
 
-	internal static void ResetSignatureRecord(TALRELIO.SIGNATURE* signature)
-	{
-		ResetSignature(signature);
-	}
-
 	/// <summary>The array delete of the record table (flags 3: array, free).</summary>
 	internal static void DeleteSignature(TALRELIO.SIGNATURE* signature, uint flags)
 	{
@@ -303,17 +298,6 @@ internal unsafe partial class Module1
 	#endregion
 
 	#region USER PAGES
-	/// <summary>The page's own clear, as the manager's ClearUserPage does for its embedded page.</summary>
-	internal static void ClearUserPage(TALRELIO.User_Page* page)
-	{
-		ResetUserPageState(page);
-	}
-
-	internal static void ReleaseUserPageData(TALRELIO.User_Page* page)
-	{
-		DisposeUserPage(page);
-	}
-
 	// A transfer block: +0 slot its bytes (1024), +4 int count, +8 int the page address it goes to.
 	internal static void AppendTransferByte(TransferBlock* block, sbyte value)
 	{

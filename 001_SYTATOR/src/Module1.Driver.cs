@@ -336,8 +336,6 @@ internal unsafe partial class Module1
 	#endregion
 
 	#region TEARING DOWN
-	internal static void ReleaseSignatureManager(TALRELIO.SIGNATURE_MANAGER* manager) { ClearSignature(manager); }
-
 	/// <summary>Frees the records and what NewWfManager allocated: the record array (+0xAC), the directory (+0xA0) and the extension (+0xA4).</summary>
 	internal static void ReleaseWfManager(TALRELIO.WF_Manager* manager)
 	{

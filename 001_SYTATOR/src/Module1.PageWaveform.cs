@@ -88,7 +88,7 @@ internal unsafe partial class Module1
         *(SByte*)((Byte*)page + 186) = 0;
     }
 
-    internal static void DisposeUserPage(TALRELIO.User_Page* page)
+    internal static void ReleaseUserPageData(TALRELIO.User_Page* page)
     {
         // State 2 must be passed through FlushUserPage before the buffer at offset 176 is freed and every
         // field is reset.

@@ -462,7 +462,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ClearSignature(SIGNATURE_MANAGER* signatureManager)
+    internal unsafe static void ReleaseSignatureManager(SIGNATURE_MANAGER* signatureManager)
     {
         byte* raw = (byte*)signatureManager;
         // The manager keeps a 32-bit pointer at offset 240; it is zeroed after the delete so a
@@ -684,7 +684,7 @@ internal partial class Module1
     internal unsafe static void ClearCurrentPage(uPage_Manager* upageManager)
     {
         int page = *(int*)((byte*)upageManager + 12) + *(short*)((byte*)upageManager + 596) * 548;
-        ClearUserPage((User_Page*)page);
+        ResetUserPageState((User_Page*)page);
     }
 
     internal unsafe static void SetCurrentPageFlag(uPage_Manager* upageManager, bool enabled)

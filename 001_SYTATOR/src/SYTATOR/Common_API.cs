@@ -24,7 +24,7 @@ namespace TALRELIO
 		[SpecialName]
 		public unsafe static void Reset(SIGNATURE* signature)
 		{
-			Module1.ResetSignatureRecord(signature);
+			Module1.ResetSignature(signature);
 		}
 	}
 	#endregion
