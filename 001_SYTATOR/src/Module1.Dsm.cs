@@ -24,21 +24,11 @@ internal unsafe partial class Module1
 	// The waveform codes Waveform_DSM names.
 	internal const int DSM_TRIANGLE = 2, DSM_USER_DEFINE = 256;
 
-	internal static void dsm_write_bit(TALRELIO.DSM.DSM301* dsm, byte register, byte bit, bool state)
-	{
-		DsmBit(dsm, register, bit, state);
-	}
-
 	/// <summary>Raises one bit of a register and lowers it again.</summary>
 	internal static void dsm_pulse(TALRELIO.DSM.DSM301* dsm, byte register, byte bit)
 	{
 		DsmBit(dsm, register, bit, true);
 		DsmBit(dsm, register, bit, false);
-	}
-
-	internal static void ResetDsm301Mode(TALRELIO.DSM.DSM301* dsm, uint mode)
-	{
-		ResetDsm301(dsm, mode);
 	}
 	#endregion
 

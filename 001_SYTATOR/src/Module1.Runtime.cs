@@ -206,11 +206,6 @@ internal unsafe partial class Module1
 		return (char*)buffer;
 	}
 
-	internal static char* GetConstBufferPointer(std.SizedBuffer* buffer)
-	{
-		return GetBufferPointer(buffer);
-	}
-
 	internal static void CopyToNewBuffer(std.SizedBuffer* buffer, uint newSize, uint oldSize)
 	{
 		uint capacity = newSize | 7u;

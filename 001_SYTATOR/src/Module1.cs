@@ -239,7 +239,7 @@ internal partial class Module1
         {
             // The offset is in characters, so it is doubled to get a byte offset. Each character
             // is 2 bytes.
-            CopyWideChars(GetBufferPointer(target), (char*)((nint)GetConstBufferPointer(_Right) + (int)(_Roff * 2u)), length);
+            CopyWideChars(GetBufferPointer(target), (char*)((nint)GetBufferPointer(_Right) + (int)(_Roff * 2u)), length);
             SetEndOfString(target, length);
         }
         return target;
@@ -640,7 +640,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ResetDsm301(TALRELIO.DSM.DSM301* dsm, uint value)
+    internal static unsafe void ResetDsm301Mode(TALRELIO.DSM.DSM301* dsm, uint value)
     {
     }
 
@@ -652,7 +652,7 @@ internal partial class Module1
 
     internal static unsafe void ResetDsm301Mode(TALRELIO.DSM.DSM301* dsm)
     {
-        ResetDsm301(dsm, 0u);
+        ResetDsm301Mode(dsm, 0u);
     }
 
     internal static unsafe uint GetDsm301Level(TALRELIO.DSM.DSM301* dsm, uint value)
