@@ -92,7 +92,7 @@ internal partial class Module1
         sbyte* entry = NewString(code != 0 ? line + " : error: " + answer : answer.Length == 0 ? line : line + " : " + answer);
         try
         {
-            LogMessage((MY_LOG*)PartOf(parser, Part.Log), entry);
+            WriteLog((MY_LOG*)PartOf(parser, Part.Log), entry);
         }
         catch (IOException e)
         {

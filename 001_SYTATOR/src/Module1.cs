@@ -409,31 +409,6 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe void LogMessage(MY_LOG* log, int value, sbyte* note)
-    {
-        WriteLog(log, value, note);
-    }
-
-    internal static unsafe void LogMessage(MY_LOG* log, ulong value, sbyte* note)
-    {
-        WriteLog(log, value, note);
-    }
-
-    internal static unsafe void LogMessage(MY_LOG* log, uint value, sbyte* note)
-    {
-        WriteLog(log, value, note);
-    }
-
-    internal static unsafe void LogMessage(MY_LOG* log, sbyte* value, sbyte* note)
-    {
-        WriteLog(log, value, note);
-    }
-
-    internal static unsafe void LogMessage(MY_LOG* log, sbyte* value)
-    {
-        WriteLog(log, value);
-    }
-
     internal static unsafe void ResetModuleOption(TALRELIO.Module_Option* option)
     {
     }
@@ -459,11 +434,6 @@ internal partial class Module1
         {
             SetClearOldFirmware(common, false);
         }
-    }
-
-    internal static unsafe void LogMessage(MY_LOG* log, byte value, sbyte* note)
-    {
-        WriteLog(log, value, note);
     }
 
     internal static unsafe void ResetFlashModule(TALRELIO.Module_Flash* flash)
@@ -588,11 +558,6 @@ internal partial class Module1
 
     internal static unsafe void ResetSpecificModule(TALRELIO.Module_Specific* specific)
     {
-    }
-
-    internal static unsafe void LogMessage(MY_LOG* log, bool value, sbyte* note)
-    {
-        WriteLog(log, value, note);
     }
 
     internal static unsafe void ResetUsbCpuParser(TALRELIO.Parser_USB_CPU* parser)
@@ -725,11 +690,6 @@ internal partial class Module1
 
     internal static unsafe void SetDsmClrLabel(TALRELIO.DSM.DSM_CLR* clr, sbyte* label)
     {
-    }
-
-    internal static unsafe void LogMessage(MY_LOG* log, double value, sbyte* note)
-    {
-        WriteLog(log, value, note);
     }
 
     internal static unsafe void* DestroySignatureManager(TALRELIO.SIGNATURE_MANAGER* manager, uint flags)

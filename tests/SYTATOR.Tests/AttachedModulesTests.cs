@@ -56,7 +56,7 @@ public unsafe class AttachedModulesTests
 		sbyte* unit = Module1.NewString("volts");
 		Assert.True(Ralsanix_API.log_folder_set(path));
 		MY_LOG* log = (MY_LOG*)Module1.@new(28u);
-		Module1.LogMessage(log, 42, unit);
+		Module1.WriteLog(log, 42, unit);
 		Assert.Equal("42 volts" + Environment.NewLine, File.ReadAllText(Path.Combine(folder, Module1.DefaultLogName)));
 	}
 
