@@ -283,11 +283,11 @@ namespace SYTATOR
 		/// count is 0 and manager is never read. The count is read as an int and narrowed to short,
 		/// so it wraps above 32767.
 		/// </summary>
-		internal unsafe short WaveformCount { get { short value; if ((Options & 1) == 0) value = 0; else value = (short)(*(int*)((byte*)manager + 168)); return value; } }
+		internal unsafe short WaveformCount { get { if ((Options & 1) == 0) return 0; else return (short)(*(int*)((byte*)manager + 168)); } }
 		/// <summary>
 		/// The directory is a single space, not an empty string, when bit 0 of Options is clear.
 		/// </summary>
-		internal unsafe string File_Directory { get { string value; if ((Options & 1) == 0) value = " "; else value = new string(Module1.GetWaveformDirectory(manager)); return value; } set { if ((Options & 1) == 0) return; sbyte* s = Module1.NewString(value); Module1.SetWfDirectory(manager, s); Module1.@delete(s); } }
+		internal unsafe string File_Directory { get { if ((Options & 1) == 0) return " "; else return new string(Module1.GetWaveformDirectory(manager)); } set { if ((Options & 1) == 0) return; sbyte* s = Module1.NewString(value); Module1.SetWfDirectory(manager, s); Module1.@delete(s); } }
 
 		internal unsafe void analyze_WF(int i)
 		{
@@ -313,14 +313,12 @@ namespace SYTATOR
 		}
 		internal unsafe int get_WF_number()
 		{
-			int value;
 			// This reads the same count as WaveformCount, but as a full int with no narrowing to
 			// short.
 			if ((Options & 1) == 0)
-				value = 0;
+				return 0;
 			else
-				value = *(int*)((byte*)manager + 168);
-			return value;
+				return *(int*)((byte*)manager + 168);
 		}
 
 		internal bool gal_rst
