@@ -64,18 +64,12 @@ public partial class DSMX2 : Common_API_DSM2
 								}
 	public bool is_with_level_control	{
 								get{
-									if (with_level_control)
-									{	return	true;	}
-									else
-									{	return	false;	}
+									return	with_level_control;
 								}
 								}
 	public bool is_option_marker_filter	{
 								get{
-									if (option_marker_filter)
-									{	return	true;	}
-									else
-									{	return	false;	}
+									return	option_marker_filter;
 								}
 								}
 	/// <summary>
