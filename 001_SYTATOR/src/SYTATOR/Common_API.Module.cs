@@ -23,7 +23,6 @@ namespace SYTATOR
 		internal unsafe void ini_common(TALRELIO.SYTATOR_Common_Parser* parser)
 		{
 			device = parser;
-			TALRELIO.Module_EPROM* eprom = this.eprom;
 			read_identity();
 			// The signature layout and the revision test (DeviceTypeId, DeviceRevision) follow the module.
 			Module1.DeviceTypeId = module_id;
