@@ -84,30 +84,29 @@ namespace SYTATOR
         /// </summary>
         public void save_setup( object sender, System.EventArgs e)
         {
-            StreamWriter sr = null;
+            StreamWriter writer = null;
 
             if (Freeze == true) return;
 
-            Exception ex;
 
             try
             {
 
                 // If opening fails nothing is written and the outer catch shows an error; on a
-                // later exception the outer catch closes sr.
-                sr = new StreamWriter(new FileStream(IniFile, FileMode.Create, FileAccess.Write));
+                // later exception the outer catch closes writer.
+                writer = new StreamWriter(new FileStream(IniFile, FileMode.Create, FileAccess.Write));
 
                 /* Clock Frequency */
-                sr.WriteLine("Clock_Frequency=" + ClockFrequency.ToString());
+                writer.WriteLine("Clock_Frequency=" + ClockFrequency.ToString());
 
                 /* Directory */
-                sr.WriteLine("File_Directory=" + device.File_Directory);
-                sr.WriteLine("Dump_Directory=" + device.Dump_Directory);
+                writer.WriteLine("File_Directory=" + device.File_Directory);
+                writer.WriteLine("Dump_Directory=" + device.Dump_Directory);
 
 
-                sr.WriteLine("Memory_Dump=" + device.memory_dump.ToString());
-                sr.WriteLine("Function_Console_Response=" + FunctionConsoleResponse.ToString());
-                sr.WriteLine("PHY_Layer_Console_Response=" + PHY_LayerConsoleResponse.ToString());
+                writer.WriteLine("Memory_Dump=" + device.memory_dump.ToString());
+                writer.WriteLine("Function_Console_Response=" + FunctionConsoleResponse.ToString());
+                writer.WriteLine("PHY_Layer_Console_Response=" + PHY_LayerConsoleResponse.ToString());
 
 
 
@@ -118,19 +117,18 @@ namespace SYTATOR
                     // still lets the remaining lines and Close run.
                     try
                     {
-                        sr.WriteLine("User_Page_Profile=" + programmable_profile.User_Page_Profile);
+                        writer.WriteLine("User_Page_Profile=" + programmable_profile.User_Page_Profile);
                         // Booleans are written as lowercase true/false because ini_setup matches
                         // lowercase "key=true" substrings.
-                        sr.WriteLine("User_Page_Profile_Enabled=" + (programmable_profile.User_Page_Profile_Enabled == true ? "true" : "false"));
-                        sr.WriteLine("User_Page_Burst_Wise_Enabled=" + (programmable_profile.User_Page_Burst_Wise_Enabled == true ? "true" : "false"));
-                        sr.WriteLine("Loop_Count_Profile=" + programmable_profile.Loop_Count_Profile);
-                        sr.WriteLine("Loop_Count_Profile_Enabled=" + (programmable_profile.Loop_Count_Profile_Enabled == true ? "true" : "false"));
-                        sr.WriteLine("Auto_Trigger_Period_Profile=" + programmable_profile.Auto_Trig_Period_Profile);
-                        sr.WriteLine("Auto_Trigger_Period_Profile_Enabled=" + (programmable_profile.Auto_Trig_Period_Profile_Enabled == true ? "true" : "false"));
+                        writer.WriteLine("User_Page_Profile_Enabled=" + (programmable_profile.User_Page_Profile_Enabled == true ? "true" : "false"));
+                        writer.WriteLine("User_Page_Burst_Wise_Enabled=" + (programmable_profile.User_Page_Burst_Wise_Enabled == true ? "true" : "false"));
+                        writer.WriteLine("Loop_Count_Profile=" + programmable_profile.Loop_Count_Profile);
+                        writer.WriteLine("Loop_Count_Profile_Enabled=" + (programmable_profile.Loop_Count_Profile_Enabled == true ? "true" : "false"));
+                        writer.WriteLine("Auto_Trigger_Period_Profile=" + programmable_profile.Auto_Trig_Period_Profile);
+                        writer.WriteLine("Auto_Trigger_Period_Profile_Enabled=" + (programmable_profile.Auto_Trig_Period_Profile_Enabled == true ? "true" : "false"));
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ex = ex1;
                         if (does_programmable_profile_exist == true)
                             MessageBox.Show("No Profile Parameter Saved!!");
                     }
@@ -143,12 +141,11 @@ namespace SYTATOR
                 {
                     try
                     {
-                        sr.WriteLine("Flash_Waveform_Index=" + flash_waveform.Flash_Waveform_Index);
-                        sr.WriteLine("Flash_Waveform_Write_Enable=" + (flash_waveform.Flash_Write_Enabled == true ? "true" : "false"));
+                        writer.WriteLine("Flash_Waveform_Index=" + flash_waveform.Flash_Waveform_Index);
+                        writer.WriteLine("Flash_Waveform_Write_Enable=" + (flash_waveform.Flash_Write_Enabled == true ? "true" : "false"));
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ex = ex1;
                             MessageBox.Show("No Flash Waveform Parameter Saved!!");
 
                     }
@@ -157,15 +154,14 @@ namespace SYTATOR
 
 
 
-                sr.Close();
+                writer.Close();
             }
 
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                ex = ex1;
                 MessageBox.Show("File Opening Error: Cannot Save INI File");
-                if (sr != null)
-                    sr.Close();
+                if (writer != null)
+                    writer.Close();
             }
 
 
@@ -184,7 +180,6 @@ namespace SYTATOR
             String input;
             string inp;
             int position;
-            Exception ex;
 
             if (Debug == true)
                 MessageBox.Show("module_common.ini_setup - 0");
@@ -380,9 +375,8 @@ namespace SYTATOR
                             flash_waveform.Flash_Write_Enabled = false;
                         }
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
-                        ex = ex1;
                     }
 
                 }
@@ -429,9 +423,8 @@ namespace SYTATOR
 
             }
 
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                ex = ex1;
                 Freeze = freeze_old;
                 if (sr != null)
                     sr.Close();
