@@ -287,7 +287,7 @@ namespace AWG_WIN
                     }
                     awg.wf_set_filename(file_name);
                     awg.wf_set_name(Utility.WaveformName);
-                    awg.code = (int)Utility.Code;
+                    awg.code = Utility.Code;
                     awg.data_length = Utility.DataLength;
                     awg.memory_depth = Utility.MemoryDepth;
                     awg.delay = Utility.Delay;
