@@ -1126,16 +1126,16 @@ namespace SYTATOR
         {
             if (Freeze) return;
             TextBox box = new TextBox();
-            UInt32 temp = 0;
+            UInt32 value = 0;
             box = (TextBox)sender;
             try
             {
                 // One handler serves all three reset boxes, and the control name picks the target.
                 // TextConversion already shows an error for bad hex, and the old value is kept in
                 // that case.
-                if (box.Name.CompareTo("_Reset_T1") == 0) { if (TextConversion(box.Text, ref temp)) Reset_T1 = temp; }
-                if (box.Name.CompareTo("_Reset_T2") == 0) { if (TextConversion(box.Text, ref temp)) Reset_T2 = temp; }
-                if (box.Name.CompareTo("_Reset_T3") == 0) { if (TextConversion(box.Text, ref temp)) Reset_T3 = temp; }
+                if (box.Name.CompareTo("_Reset_T1") == 0) { if (TextConversion(box.Text, ref value)) Reset_T1 = value; }
+                if (box.Name.CompareTo("_Reset_T2") == 0) { if (TextConversion(box.Text, ref value)) Reset_T2 = value; }
+                if (box.Name.CompareTo("_Reset_T3") == 0) { if (TextConversion(box.Text, ref value)) Reset_T3 = value; }
             }
             catch (Exception ex) { MessageBox.Show("Error in Converting " + sender.ToString() + "::" + box.Text); }
         }
