@@ -554,7 +554,6 @@ public class Status_Configuration_FPGA : System.Windows.Forms.UserControl
 
 	public bool Check_Status()
 	{
-		UInt16 ck_rbk = Clock_Readback;
 		UpdateStatus(null, null); // updates the Status
 		return false;
 	}
@@ -597,20 +596,17 @@ public class Status_Configuration_FPGA : System.Windows.Forms.UserControl
 	// Master - Slave options
 	void Slave_Changed(object sender, System.EventArgs e)
 	{
-		bool send = true;
 		if(_Slave.Checked)
 		{
 			__SLAVE = true;
 			_Master.Checked = false;
 			// Choosing slave clears Master, whose handler only acts when it becomes checked, so no
 			// conflicting command is sent.
-			send = false;
 			Command("!slave 1");
 		}
 		else 
 		{
 			__SLAVE = false;
-			send = true;
 			Command("!slave 0");
 		}
 	}
