@@ -1308,7 +1308,7 @@ namespace SYTATOR
 			}
 			catch(Exception )
 			{
-				MessageBox.Show("Invalid "+box.Name.ToString()+" value: "+box.Text);
+				MessageBox.Show("Invalid "+box.Name+" value: "+box.Text);
 			}
 		}
 
@@ -1451,7 +1451,7 @@ namespace SYTATOR
 		{
 			// Frequency key in whole MHz, the same key RecordSignature uses when saving.
 			ushort freq=(ushort)(ClockFrequency/1E6);
-			short temp;
+			short steps;
 			byte ms;
 			if (Debug) MessageBox.Show("Signature::UpdateSignature -- 1");
 			// Loads the stored signature for the current frequency into the controls; each setter
@@ -1477,11 +1477,11 @@ namespace SYTATOR
 			DLL=device.signature_dll(freq);
 			INTNP_Delay=device.signature_intnp_delay(freq);
 			if (Debug) MessageBox.Show("Signature::UpdateSignature -- 3");
-			temp=device.signature_vref(freq);
-			VREF=dequantize(temp);
+			steps=device.signature_vref(freq);
+			VREF=dequantize(steps);
 			if (Debug) MessageBox.Show("Signature::UpdateSignature -- 3.1");
-			temp=device.signature_datan(freq);
-			DATAN=dequantize(temp);
+			steps=device.signature_datan(freq);
+			DATAN=dequantize(steps);
 			if (Debug) MessageBox.Show("Signature::UpdateSignature -- 3.2");
 			DAC_SEL=device.signature_sel(freq);
 			if (Debug) MessageBox.Show("Signature::UpdateSignature -- 4");

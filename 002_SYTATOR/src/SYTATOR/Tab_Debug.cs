@@ -115,7 +115,7 @@ namespace SYTATOR {
                 if (box.Equals(_RAM_Length)) RAM_Length_Changed(sender, e);
                 if (box.Equals(_ROM_Length)) ROM_Length_Changed(sender, e);
             } catch (Exception) {
-                MessageBox.Show("Invalid " + box.Name.ToString() + " value: " + box.Text);
+                MessageBox.Show("Invalid " + box.Name + " value: " + box.Text);
             }
         }
 
