@@ -40,9 +40,9 @@ namespace AWG_WIN
             // Rectangular.
             switch (awg.window)
             {
-                case 1: _Blackman.Checked = true; break;
-                case 2: _Hanning.Checked = true; break;
-                case 3: _Hamming.Checked = true; break;
+                case (byte) SYTATOR.AWG.AWG_API.WindowSelect.BLACKMAN: _Blackman.Checked = true; break;
+                case (byte) SYTATOR.AWG.AWG_API.WindowSelect.HANNING: _Hanning.Checked = true; break;
+                case (byte) SYTATOR.AWG.AWG_API.WindowSelect.HAMMING: _Hamming.Checked = true; break;
                 default: _Rectangular.Checked = true; break;
             }
         }
