@@ -24,7 +24,7 @@ namespace SYTATOR
         
         Label[][] field = new Label[PAGE_NUMBER][];
         Label[] title_v = new Label[16];
-        Label[] title_h = new Label[8];
+        Label[] title_h = new Label[PAGE_NUMBER];
 
         IContainer components = null;
 
