@@ -416,26 +416,26 @@ namespace SYTATOR
         /// Writes a line to the function console and the log; a call from a worker thread is
         /// passed to the window's thread.
         /// </summary>
-        internal void Talk(string x)
+        internal void Talk(string text)
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new Void_String_Delegate(Talk), x);
+                BeginInvoke(new Void_String_Delegate(Talk), text);
                 return;
             }
-            FunctionConsole.AppendText(x + "\n");
+            FunctionConsole.AppendText(text + "\n");
             FunctionConsole.ScrollToCaret();
-            log.message(x);
+            log.message(text);
         }
 
         /// <summary>
         /// Sends a text command to the module's interpreter and shows it in the console, then what
         /// the module answered.
         /// </summary>
-        internal void Command(string x)
+        internal void Command(string command)
         {
-            Talk(x);
-            device.My_Intepreter(x);
+            Talk(command);
+            device.My_Intepreter(command);
             Response();
         }
 
@@ -483,10 +483,10 @@ namespace SYTATOR
         /// slider's rounded value; the frequency is kept after that call so the exact one stays.
         /// The setting is saved except while ini_setup is reading the file.
         /// </summary>
-        internal void ClockSet(double x)
+        internal void ClockSet(double frequency)
         {
-            signature.ClockFrequency = x;
-            common.ClockFrequency = x;
+            signature.ClockFrequency = frequency;
+            common.ClockFrequency = frequency;
             common.save_setup(null, null);
         }
 
@@ -519,9 +519,9 @@ namespace SYTATOR
         {
             if (e.KeyCode != Keys.Return || device == null)
                 return;
-            string x = _CommandLine.Text;
+            string line = _CommandLine.Text;
             _CommandLine.Text = "";
-            console.Event_Interpreter(x);
+            console.Event_Interpreter(line);
             e.SuppressKeyPress = true;
         }
 
