@@ -18,52 +18,52 @@ namespace SYTATOR
         /// Always uses en-US grouping and the "N" format with two decimals, whatever the machine
         /// culture. For example, 1234567.891 gives "1,234,567.89".
         /// </summary>
-        public static string FreqFormat(double x)
+        public static string FreqFormat(double frequency)
         {
             NumberFormatInfo nfi = (new CultureInfo("en-US", false)).NumberFormat;
             nfi.NumberGroupSeparator = ",";
 
-            return x.ToString("N", nfi);
+            return frequency.ToString("N", nfi);
         }
 
         // 判断Hex 数字是否合法
-        public static bool QualifyHexNumber(string x)
+        public static bool QualifyHexNumber(string text)
         {
             try
             {
-                ulong y = (ulong)Convert.ToInt64(x, 16);
+                ulong y = (ulong)Convert.ToInt64(text, 16);
             }
             catch (Exception)
             {
-                if(x.Length!=0)MessageBox.Show("Invalid Hex. Number " + x);
+                if(text.Length!=0)MessageBox.Show("Invalid Hex. Number " + text);
                 return true;
             }
             return false;
         }
         //判断数字是否合法
-        public static bool QualifyNumber(string x)
+        public static bool QualifyNumber(string text)
         {
             try
             {
-                int y = Convert.ToInt32(x);
+                int y = Convert.ToInt32(text);
             }
             catch (Exception)
             {
-                if (x.Length != 0) MessageBox.Show("Invalid Number " + x);
+                if (text.Length != 0) MessageBox.Show("Invalid Number " + text);
                 return true;
             }
             return false;
         }
         //判断浮点数是否合法
-        public static bool QualifyDouble(string x)
+        public static bool QualifyDouble(string text)
         {
             try
             {
-                double y = Convert.ToDouble(x);
+                double y = Convert.ToDouble(text);
             }
             catch (Exception)
             {
-                if (x.Length != 0) MessageBox.Show("Invalid Floating Number " + x);
+                if (text.Length != 0) MessageBox.Show("Invalid Floating Number " + text);
                 return true;
             }
             return false;
@@ -77,31 +77,31 @@ namespace SYTATOR
         public MyLog()
         {
         }
-        public MyLog(string x)
+        public MyLog(string name)
         {
             try
             {
                 // FileMode.Create truncates any existing log with the same name.
-                fout = new System.IO.StreamWriter(new FileStream(x + ".log", FileMode.Create, FileAccess.Write));
+                fout = new System.IO.StreamWriter(new FileStream(name + ".log", FileMode.Create, FileAccess.Write));
             }
             catch (System.Exception)
             {
-                MessageBox.Show("File Opening Error: Can Not Open" + x + ".log");
+                MessageBox.Show("File Opening Error: Can Not Open" + name + ".log");
             }
       
             // If opening failed, fout is null and this and all later messages are silently
             // dropped.
-            message("Log File for " + x);
+            message("Log File for " + name);
         }
         public void close()
         {
             if (fout == null) return;
             fout.Close();
         }
-        public void message(string x)
+        public void message(string text)
         {
             if (fout == null) return;
-            fout.WriteLine(x);
+            fout.WriteLine(text);
             // Flushes after every line, so the log is complete up to the last message even if the
             // process stops without close().
             fout.Flush();
