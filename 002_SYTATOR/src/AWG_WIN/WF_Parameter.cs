@@ -158,10 +158,10 @@ namespace AWG_WIN
         /// </summary>
         private void Grid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string s = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
+            string text = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
             double d;
-            if (s.Length == 0 || double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return;
-            MessageBox.Show("Invalid Number " + s);
+            if (text.Length == 0 || double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return;
+            MessageBox.Show("Invalid Number " + text);
             e.Cancel = true;
         }
     }
